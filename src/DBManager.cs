@@ -56,7 +56,7 @@ namespace Hoot
         }
         public static string getSQLiteVersion()
         {
-            Assembly SQLDataAssmbly = Assembly.LoadFrom("System.Data.SQLite.dll");
+            Assembly SQLDataAssmbly = typeof(SQLiteConnection).Assembly;
             Version currentVersion = SQLDataAssmbly.GetName().Version;
             return currentVersion.ToString();
         }

@@ -86,5 +86,6 @@ namespace Hoot
         /// Changes the database connector.
         /// </summary>
         public static int databaseType = 1;
+        public enum DATABASE { ACCESS = 1 }
     }
 }

@@ -17,8 +17,8 @@ namespace Hoot
         [STAThread]
         static void Main()
         {
-            // SetProcessDPIAware exists only from Windows Vista (major version 6) onward.
-            if (System.Environment.OSVersion.Version.Major >= 6)
+            // SetProcessDPIAware exists only on Windows, from Vista (major version 6) onward.
+            if (System.Environment.OSVersion.Platform == PlatformID.Win32NT && System.Environment.OSVersion.Version.Major >= 6)
                 SetProcessDPIAware();
             Application.EnableVisualStyles();
             // This call throws if a window was already created, so the error is shown and start-up

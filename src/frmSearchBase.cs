@@ -1867,7 +1867,7 @@ namespace Hoot
             // btnSortAlpha
             // 
             btnSortAlpha.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnSortAlpha.Image = Resources.SortAlpha16;
+            btnSortAlpha.Image = Properties.Resources.SortAlpha16;
             btnSortAlpha.ImageTransparentColor = Color.Magenta;
             btnSortAlpha.Margin = new Padding(0, 1, 0, 0);
             btnSortAlpha.Name = "btnSortAlpha";
@@ -1878,7 +1878,7 @@ namespace Hoot
             // btnSortScore
             // 
             btnSortScore.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnSortScore.Image = Resources.SortScore16;
+            btnSortScore.Image = Properties.Resources.SortScore16;
             btnSortScore.ImageTransparentColor = Color.Magenta;
             btnSortScore.Margin = new Padding(0, 1, 0, 0);
             btnSortScore.Name = "btnSortScore";
@@ -1889,7 +1889,7 @@ namespace Hoot
             // btnSortProb
             // 
             btnSortProb.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnSortProb.Image = Resources.SortProb16;
+            btnSortProb.Image = Properties.Resources.SortProb16;
             btnSortProb.ImageTransparentColor = Color.Magenta;
             btnSortProb.Margin = new Padding(0, 1, 0, 0);
             btnSortProb.Name = "btnSortProb";
@@ -1900,7 +1900,7 @@ namespace Hoot
             // btnSortNormal
             // 
             btnSortNormal.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnSortNormal.Image = Resources.SortNormal16;
+            btnSortNormal.Image = Properties.Resources.SortNormal16;
             btnSortNormal.ImageTransparentColor = Color.Magenta;
             btnSortNormal.Margin = new Padding(0, 1, 0, 0);
             btnSortNormal.Name = "btnSortNormal";
@@ -1911,7 +1911,7 @@ namespace Hoot
             // btnSortAlphagram
             // 
             btnSortAlphagram.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnSortAlphagram.Image = Resources.SortAlphagram;
+            btnSortAlphagram.Image = Properties.Resources.SortAlphagram;
             btnSortAlphagram.ImageTransparentColor = Color.Magenta;
             btnSortAlphagram.Margin = new Padding(0, 1, 0, 0);
             btnSortAlphagram.Name = "btnSortAlphagram";
@@ -1922,7 +1922,7 @@ namespace Hoot
             // btnSortEnd
             // 
             btnSortEnd.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnSortEnd.Image = Resources.SortEnd16;
+            btnSortEnd.Image = Properties.Resources.SortEnd16;
             btnSortEnd.ImageTransparentColor = Color.Magenta;
             btnSortEnd.Margin = new Padding(0, 1, 0, 0);
             btnSortEnd.Name = "btnSortEnd";
@@ -1957,7 +1957,7 @@ namespace Hoot
             // btnHooks
             // 
             btnHooks.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnHooks.Image = Resources.Hooks16;
+            btnHooks.Image = Properties.Resources.Hooks16;
             btnHooks.ImageTransparentColor = Color.Magenta;
             btnHooks.Margin = new Padding(0, 1, 0, 0);
             btnHooks.Name = "btnHooks";
@@ -1968,7 +1968,7 @@ namespace Hoot
             // btnWord
             // 
             btnWord.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnWord.Image = Resources.Words16;
+            btnWord.Image = Properties.Resources.Words16;
             btnWord.ImageTransparentColor = Color.Magenta;
             btnWord.Margin = new Padding(0, 1, 0, 0);
             btnWord.Name = "btnWord";
@@ -1979,7 +1979,7 @@ namespace Hoot
             // btnAlphagrams
             // 
             btnAlphagrams.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnAlphagrams.Image = Resources.Alphagram16;
+            btnAlphagrams.Image = Properties.Resources.Alphagram16;
             btnAlphagrams.ImageTransparentColor = Color.Magenta;
             btnAlphagrams.Margin = new Padding(0, 1, 0, 0);
             btnAlphagrams.Name = "btnAlphagrams";
@@ -1990,7 +1990,7 @@ namespace Hoot
             // btnSpecial
             // 
             btnSpecial.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnSpecial.Image = Resources.Spec16;
+            btnSpecial.Image = Properties.Resources.Spec16;
             btnSpecial.ImageTransparentColor = Color.Magenta;
             btnSpecial.Margin = new Padding(0, 1, 0, 0);
             btnSpecial.Name = "btnSpecial";
@@ -2001,7 +2001,7 @@ namespace Hoot
             // btnDefinition
             // 
             btnDefinition.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnDefinition.Image = Resources.Defs16;
+            btnDefinition.Image = Properties.Resources.Defs16;
             btnDefinition.ImageTransparentColor = Color.Magenta;
             btnDefinition.Margin = new Padding(0, 1, 0, 0);
             btnDefinition.Name = "btnDefinition";
@@ -2012,7 +2012,7 @@ namespace Hoot
             // btnStats
             // 
             btnStats.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnStats.Image = Resources.Defs16;
+            btnStats.Image = Properties.Resources.Defs16;
             btnStats.ImageTransparentColor = Color.Magenta;
             btnStats.Margin = new Padding(0, 1, 0, 0);
             btnStats.Name = "btnStats";
@@ -2036,7 +2036,7 @@ namespace Hoot
             // btnSlides
             // 
             btnSlides.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnSlides.Image = Resources.Slides16;
+            btnSlides.Image = Properties.Resources.Slides16;
             btnSlides.ImageTransparentColor = Color.Magenta;
             btnSlides.Margin = new Padding(0, 1, 0, 0);
             btnSlides.Name = "btnSlides";
@@ -2047,7 +2047,7 @@ namespace Hoot
             // btnSlideQuiz
             // 
             btnSlideQuiz.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnSlideQuiz.Image = Resources.SlideQuiz16;
+            btnSlideQuiz.Image = Properties.Resources.SlideQuiz16;
             btnSlideQuiz.ImageTransparentColor = Color.Magenta;
             btnSlideQuiz.Margin = new Padding(0, 1, 0, 0);
             btnSlideQuiz.Name = "btnSlideQuiz";
@@ -2069,7 +2069,7 @@ namespace Hoot
             // btnTiny
             // 
             btnTiny.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            btnTiny.Image = Resources.TinySlides16;
+            btnTiny.Image = Properties.Resources.TinySlides16;
             btnTiny.ImageTransparentColor = Color.Magenta;
             btnTiny.Margin = new Padding(0, 1, 0, 0);
             btnTiny.Name = "btnTiny";
@@ -2097,7 +2097,7 @@ namespace Hoot
             // 
             // sand
             // 
-            sand.Image = Resources.menu1;
+            sand.Image = Properties.Resources.menu1;
             sand.Location = new Point(0, 0);
             sand.Name = "sand";
             sand.Size = new Size(32, 32);

@@ -1,0 +1,8 @@
+#!/bin/bash
+# Builds the program and its tests, then runs the tests under Mono on a virtual display.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build tests/Hoot.Tests.csproj -c Debug -nologo -v q
+runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+export HOME_FOR_TESTS=$(mktemp -d)
+HOME="$HOME_FOR_TESTS" MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/Hoot.Tests.dll -noshadow -parallel none
