@@ -24,6 +24,7 @@ namespace Hoot
             Name = "frmHootGold";
             Text = "Hoot";
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1200, 850);
             WindowState = FormWindowState.Maximized;
             lblTrigger.Name = "lblTrigger";
             lblTrigger.Text = "Trigger";
