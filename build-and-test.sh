@@ -3,6 +3,6 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/Hoot.Tests.csproj -c Debug -nologo -v q
-runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
-export HOME_FOR_TESTS=$(mktemp -d)
-HOME="$HOME_FOR_TESTS" MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/Hoot.Tests.dll -noshadow -parallel none
+packages=$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")
+runner="$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+HOME="$(mktemp -d)" MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Debug/net48/Hoot.Tests.dll -noshadow -parallel none
