@@ -166,8 +166,7 @@ namespace Hoot
 
         #region KeyStrokes
         /// <summary>
-        /// The first Escape clears the selection and a second one closes the window. This handler
-        /// is also wired to the form's KeyPress.
+        /// The first Escape clears the selection and a second one closes the window.
         /// </summary>
         private void lstKnownWords_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
@@ -349,7 +348,6 @@ namespace Hoot
             this.Text = "Known Words Manager";
             this.Load += new System.EventHandler(this.frmKnownWords_Load);
             this.HelpRequested += new HelpEventHandler(this.frmKnownWords_HelpRequested);
-            this.KeyPress += new KeyPressEventHandler(this.lstKnownWords_KeyPress);
             ((System.ComponentModel.ISupportInitialize)(this.numLetterWidth)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

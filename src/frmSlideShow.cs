@@ -114,7 +114,7 @@ namespace Hoot
                     break;
                 // No Search
                 case 2:
-                    this.Height = 325;
+                    this.Height = Math.Max(325, MinimumSize.Height);
                     lstFrontHooks.Visible = false;
                     lblFrontHookCount.Visible = false;
                     lstBackHooks.Visible = false;
@@ -250,6 +250,7 @@ namespace Hoot
             }
             else
             {
+                searchtype = 0;
                 display = 2;
                 numLetterWidth.Visible = false;
                 chkMulticolumn.Visible = false;
@@ -297,9 +298,7 @@ namespace Hoot
                 // Update result count to show the Searching is happening.
                 lblResultCount.Text = bt.GetString("Searching") + " . . .";
                 lblResultCount.Refresh();
-                // The displayed text is searched, so while alphagrams are showing the search runs
-                // on the alphagram.
-                string target = lstBlindSource.Text;
+                string target = lstBlindSource.SelectedItem is HookSet shown ? shown.Word : "";
                 if (searchtype != 99)
                     data = Searches.Search(searchtype, target, showData);
 
@@ -352,7 +351,7 @@ namespace Hoot
             // Update result count to show the Searching is happening.
             lblFrontHookCount.Text = bt.GetString("Searching") + " . . .";
             lblFrontHookCount.Refresh();
-            string front = txtWordShow.Text;
+            string front = lstBlindSource.SelectedItem is HookSet shown ? shown.Word : "";
             data = Hooks.get_FrontHooks(front, showData);
             lstFrontHooks.DataSource = data;
             lstFrontHooks.ClearSelected();
@@ -362,7 +361,7 @@ namespace Hoot
             // Update result count to show the Searching is happening.
             lblBackHookCount.Text = bt.GetString("Searching") + " . . .";
             lblBackHookCount.Refresh();
-            string back = txtWordShow.Text;
+            string back = front;
             backdata = Hooks.get_BackHooks(back, showData);
             lstBackHooks.DataSource = backdata;
             lstBackHooks.ClearSelected();
@@ -452,7 +451,7 @@ namespace Hoot
 
             // The small show gets the list, the current position and this form, and the timer here
             // stays paused.
-            frmTinyShow TinyShow = new frmTinyShow(header, hayfield, lstBlindSource.SelectedIndex, this);
+            frmTinyShow TinyShow = new frmTinyShow(header, hayfield, hayfield.IndexOf((HookSet)lstBlindSource.SelectedItem), this);
             TinyShow.Visible = true;
         }
 
@@ -809,9 +808,9 @@ namespace Hoot
             lblBackHookCount.Text = bt.GetString("ListEmpty");
             lblSeconds.Text = bt.GetString("seconds");
             if (lstBlindSource.DisplayMember == "Alphagram")
-                btnShowAlphagrams.Text = bt.GetString("Alphagram");
-            else
                 btnShowAlphagrams.Text = bt.GetString("Word");
+            else
+                btnShowAlphagrams.Text = bt.GetString("Alphagram");
 
             chkMulticolumn.Text = bt.GetString("MultiColumn");
             chkHideKnown.Text = bt.GetString("HideKnownWords");
