@@ -346,17 +346,18 @@ namespace Hoot
                     command.CommandText = "INSERT INTO questions (question, correct, incorrect, streak, last_correct, difficulty,cardbox, next_scheduled) VALUES (@question, 0, 1, 0, 0, 0," + boxNumber.ToString() + ", " + next.ToString() + ");";
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@question", wd);
-                    command.ExecuteNonQuery();
-                    count++;
+                    count += command.ExecuteNonQuery();
                 }
                 catch (SQLiteException se)
                 {
                     // 19 is SQLite's constraint error code. Duplicate questions are skipped
-                    // quietly and any other SQLite error is shown. With the table's ON CONFLICT
-                    // IGNORE, a duplicate insert raises nothing, so count also includes duplicates
-                    // that were ignored.
+                    // quietly and any other SQLite error is shown. question_index has no conflict
+                    // clause, so a duplicate raises 19 here despite the column's ON CONFLICT IGNORE.
                     if (se.ErrorCode != 19)   /// UNIQUE constraint failed
                         MessageBox.Show(se.ToString());
+                    // This SQLite library leaves a failed statement unreset; a new text makes the
+                    // next word prepare a fresh one.
+                    command.CommandText = "";
 
                 }
             }
@@ -396,13 +397,15 @@ namespace Hoot
                     command.CommandText = "INSERT INTO questions (question, correct, incorrect, streak, last_correct, difficulty,cardbox, next_scheduled) VALUES (@question, 0, 1, 0, 0, 0," + boxNumber.ToString() + ", " + next.ToString() + ");";
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@question", wd);
-                    command.ExecuteNonQuery();
-                    count++;
+                    count += command.ExecuteNonQuery();
                 }
                 catch (SQLiteException se)
                 {
                     if (se.ErrorCode != 19)   /// UNIQUE constraint failed
                         MessageBox.Show(se.ToString());
+                    // This SQLite library leaves a failed statement unreset; a new text makes the
+                    // next word prepare a fresh one.
+                    command.CommandText = "";
 
                 }
             }
@@ -443,13 +446,15 @@ namespace Hoot
                     command.CommandText = "INSERT INTO questions (question, correct, incorrect, streak, last_correct, difficulty,cardbox, next_scheduled) VALUES (@question, 0, 1, 0, 0, 0," + boxNumber.ToString() + ", " + next.ToString() + ");";
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@question", word);
-                    command.ExecuteNonQuery();
-                    count++;
+                    count += command.ExecuteNonQuery();
                 }
                 catch (SQLiteException se)
                 {
                     if (se.ErrorCode != 19)   /// UNIQUE constraint failed
                         MessageBox.Show(se.ToString());
+                    // This SQLite library leaves a failed statement unreset; a new text makes the
+                    // next word prepare a fresh one.
+                    command.CommandText = "";
                 }
             }
             transaction.Commit();
@@ -485,13 +490,15 @@ namespace Hoot
                     command.CommandText = "INSERT INTO questions (question, correct, incorrect, streak, last_correct, difficulty,cardbox, next_scheduled) VALUES (@question, 0, 1, 0, 0, 0," + boxNumber.ToString() + ", " + next.ToString() + ");";
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@question", word.Word);
-                    command.ExecuteNonQuery();
-                    count++;
+                    count += command.ExecuteNonQuery();
                 }
                 catch (SQLiteException se)
                 {
                     if (se.ErrorCode != 19)   /// UNIQUE constraint failed
                         MessageBox.Show(se.ToString());
+                    // This SQLite library leaves a failed statement unreset; a new text makes the
+                    // next word prepare a fresh one.
+                    command.CommandText = "";
                 }
             }
             transaction.Commit();
@@ -1144,7 +1151,6 @@ namespace Hoot
             else
                 count = addListWords(cb, wordList, listTitle);
 
-            MessageBox.Show(string.Format("Added {0} words to list", count.ToString()));
             return count;
 
         }
@@ -1199,8 +1205,7 @@ namespace Hoot
                     command.CommandText = "INSERT INTO tblListWords (ListCardID, ListWord, lastscore, mean, attempts, last_attempt, difficulty, cardbox, next_scheduled) VALUES ( " + id.ToString() + ", @word, 0,0,0,0,0,0," + nextDate(0).ToString() + "); ";
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@word", word);
-                    command.ExecuteNonQuery();
-                    count++;
+                    count += command.ExecuteNonQuery();
                 }
                 catch (SQLiteException se)
                 {
@@ -1248,8 +1253,7 @@ namespace Hoot
                     command.CommandText = "INSERT INTO tblListWords (ListCardID, ListWord, lastscore, mean, attempts, last_attempt, difficulty, cardbox, next_scheduled) VALUES ( " + id.ToString() + ", @word, 0,0,0,0,0,0," + nextDate(0).ToString() + "); ";
                     command.Parameters.Clear();
                     command.Parameters.AddWithValue("@word", wd);
-                    command.ExecuteNonQuery();
-                    count++;
+                    count += command.ExecuteNonQuery();
                 }
                 catch (SQLiteException se)
                 {
@@ -1544,9 +1548,7 @@ namespace Hoot
 
             // dtDate turns the stored midnight back into a local date for the message.
             DateTime next = dtDate(list.next_scheduled);
-            // TimeSpan.Days truncates, and next is a midnight while now carries the time of day. A
-            // list due 4 midnights ahead, moved at 3 pm, reports 3 days.
-            int Days = (next - DateTime.Now).Days;
+            int Days = (next - DateTime.Today).Days;
             MessageBox.Show(string.Format("Moved {0} to box {1}: Due: {2} ({3} days)", title, list.cardbox, next.ToString("d"), Days));
 
 
@@ -1752,10 +1754,9 @@ namespace Hoot
                 // cardbox while nextDate uses 6. A passing value above 90 makes the divisor 0, and
                 // the resulting exception lands in the catch below.
                 newScore = ((decimal)mean - list.passing) / ((100 - list.passing) / 10);
-                difficulty = newScore;
+                // A mean below passing sends the list to box 0.
+                difficulty = Math.Max(newScore, 0);
 
-                // A mean below passing makes difficulty negative. No case in nextDate matches a
-                // negative box, so it falls through to the 480-day default.
                 int next = nextDate((int)difficulty);
                 // lastscore takes the list's previous mean before mean is overwritten with the new
                 // average, so the two columns hold the last two means. cardbox holds the unrounded

@@ -17,6 +17,8 @@ namespace Hoot
         public int next_scheduled;
         public int date_added;
 
+        public override string ToString() { return question; }
+
     }
 
 }

@@ -385,6 +385,7 @@ namespace Hoot
             this.button1.TabIndex = 35;
             this.button1.Text = "Drop List Word";
             this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.btnDropCard_Click);
             // 
             // lblCards
             // 
@@ -568,6 +569,7 @@ namespace Hoot
             this.btnCardQuizzes.TabIndex = 1;
             this.btnCardQuizzes.Text = "Card Quizzes (select)";
             this.btnCardQuizzes.UseVisualStyleBackColor = true;
+            this.btnCardQuizzes.Click += new System.EventHandler(this.btnCardQuizzes_Click);
             // 
             // frmCardBoxDev
             // 

@@ -180,6 +180,7 @@ namespace Hoot
 
             // Each subfolder under the program's data folder is treated as one lexicon, shown by
             // folder name.
+            if (!Directory.Exists(CardUtils.programData(cboProgram.Text))) return;
             List<string> lexicons = new List<string>(Directory.GetDirectories(CardUtils.programData(cboProgram.Text)));
             string strPi = CardUtils.programData(cboProgram.Text);
 
@@ -200,6 +201,7 @@ namespace Hoot
         {
             cboCardBox.Items.Clear();
 
+            if (!Directory.Exists(CardUtils.lexiconData(cboProgram.Text, cboLexicon.Text))) return;
             List<string> boxes = new List<string>(Directory.GetFiles(CardUtils.lexiconData(cboProgram.Text, cboLexicon.Text)));
             string strLi = CardUtils.lexiconData(cboProgram.Text, cboLexicon.Text);
 
@@ -307,9 +309,7 @@ namespace Hoot
             {
                 if (lstWords.SelectedIndex != -1)
                 {
-                    ZWord zz = (ZWord)lstWords.Items[aw];
-                    string cc = string.Copy(zz.question.ToString());
-                    lstCards.Add(cc);
+                    lstCards.Add(lstWords.GetItemText(lstWords.Items[aw]));
                 }
             }
 
@@ -359,7 +359,7 @@ namespace Hoot
             if (bDrop) MessageBox.Show("Deleted list " + cboListTitles.Text);
             else MessageBox.Show("Unable to delete list " + cboListTitles.Text);
 
-            cboListTitles.Refresh();
+            cboCardBox_SelectedIndexChanged(sender, e);
         }
 
         private void btnCreateCardDatabase_Click(object sender, EventArgs e)
@@ -370,6 +370,12 @@ namespace Hoot
             string dbSource = CardUtils.dbSource(cbDetails);
             if (!File.Exists(dbSource)) CardUtils.createDatabase(cbDetails);
             else MessageBox.Show("Database already exists");
+            cboProgram_SelectedIndexChanged(sender, e);
+        }
+
+        private void btnCardQuizzes_Click(object sender, EventArgs e)
+        {
+            OpenSibling(new frmCardQuizzes());
         }
 
         private void cboProgramSelect_SelectedIndexChanged(object sender, EventArgs e)
@@ -590,6 +596,7 @@ namespace Hoot
         {
             // handle cboHootLexicons
             cboHootLexicons.Items.Clear();
+            if (!Directory.Exists(CardUtils.programData(cboProgramSelect.Text))) return;
             List<string> subdirectoryEntries = new List<string>(Directory.GetDirectories(CardUtils.programData(cboProgramSelect.Text)));
             string strPi = CardUtils.programData(cboProgramSelect.Text);
             foreach (string s in subdirectoryEntries) cboHootLexicons.Items.Add(Path.GetFileName(s));
@@ -641,6 +648,7 @@ namespace Hoot
             setBoxOptions();
 
             // remove boxes already existing
+            if (!Directory.Exists(CardUtils.lexiconData(cboProgramSelect.Text, cboHootLexicons.Text))) return;
             List<string> lexicons = new List<string>(Directory.GetFiles(CardUtils.lexiconData(cboProgramSelect.Text, cboHootLexicons.Text)));
             foreach (string strL in lexicons)
             {
@@ -685,7 +693,7 @@ namespace Hoot
             lstAnagrams.Items.Clear();
             if (lstWords.SelectedIndex != -1)
             {
-                List<HookSet> hk = Anagrams.get_anagrams(lstWords.SelectedItem.ToString(), ElveVia.hootData);
+                List<HookSet> hk = Anagrams.get_anagrams(lstWords.GetItemText(lstWords.SelectedItem), ElveVia.hootData);
                 foreach (HookSet hs in hk)
                 {
                     lstAnagrams.Items.Add(hs);

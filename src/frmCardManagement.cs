@@ -163,9 +163,7 @@ namespace Hoot
             {
                 if (this.lstWords.SelectedIndex != -1)
                 {
-                    ZWord item = (ZWord) this.lstWords.Items[num];
-                    string str = string.Copy(item.question.ToString());
-                    xs.Add(str);
+                    xs.Add(this.lstWords.GetItemText(this.lstWords.Items[num]));
                 }
             }
             // Nothing selected means no database call, but the view is still reloaded below.
@@ -209,7 +207,7 @@ namespace Hoot
                 {
                     MessageBox.Show("Unable to delete list " + this.cboListTitles.Text);
                 }
-                this.cboListTitles.Refresh();
+                this.cboCardBox_SelectedIndexChanged(sender, e);
             }
         }
 
@@ -221,9 +219,7 @@ namespace Hoot
             {
                 if (this.lstWords.SelectedIndex != -1)
                 {
-                    ZWord item = (ZWord) this.lstWords.Items[num];
-                    string str = string.Copy(item.question.ToString());
-                    xs.Add(str);
+                    xs.Add(this.lstWords.GetItemText(this.lstWords.Items[num]));
                 }
             }
             // Nothing selected means no call, but the list view is still refreshed.
@@ -442,10 +438,7 @@ namespace Hoot
                         }
                         if (xs.Count > 0)
                         {
-                            foreach (int num2 in this.lstWords.SelectedIndices)
-                            {
-                                CardUtils.moveCards(cb, xs, 0);
-                            }
+                            CardUtils.moveCards(cb, xs, 0);
                         }
                         break;
                     }
@@ -492,10 +485,7 @@ namespace Hoot
                         }
                         if (xs.Count > 0)
                         {
-                            foreach (int num2 in this.lstWords.SelectedIndices)
-                            {
-                                CardUtils.moveCards(cb, xs, 1);
-                            }
+                            CardUtils.moveCards(cb, xs, 1);
                         }
                         break;
                     }
@@ -519,9 +509,10 @@ namespace Hoot
                         if (this.cboListTitles.SelectedIndex != -1)
                         {
                             string title = this.cboListTitles.Text;
-                            // The box number from numMoveBox (0–10) is passed directly as the
-                            // target.
-                            CardUtils.moveList(cb, title, (int) this.numMoveBox.Value);
+                            HList list = CardUtils.getList(cb, title);
+                            list.cardbox = this.numMoveBox.Value;
+                            list.next_scheduled = CardUtils.nextDate((int) list.cardbox);
+                            CardUtils.saveList(cb, list);
                         }
                         this.cboCardBox_SelectedIndexChanged(sender, e);
                         break;
@@ -589,10 +580,7 @@ namespace Hoot
                         }
                         if (xs.Count > 0)
                         {
-                            foreach (int num2 in this.lstWords.SelectedIndices)
-                            {
-                                CardUtils.moveCards(cb, xs, 2);
-                            }
+                            CardUtils.moveCards(cb, xs, 2);
                         }
                         break;
                     }
@@ -690,8 +678,7 @@ namespace Hoot
             this.cboCardBox.Items.Clear();
             this.cboCardBox.Text = "";
             this.cboCardBox_SelectedIndexChanged(sender, e);
-            // Directory.GetFiles throws DirectoryNotFoundException when the lexicon folder does
-            // not exist.
+            if (!Directory.Exists(CardUtils.lexiconData(this.cboProgram.Text, this.cboLexicon.Text))) return;
             List<string> list = new List<string>(Directory.GetFiles(CardUtils.lexiconData(this.cboProgram.Text, this.cboLexicon.Text)));
             string data = CardUtils.lexiconData(this.cboProgram.Text, this.cboLexicon.Text);
             foreach (string str2 in list)
@@ -747,8 +734,9 @@ namespace Hoot
         private void cboNewCardbox_SelectionChangeCommitted(object sender, EventArgs e)
         {
             this.cboNewCardbox.Visible = false;
-            this.cboCardBox.Items.Add(this.cboNewCardbox.SelectedItem);
-            this.cboCardBox.SelectedText = this.cboNewCardbox.SelectedText;
+            if (!this.cboCardBox.Items.Contains(this.cboNewCardbox.SelectedItem))
+                this.cboCardBox.Items.Add(this.cboNewCardbox.SelectedItem);
+            this.cboCardBox.SelectedItem = this.cboNewCardbox.SelectedItem;
             this.cboCardBox.Focus();
         }
 
@@ -760,6 +748,7 @@ namespace Hoot
             this.cboLexicon_SelectedIndexChanged(sender, e);
             // Each subfolder of the program's data folder is offered as a lexicon under its folder
             // name.
+            if (!Directory.Exists(CardUtils.programData(this.cboProgram.Text))) return;
             List<string> list = new List<string>(Directory.GetDirectories(CardUtils.programData(this.cboProgram.Text)));
             string data = CardUtils.programData(this.cboProgram.Text);
             foreach (string str2 in list)
@@ -842,8 +831,8 @@ namespace Hoot
                     {
                         this.lstAnagrams.Items.Add(set);
                     }
-                    int selectedIndex = this.lstWords.SelectedIndex;
-                    ZWord item = (ZWord) this.lstWords.Items[selectedIndex];
+                    if (!(this.lstWords.SelectedItem is ZWord)) return;
+                    ZWord item = CardUtils.getCard(new Cardbox(this.cboProgram.Text, this.cboLexicon.Text, this.cboCardBox.Text), this.lstWords.Text);
                     this.lblWordInfo.Text = string.Format("Word: {0}  box {1}  Due: {2}\r\n", item.question, item.cardbox, CardUtils.dtDate(item.next_scheduled).ToShortDateString()) + string.Format("Correct: {0} times  Streak:{1}  Last Correct:{2}", item.correct, item.streak, CardUtils.dtDate(item.last_correct));
                 }
             }
