@@ -210,10 +210,10 @@ namespace Hoot
             btnNext.Size = new Size(110, 30);
             btnNext.Text = bt.GetString("Next");
             btnNext.Click += new EventHandler(btnNext_Click);
-            lblResult.Location = new Point(250, 150);
-            lblResult.Size = new Size(222, 50);
-            lstAnswers.Location = new Point(12, 206);
-            lstAnswers.Size = new Size(460, 180);
+            lblResult.Location = new Point(12, 186);
+            lblResult.Size = new Size(460, 36);
+            lstAnswers.Location = new Point(12, 226);
+            lstAnswers.Size = new Size(460, 160);
             lstAnswers.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
             ClientSize = new Size(484, 400);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -13,6 +14,8 @@ namespace Hoot.Tests
         public CardTests() { TestData.Load(); }
 
         static Timer closer;
+        static readonly Cardbox anagrams = new Cardbox("Hoot", "Sample", "Anagrams");
+        static readonly Cardbox lists = new Cardbox("Hoot", "Sample", "List");
 
         /// <summary>
         /// Closes the program's message boxes as soon as they open, so no test waits on one.
@@ -20,7 +23,7 @@ namespace Hoot.Tests
         static void CloseMessageBoxes()
         {
             if (closer != null) return;
-            closer = new Timer { Interval = 100 };
+            closer = new Timer { Interval = 50 };
             closer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
@@ -29,25 +32,282 @@ namespace Hoot.Tests
             closer.Start();
         }
 
-        [Fact]
-        public void Scratch2()
+        static FieldInfo FieldOf(Type t, string name)
         {
-            CloseMessageBoxes();
-            var f = new frmCombo();
-            f.Show();
-            typeof(frmSearchBase).GetField("resultSet", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, Searches.Search(4, "AT", ElveVia.hootData));
-            typeof(frmSearchBase).GetMethod("AnagramCards_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
-            Assert.Equal(5, CardUtils.getCards(new Cardbox("Hoot", "Sample", "Anagrams")).Count);
+            for (; t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return f;
+            }
+            return null;
+        }
+
+        static T Get<T>(object o, string name) { return (T)FieldOf(o.GetType(), name).GetValue(o); }
+
+        static void Call(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (m != null) { m.Invoke(o, new object[] { o, EventArgs.Empty }); return; }
+            }
+            throw new MissingMethodException(name);
+        }
+
+        static DateTime Due(ZWord z) { return CardUtils.dtDate(z.next_scheduled).Date; }
+
+        /// <summary>
+        /// The hooks of AT: ATE CAT EAT HAT QAT RAT, five alphagrams.
+        /// </summary>
+        static List<HookSet> HooksOfAt() { return Searches.Search(4, "AT", ElveVia.hootData); }
+
+        static void Answer(frmCardQuiz quiz, string answer)
+        {
+            Get<TextBox>(quiz, "txtAnswer").Text = answer;
+            Call(quiz, "btnGrade_Click");
+            Call(quiz, "btnNext_Click");
         }
 
         [Fact]
-        public void Scratch()
+        public void SaveToAnagramBoxThenQuizOneRightOneWrong()
         {
             CloseMessageBoxes();
-            var cb = new Cardbox("Hoot", "Sample", "Anagrams");
-            int n = CardUtils.addCards(cb, 0, Searches.Search(4, "AT", ElveVia.hootData), 1);
-            Console.WriteLine(string.Join(" ", CardUtils.getCards(cb).Select(z => z.question)));
-            Assert.Equal(5, n);
+            var search = new frmCombo();
+            search.Show();
+            FieldOf(typeof(frmCombo), "resultSet").SetValue(search, HooksOfAt());
+            Call(search, "AnagramCards_Click");
+            search.Close();
+            Assert.Equal(new[] { "ACT", "AET", "AHT", "AQT", "ART" }, CardUtils.getCards(anagrams).Select(z => z.question).OrderBy(q => q).ToArray());
+            Assert.All(CardUtils.getCards(anagrams), z => Assert.Equal(DateTime.Today.AddDays(1), Due(z)));
+
+            var quiz = new frmCardQuiz(anagrams, new List<ZWord> { CardUtils.getCard(anagrams, "AET"), CardUtils.getCard(anagrams, "ART") });
+            quiz.Show();
+            Answer(quiz, "ate eat eta tea");
+            Answer(quiz, "rat");
+            quiz.Close();
+
+            ZWord right = CardUtils.getCard(anagrams, "AET");
+            ZWord wrong = CardUtils.getCard(anagrams, "ART");
+            Assert.Equal(1, right.cardbox);
+            Assert.Equal(1, right.streak);
+            Assert.Equal(DateTime.Today.AddDays(4), Due(right));
+            Assert.Equal(0, wrong.cardbox);
+            Assert.Equal(0, wrong.correct);
+            Assert.Equal(DateTime.Today.AddDays(1), Due(wrong));
+        }
+
+        [Fact]
+        public void ListFromSpecsScoredAboveThenBelowPassing()
+        {
+            CloseMessageBoxes();
+            var specs = new frmListSpecs(lists, HooksOfAt());
+            specs.Show();
+            Get<TextBox>(specs, "txtTitle").Text = "At";
+            Get<ComboBox>(specs, "cboQuizType").SelectedItem = "Anagrams";
+            Get<NumericUpDown>(specs, "numBox").Value = 2;
+            Call(specs, "btnOK_Click");
+            HList made = CardUtils.getList(lists, "At");
+            Assert.Equal(1, made.quiz_type);
+            Assert.Equal(70, made.passing);
+            Assert.Equal(2, made.cardbox);
+            Assert.Equal(new[] { "AET", "ACT", "AHT", "AQT", "ART" }, CardUtils.getListWords(lists, "At").Select(w => w.word).ToArray());
+
+            string[] answers = { "ATE EAT ETA TEA", "CAT", "HAT", "QAT", "ART RAT TAR" };
+            var quiz = new frmCardQuiz(lists, "At");
+            quiz.Show();
+            foreach (string a in answers) Answer(quiz, a);
+            quiz.Close();
+            HList passed = CardUtils.getList(lists, "At");
+            Assert.Equal(100, passed.mean);
+            Assert.Equal(10, passed.cardbox);
+            Assert.All(CardUtils.getListWords(lists, "At"), w => Assert.Equal(1, w.cardbox));
+
+            quiz = new frmCardQuiz(lists, "At");
+            quiz.Show();
+            foreach (string a in answers) Answer(quiz, "");
+            quiz.Close();
+            HList failed = CardUtils.getList(lists, "At");
+            Assert.Equal(0, failed.mean);
+            Assert.Equal(0, failed.cardbox);
+            Assert.Equal(DateTime.Today.AddDays(1), CardUtils.dtDate(failed.next_scheduled).Date);
+        }
+
+        [Fact]
+        public void ListQuizGoesOnWithTheWordsLeft()
+        {
+            CloseMessageBoxes();
+            CardUtils.addList(lists, new HList { title = "At", description = "", quiz_type = 4, passing = 70 }, new List<string> { "CAT", "HAT", "QAT" });
+            var quiz = new frmCardQuiz(lists, "At");
+            quiz.Show();
+            Answer(quiz, "CATS");
+            quiz.Close();
+            quiz = new frmCardQuiz(lists, "At");
+            Assert.Equal(new[] { "HAT", "QAT" }, Get<List<HListWord>>(quiz, "listWords").Select(w => w.word).ToArray());
+        }
+
+        [Fact]
+        public void EditListInformation()
+        {
+            CloseMessageBoxes();
+            CardUtils.addList(lists, new HList { title = "At", description = "", quiz_type = 1, passing = 70 }, new List<string> { "CAT" });
+            var specs = new frmListSpecs(lists, "At");
+            specs.Show();
+            Get<TextBox>(specs, "txtDescription").Text = "Hooks of AT";
+            Get<ComboBox>(specs, "cboQuizType").SelectedItem = "Hooks";
+            Get<NumericUpDown>(specs, "numPassing").Value = 80;
+            Call(specs, "btnOK_Click");
+            HList l = CardUtils.getList(lists, "At");
+            Assert.Equal("Hooks of AT", l.description);
+            Assert.Equal(4, l.quiz_type);
+            Assert.Equal(80, l.passing);
+        }
+
+        [Fact]
+        public void CardQuizzesShowsScheduleAndBeginsQuiz()
+        {
+            CloseMessageBoxes();
+            CardUtils.addCards(anagrams, 0, HooksOfAt(), 1);
+            var screen = new frmCardQuizzes();
+            screen.Show();
+            Get<ComboBox>(screen, "cboCardBox").SelectedItem = "Anagrams";
+            Assert.Equal("Box 0\t5 cards", Get<TextBox>(screen, "txtCardBoxes").Text.Trim());
+            Assert.StartsWith("5 cards\tDue Tomorrow", Get<TextBox>(screen, "txtSchedules").Text);
+            Get<DateTimePicker>(screen, "dtScheduled").Value = DateTime.Today.AddDays(1);
+            Call(screen, "btnCardQuiz_Click");
+            frmCardQuiz quiz = Application.OpenForms.OfType<frmCardQuiz>().Single();
+            Assert.Equal(5, Get<List<ZWord>>(quiz, "cards").Count);
+            quiz.Close();
+            screen.Close();
+        }
+
+        [Fact]
+        public void SelectLexiconDialogGivesTheChosenId()
+        {
+            var dlg = new frmSelectLexiconDialog();
+            dlg.Show();
+            Call(dlg, "btnOK_Click");
+            Assert.Equal(1, dlg.LexiconID);
+            Assert.Equal(DialogResult.OK, dlg.DialogResult);
+        }
+
+        [Fact]
+        public void CardManagementMovesEachSelectedCardOnce()
+        {
+            CloseMessageBoxes();
+            CardUtils.addCards(anagrams, 0, HooksOfAt(), 1);
+            CardUtils.addList(lists, new HList { title = "At", description = "", quiz_type = 1, passing = 70 }, new List<string> { "CAT" });
+            var screen = new frmCardManagement();
+            screen.Show();
+            var words = Get<ListBox>(screen, "lstWords");
+            Get<ComboBox>(screen, "cboCardBox").SelectedItem = "Anagrams";
+            Call(screen, "btnGetAll_Click");
+            foreach (string q in new[] { "AET", "ACT" }) words.SetSelected(words.Items.Cast<ZWord>().ToList().FindIndex(z => z.question == q), true);
+            Call(screen, "btnMoveNext_Click");
+            Assert.Equal(new[] { "ACT", "AET" }, CardUtils.getCardBox(anagrams, 1).Select(z => z.question).OrderBy(q => q).ToArray());
+
+            Get<DateTimePicker>(screen, "dtScheduled").Value = DateTime.Today.AddDays(10);
+            Call(screen, "btnGetScheduled_Click");
+            words.SelectedIndex = words.Items.Cast<ZWord>().ToList().FindIndex(z => z.question == "AET");
+            Assert.Contains("Correct: 1 times  Streak:1", Get<Label>(screen, "lblWordInfo").Text);
+            Get<NumericUpDown>(screen, "numMoveBox").Value = 3;
+            Call(screen, "btnMoveSpecific_Click");
+            Assert.Equal(DateTime.Today.AddDays(12), Due(CardUtils.getCard(anagrams, "AET")));
+
+            Get<ComboBox>(screen, "cboCardBox").SelectedItem = "List";
+            Call(screen, "btnMoveSpecific_Click");
+            Assert.Equal(3, CardUtils.getList(lists, "At").cardbox);
+            Call(screen, "btnDropList_Click");
+            Assert.Empty(Get<ComboBox>(screen, "cboListTitles").Items);
+            screen.Close();
+        }
+
+        [Fact]
+        public void CardBoxDevMovesTheSelectedCardAndDropsListWords()
+        {
+            CloseMessageBoxes();
+            CardUtils.addCards(anagrams, 0, HooksOfAt(), 1);
+            CardUtils.addList(lists, new HList { title = "At", description = "", quiz_type = 4, passing = 70 }, new List<string> { "CAT", "HAT" });
+            var dev = new frmCardBoxDev();
+            dev.Show();
+            var words = Get<ListBox>(dev, "lstWords");
+            Get<ComboBox>(dev, "cboCardBox").SelectedItem = "Anagrams";
+            Call(dev, "btnGetBox_Click");
+            words.SelectedIndex = 0;
+            string moved = ((ZWord)words.SelectedItem).question;
+            Call(dev, "btnMoveNext_Click");
+            Assert.Equal(1, CardUtils.getCard(anagrams, moved).cardbox);
+
+            Get<ComboBox>(dev, "cboCardBox").SelectedItem = "List";
+            Call(dev, "btnGetBox_Click");
+            words.SelectedIndex = 0;
+            Get<Button>(dev, "button1").PerformClick();
+            Assert.Equal(new[] { "HAT" }, CardUtils.getListWords(lists, "At").Select(w => w.word).ToArray());
+            dev.Close();
+        }
+
+        [Fact]
+        public void CardBoxDevCreatesBoxWhenNoCardFolderExists()
+        {
+            CloseMessageBoxes();
+            Directory.Delete(TestData.Folder + "Cards");
+            new SQLiteDataSetTableAdapters.tblLexiconsTableAdapter().Fill(ElveVia.hootData.tblLexicons);
+            var dev = new frmCardBoxDev();
+            dev.Show();
+            Get<ComboBox>(dev, "cboNewCardBox").SelectedItem = "Hooks";
+            Call(dev, "btnCreateCardDatabase_Click");
+            Assert.True(File.Exists(CardUtils.dbSource(new Cardbox("Hoot", "Sample", "Hooks"))));
+            Assert.Contains("Hooks", Get<ComboBox>(dev, "cboCardBox").Items.Cast<string>());
+            dev.Close();
+        }
+
+        [Fact]
+        public void BoxDaysMatchNextDate()
+        {
+            int[] days = { 1, 4, 7, 12, 20, 30, 60, 90, 150, 270, 480, 480 };
+            for (int box = 0; box < days.Length; box++)
+            {
+                Assert.Equal(days[box], CardUtils.boxDays(box));
+                Assert.Equal(CardUtils.unixDate(DateTime.Today.AddDays(days[box])), CardUtils.nextDate(box));
+            }
+        }
+
+        [Fact]
+        public void MoveForwardBackAndToZero()
+        {
+            CloseMessageBoxes();
+            CardUtils.addCards(anagrams, 5, new List<string> { "CAT" }, 30);
+            ZWord z = CardUtils.moveCard(anagrams, "ACT", (int)CardUtils.boxmove.forward);
+            Assert.Equal(6, z.cardbox);
+            Assert.Equal(DateTime.Today.AddDays(60), Due(CardUtils.getCard(anagrams, "ACT")));
+            z = CardUtils.moveCard(anagrams, "ACT", (int)CardUtils.boxmove.back);
+            Assert.Equal(3, z.cardbox);
+            Assert.Equal(0, CardUtils.getCard(anagrams, "ACT").streak);
+            z = CardUtils.moveCard(anagrams, "ACT", (int)CardUtils.boxmove.zero);
+            Assert.Equal(0, z.cardbox);
+            Assert.Equal(DateTime.Today.AddDays(1), Due(CardUtils.getCard(anagrams, "ACT")));
+        }
+
+        [Fact]
+        public void DueQueriesTakeCardsDueOnOrBeforeTheDay()
+        {
+            CloseMessageBoxes();
+            CardUtils.addCards(anagrams, 0, new List<string> { "CAT" }, 1);
+            CardUtils.addCards(anagrams, 1, new List<string> { "HAT" }, 4);
+            Assert.Empty(CardUtils.getCardsDue(anagrams, DateTime.Today));
+            Assert.Equal(new[] { "ACT" }, CardUtils.getCardsDue(anagrams, DateTime.Today.AddDays(1)).Select(z => z.question).ToArray());
+            Assert.Equal(new[] { "ACT", "AHT" }, CardUtils.getCardsDue(anagrams, DateTime.Today.AddDays(4)).Select(z => z.question).ToArray());
+            Assert.Equal("Tomorrow", CardUtils.dueDays(DateTime.Today.AddDays(1)));
+        }
+
+        [Fact]
+        public void DuplicatesAreSkippedAndNotCounted()
+        {
+            CloseMessageBoxes();
+            var hooks = new Cardbox("Hoot", "Sample", "Hooks");
+            Assert.Equal(2, CardUtils.addWords(hooks, 0, new List<string> { "CAT", "CAT", "HAT" }, 1));
+            Assert.Equal(2, CardUtils.getCards(hooks).Count);
+            CardUtils.addList(lists, new HList { title = "At", description = "", quiz_type = 4, passing = 70 }, new List<string>());
+            Assert.Equal(2, CardUtils.addListWords(lists, new List<string> { "CAT", "CAT", "HAT" }, "At"));
         }
     }
 }
