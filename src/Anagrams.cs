@@ -130,14 +130,14 @@ namespace Hoot
                     {
                         HookSet item = new HookSet();
                         item = Conversions.DataRowToHookSet(row, hayfield);
-                        // cannon ends as the last letter, from A to Z, whose counts differ, which
-                        // is the letter a blank stood for. With no blank it stays ' '. With more
-                        // than one blank only the highest such letter is marked.
-                        for (i = 0; i < 26; i++) if (letters_a[i] != letters_b[i]) cannon = Convert.ToChar(i + 65);
-                        int index = item.Special.IndexOf(cannon);
-                        // The marked letter in Special is lowercased by adding 32 to the uppercase
-                        // code. A hit at index 0 is not changed because the test is index > 0.
-                        if (index > 0) item.Special = item.Special.Substring(0, index) + Convert.ToChar(cannon + 32).ToString() + item.Special.Substring(index + 1);
+                        // Each letter the word holds more often than the rack stood for a blank;
+                        // one still-uppercase copy is lowercased per extra occurrence.
+                        for (i = 0; i < 26; i++) for (int n = letters_a[i]; n < letters_b[i]; n++)
+                        {
+                            cannon = Convert.ToChar(i + 65);
+                            int index = item.Special.IndexOf(cannon);
+                            if (index >= 0) item.Special = item.Special.Substring(0, index) + Convert.ToChar(cannon + 32).ToString() + item.Special.Substring(index + 1);
+                        }
                         results.Add(item);
                     }
                 }
@@ -204,7 +204,9 @@ namespace Hoot
             int i = 0;
             
             // Passing size as both the minimum and the maximum keeps only whole words of exactly
-            // that length.
+            // that length. The list limit applies to the final list only.
+            bool limited = Flags.listLimited;
+            Flags.listLimited = false;
             superset = get_superanagram(word, hayfield, size, size);
 
             foreach (HookSet entry in superset)
@@ -213,9 +215,9 @@ namespace Hoot
                 foreach (char c in letter)
                 {
                     // Removes one copy of each rack letter from the whole word, leaving the
-                    // letters still to be anagrammed. If the rack holds a '?', IndexOf returns -1
-                    // and Remove throws.
+                    // letters still to be anagrammed. A '?' is not in the word and is skipped.
                     i = superword.IndexOf(c);
+                    if (i < 0) continue;
                     superword = superword.Remove(i, 1);
                 }
                 anagrams = get_anagrams(superword, hayfield);
@@ -228,11 +230,11 @@ namespace Hoot
                     results.Add(pile);
                 }
             }
-            return results;
+            Flags.listLimited = limited;
+            return limited ? Hoot.Limits.get_LimitedResults(results) : results;
         }
         /// <summary>
-        /// In-memory version of the compound search, with the same rules and the same '?'
-        /// limitation.
+        /// In-memory version of the compound search, with the same rules.
         /// </summary>
         static public List<HookSet> get_CompoundAnagram(string word, List<HookSet> hayfield, int size)
         {
@@ -254,6 +256,7 @@ namespace Hoot
                 foreach (char c in letter)
                 {
                     i = superword.IndexOf(c);
+                    if (i < 0) continue;
                     superword = superword.Remove(i, 1);
                 }
                 anagrams = get_anagrams(superword, hayfield);

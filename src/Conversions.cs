@@ -70,10 +70,9 @@ namespace Hoot
                     if (!(Flags.InnerGet()))
                     {
                         string word = dr["Word"].ToString();
-                        // Validity of the inner words is checked against the same table the rows
-                        // came from.
-                        innerfront = Judge.wordJudge(word.Substring(1), hayfield);
-                        innerback = Judge.wordJudge(word.Substring(0, word.Length - 1), hayfield);
+                        // Validity of the inner words is checked against the loaded lexicon.
+                        innerfront = Judge.wordJudge(word.Substring(1), ElveVia.hootData.tblLanneRels);
+                        innerback = Judge.wordJudge(word.Substring(0, word.Length - 1), ElveVia.hootData.tblLanneRels);
                     }
                     else
                     {

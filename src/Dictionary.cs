@@ -107,9 +107,9 @@ namespace Hoot
                     .OrderBy(item => item.Word.Length)
                     .ThenBy(item => item.Word.ToString())
                     .ToList();
-                // No comparer is passed, so Distinct uses HookSet's default equality. The sorted
-                // order is kept.
-                wordarray = topSort.Cast<HookSet>().Distinct().ToList();
+                // Words are compared by text, so a word with two matching definitions is kept
+                // once. The sorted order is kept.
+                wordarray = topSort.Cast<HookSet>().Distinct(new HookSetComparer()).ToList();
             }
 
             if (Flags.listLimited)

@@ -502,7 +502,11 @@ namespace Hoot
             // The pattern asks for at least two letters before the join letter and at least two
             // after it. The final length cap is Flags.lenLimit.
             string pattern = "*??*" + letter.ToString() + "*??*";
+            // The list limit applies to the final list only.
+            bool limited = Flags.listLimited;
+            Flags.listLimited = false;
             results = Pattern.get_pattern(pattern, Flags.lenLimit, hayfield);
+            Flags.listLimited = limited;
 
             foreach (HookSet word in results)
             {
@@ -561,7 +565,11 @@ namespace Hoot
             var joinResults = new List<HookSet>();
             HookSet newHook = new HookSet();
             string pattern = "*??*" + letters + "*??*";
+            // The list limit applies to the final list only.
+            bool limited = Flags.listLimited;
+            Flags.listLimited = false;
             results = Pattern.get_pattern(pattern, Flags.lenLimit, hayfield);
+            Flags.listLimited = limited;
             foreach (HookSet item in results)
             {
                 string candidate = item.Word;
@@ -667,7 +675,11 @@ namespace Hoot
 
             // The base words are every lannerel of the given size. Each base word then has one
             // letter inserted at each inner position.
+            // The list limit applies to the final list only.
+            bool limited = Flags.listLimited;
+            Flags.listLimited = false;
             results = Letters.get_ByLetterCount(wordsize, hayfield);
+            Flags.listLimited = limited;
             foreach (HookSet result in results)
             {
                 string candidate = result.Word;

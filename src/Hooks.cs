@@ -14,8 +14,7 @@ namespace Hoot
     {
         /// <summary>
         /// Finds words one letter longer than word that contain it at the front or back. A
-        /// candidate that matches both ways is added twice. For example, word "AA" and candidate
-        /// "AAA" give two entries.
+        /// candidate that matches both ways is added once.
         /// </summary>
         public static List<HookSet> get_Hooks(string word, SQLiteDataSet hayfield)
         {
@@ -38,7 +37,7 @@ namespace Hoot
                         hooks.Add(Conversions.DataRowToHookSet(row, hayfield));
                     // A back hook keeps the first word.Length letters. "CATS" cut to 3 letters
                     // gives "CAT".
-                    if (word.Equals(wordtomatch.Substring(0, word.Length)))
+                    else if (word.Equals(wordtomatch.Substring(0, word.Length)))
                         hooks.Add(Conversions.DataRowToHookSet(row, hayfield));
                 }
             }
@@ -282,15 +281,14 @@ namespace Hoot
                 return hooks;
         }
         /// <summary>
-        /// Unlike the lexicon overload, Fhooks and Bhooks are not trimmed here, so a
-        /// whitespace-only hook field counts as a hook.
+        /// Like the lexicon overload, a whitespace-only hook field counts as empty.
         /// </summary>
         public static List<HookSet> hasHooks(List<HookSet> hayfield, int min, int max)
         {
             var hooks = new List<HookSet>();
 
             foreach (HookSet row in hayfield.Where(x => x.Word.Length >= min).Where(x => x.Word.Length <= max))
-                if ((row.Fhooks.Length + row.Bhooks.Length) != 0)
+                if ((row.Fhooks.Trim().Length + row.Bhooks.Trim().Length) != 0)
                     hooks.Add(row);
             hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
@@ -521,8 +519,7 @@ namespace Hoot
 
         /// <summary>
         /// Checks each list word with letters in front against ElveVia.hootData, not against the
-        /// list. The list's own entry is annotated and returned. Its Fhooks is replaced by the
-        /// longer word's Fhooks plus "(prefix)".
+        /// list. A copy of the list entry is returned, its Fhooks followed by "(prefix)".
         /// </summary>
         public static List<HookSet> isPrefix(string letters, List<HookSet> hayfield)
         {
@@ -537,11 +534,8 @@ namespace Hoot
                 tempHs = HookSet.findWord(tempWord, ElveVia.hootData);
                 if (!(tempHs == null))
                 {
-                    trow = new HookSet();
-                    // trow then refers to the list entry itself, so the caller's list objects are
-                    // changed.
-                    trow = row;
-                    trow.Fhooks = tempHs.Fhooks + "(" + letters.ToLower() + ')';
+                    trow = new HookSet(row);
+                    trow.Fhooks = row.Fhooks + "(" + letters.ToLower() + ')';
                     hooks.Add(trow);
                 }
             }
@@ -554,8 +548,7 @@ namespace Hoot
 
         /// <summary>
         /// The suffix counterpart of the list isPrefix. It looks up word + letters in
-        /// ElveVia.hootData and sets the entry's Bhooks to "(suffix)" plus the longer word's
-        /// Bhooks.
+        /// ElveVia.hootData and returns a copy whose Bhooks is "(suffix)" plus the word's Bhooks.
         /// </summary>
         public static List<HookSet> isSuffix(string letters, List<HookSet> hayfield)
         {
@@ -571,9 +564,8 @@ namespace Hoot
 
                 if (!(tempHs == null))
                 {
-                    trow = new HookSet();
-                    trow = row;
-                    trow.Bhooks = '(' + letters.ToLower() + ')' + tempHs.Bhooks;
+                    trow = new HookSet(row);
+                    trow.Bhooks = '(' + letters.ToLower() + ')' + row.Bhooks;
                     hooks.Add(trow);
                 }
             }
@@ -671,9 +663,9 @@ namespace Hoot
         }
 
         /// <summary>
-        /// Appends the hook letters found in the lexicon to each entry's existing Fhooks/Bhooks,
-        /// then lowercases them. The list is a new list, but the HookSet objects are the caller's,
-        /// so the caller's entries are changed. Repeated calls add the same letters again.
+        /// Sets each entry's Fhooks/Bhooks to the hook letters found in the lexicon, lowercased.
+        /// The list is a new list, but the HookSet objects are the caller's, so the caller's
+        /// entries are changed.
         /// </summary>
         public static List<HookSet> get_ListHooks(List<HookSet> inlist, SQLiteDataSet hayfield)
         {
@@ -688,6 +680,7 @@ namespace Hoot
                 // The filter already keeps only words one letter longer, so the length test below
                 // always passes. The lexicon is scanned once per entry, with no lenLimit applied.
                 filter = $"Len(Word) = {(entry.Word.Length + 1)}";
+                entry.Fhooks = entry.Bhooks = "";
                 foreach (DataRow row in hayfield.tblLanneRels.Select(filter))
                 {
                     wordIDtomatch = (int)row["WordID"];

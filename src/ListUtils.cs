@@ -50,7 +50,7 @@ namespace Hoot
                 if (File.Exists(fname))
                 {
                     string sMessage = string.Format("{0} {1}\r\n{2}?", fname, rm.GetString("FileExists"), rm.GetString("Overwrite"));
-                    string sTitle = rm.GetString("File Exists") + " . . .";
+                    string sTitle = rm.GetString("FileExists") + " . . .";
                     DialogResult result = MessageBox.Show(sMessage, sTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                     if (result == DialogResult.No)
@@ -112,7 +112,7 @@ namespace Hoot
                 if (File.Exists(fname))
                 {
                     string sMessage = string.Format("{0} {1}\r\n{2}?", fname, rm.GetString("FileExists"), rm.GetString("Overwrite"));
-                    string sTitle = rm.GetString("File Exists") + " . . .";
+                    string sTitle = rm.GetString("FileExists") + " . . .";
                     DialogResult result = MessageBox.Show(sMessage, sTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                     if (result == DialogResult.No)
@@ -162,7 +162,7 @@ namespace Hoot
                 if (File.Exists(fname))
                 {
                     string sMessage = string.Format("{0} {1}\r\n{2}?", fname, rm.GetString("FileExists"), rm.GetString("Overwrite"));
-                    string sTitle = rm.GetString("File Exists") + " . . .";
+                    string sTitle = rm.GetString("FileExists") + " . . .";
                     DialogResult result = MessageBox.Show(sMessage, sTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                     if (result == DialogResult.No)
@@ -234,7 +234,7 @@ namespace Hoot
                 if (File.Exists(fname))
                 {
                     string sMessage = string.Format("{0} {1}\r\n{2}?", fname, rm.GetString("FileExists"), rm.GetString("Overwrite"));
-                    string sTitle = rm.GetString("File Exists") + " . . .";
+                    string sTitle = rm.GetString("FileExists") + " . . .";
                     DialogResult result = MessageBox.Show(sMessage, sTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                     if (result == DialogResult.No)
@@ -812,7 +812,7 @@ namespace Hoot
         {
             SQLiteDataSetTableAdapters.WordListsTableAdapter wlTA = new SQLiteDataSetTableAdapters.WordListsTableAdapter();
 
-            Int32 listID = (Int32)wlTA.GetListIDFromName(ListName);
+            Int32 listID = Convert.ToInt32(wlTA.GetListIDFromName(ListName));
             // An ID of 0 is treated as "no such list".
             if (listID == 0) return (false);
 
@@ -852,7 +852,7 @@ namespace Hoot
         /// </summary>
         public static bool updateSubjectList(WordList list, int listID)
         {
-            string cmd = string.Format("UPDATE WordLists SET ListName = '{0}', ListAuthor = '{1}', ListCredits = '{2}', ListSource = '{3}', ListDescription = '{4}', CategoryID = {5} WHERE (ListID = {6});", quoteSql(list.ListName), quoteSql(list.ListAuthor), quoteSql(list.ListCredits), quoteSql(list.ListSource), quoteSql(list.ListDescription), list.CategoryID, listID);
+            string cmd = string.Format("UPDATE WordLists SET ListName = '{0}', ListAuthor = '{1}', ListCredits = '{2}', ListSource = '{3}', ListDescription = '{4}', CategoryID = {5}, ListLink = '{7}' WHERE (ListID = {6});", quoteSql(list.ListName), quoteSql(list.ListAuthor), quoteSql(list.ListCredits), quoteSql(list.ListSource), quoteSql(list.ListDescription), list.CategoryID, listID, quoteSql(list.ListLink));
             Int32 rows = DBManager.tableCommand(cmd);
             if (rows == -1) return (false);
             return (true);
@@ -863,7 +863,7 @@ namespace Hoot
         /// </summary>
         public static bool addSubjectList(WordList list)
         {
-            string cmd = string.Format("INSERT INTO WordLists ( [ListName], [ListAuthor], [ListCredits], [ListSource], [ListDescription], [CategoryID]) VALUES ('{0}', '{1}', '{2}', '{3}', '{4}', {5});", quoteSql(list.ListName), quoteSql(list.ListAuthor), quoteSql(list.ListCredits), quoteSql(list.ListSource), quoteSql(list.ListDescription), list.CategoryID);
+            string cmd = string.Format("INSERT INTO WordLists ( [ListName], [ListAuthor], [ListCredits], [ListSource], [ListDescription], [CategoryID], [ListLink]) VALUES ('{0}', '{1}', '{2}', '{3}', '{4}', {5}, '{6}');", quoteSql(list.ListName), quoteSql(list.ListAuthor), quoteSql(list.ListCredits), quoteSql(list.ListSource), quoteSql(list.ListDescription), list.CategoryID, quoteSql(list.ListLink));
             Int32 rows = DBManager.tableCommand(cmd);
             if (rows == -1) return (false);
             return (true);

@@ -191,7 +191,7 @@ namespace Hoot
 
         /// <summary>
         /// List overload with fixed value classes. It has no classes for values 6, 7 or 9, and it
-        /// has no &lt;...&gt; or '~' handling, so those digits stay literal.
+        /// has no &lt;...&gt; handling, so those digits stay literal.
         /// </summary>
         public static List<HookSet> get_pattern(string word, int maxlength, List<HookSet> hayfield)
         {
@@ -201,6 +201,7 @@ namespace Hoot
 
             pattern = pattern.Replace("v", "[AEIOU]");
             pattern = pattern.Replace("c", "[^AEIOU]");
+            pattern = pattern.Replace("~", "?");
             pattern = pattern.Replace("10", "[QZ]");
             pattern = pattern.Replace("1", "[AEIOULNRST]");
             pattern = pattern.Replace("{[AEIOULNRST]", "{1");
@@ -372,8 +373,12 @@ namespace Hoot
             string stset2 = get_backparallel(word, ElveVia.hootData);
             string stset1 = get_frontparallel(word, ElveVia.hootData);
 
+            // The list limit applies to the final list only.
+            bool limited = Flags.listLimited;
+            Flags.listLimited = false;
             back = get_pattern(stset2, maxlength, hayfield);
             front = get_pattern(stset1, maxlength, hayfield);
+            Flags.listLimited = limited;
 
             // These sets are lazy. They are read once to set Special and again in the Union below,
             // and because both reads reach the same objects, the tags stick.

@@ -3,8 +3,8 @@ namespace Hoot
     class Probability
     {
         /// <summary>
-        /// Filled elsewhere; getProbable reads slot n - 1 for an n-letter word, so words of 1 to 21
-        /// letters are covered.
+        /// Filled by Tiles.SetTiles; getProbable reads slot n - 1 for an n-letter word, so words of
+        /// 1 to 21 letters are covered.
         /// </summary>
         public static double[] combs = new double[21];
         private static double Factorial(int number)

@@ -184,8 +184,8 @@ namespace Hoot
                     resultSet = resultSet.Cast<HookSet>().OrderBy(item => ValueCalc.getValue(item.Word)).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 3:
-                    // Sorts by the stored ProbFactor, not by getProbable as sortProbable does.
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.ProbFactor).ThenBy(item => item.Word.ToString()).ToList();
+                    // Same key as sortProbable.
+                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => Probability.getProbable(item.Word)).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 2:
                     resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();
@@ -198,8 +198,7 @@ namespace Hoot
                     resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word[item.Word.Length - 1].ToString()).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 7:
-                    // Anagram counts are compared as text, so "10" sorts before "9".
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Anagrams.ToString()).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Anagrams).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 8:
                     resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Special.ToString()).ToList();

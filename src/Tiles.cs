@@ -115,7 +115,8 @@ namespace Hoot
 
 
             }
-
+            for (int n = 1; n < 22; ++n)
+                Probability.combs[n - 1] = Probability.Combination(tiles.tilecount, n);
         }
 
         /// <summary>
