@@ -41,7 +41,7 @@ namespace Hoot
             lvwHistory.Location = new Point(12, 12);
             lvwHistory.Size = new Size(616, 356);
             lvwHistory.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            foreach (string col in new[] { "Date", rm.GetString("SearchType"), rm.GetString("Search"), rm.GetString("Begins"),
+            foreach (string col in new[] { "Date", "Type", "Term", rm.GetString("Begins"),
                 rm.GetString("Ends"), rm.GetString("MinLen"), rm.GetString("MaxLen"), rm.GetString("Filter") })
                 lvwHistory.Columns.Add(col, 75);
             lvwHistory.Columns[1].Width = 110;
