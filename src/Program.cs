@@ -57,6 +57,10 @@ namespace Hoot
             if (Properties.Settings.Default.UpgradeRequired)
             {
                 Properties.Settings.Default.Upgrade();
+                // Mono saves a setting that was never assigned as an empty value, so each one is
+                // assigned its own value before this first save.
+                foreach (System.Configuration.SettingsProperty p in Properties.Settings.Default.Properties)
+                    Properties.Settings.Default[p.Name] = Properties.Settings.Default[p.Name];
                 // Clearing the flag and saving means settings are carried over from the previous
                 // version only once.
                 Properties.Settings.Default.UpgradeRequired = false;

@@ -69,7 +69,7 @@ namespace Hoot
             ShowInTaskbar = false;
             Controls.Add(new Label
             {
-                Text = "Hoot " + Application.ProductVersion,
+                Text = "Hoot " + typeof(frmSplash).Assembly.GetName().Version.ToString(3),
                 Font = new Font(FontFamily.GenericSansSerif, 24, FontStyle.Bold),
                 TextAlign = ContentAlignment.MiddleCenter,
                 Dock = DockStyle.Fill

@@ -24,7 +24,8 @@ namespace Hoot
             Name = "frmHootGold";
             Text = "Hoot";
             IsMdiContainer = true;
-            Size = new System.Drawing.Size(1200, 850);
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
             lblTrigger.Name = "lblTrigger";
             lblTrigger.Text = "Trigger";

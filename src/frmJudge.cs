@@ -1,11 +1,74 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Hoot.Properties;
+using Hoot.SQLiteDataSetTableAdapters;
 
 namespace Hoot
 {
-    public class frmJudge : Form
+    /// <summary>
+    /// The word judge, run alone by /judge before the database is loaded: the user types a play of
+    /// one or more words and sees whether every word is in the current lexicon.
+    /// </summary>
+    public class frmJudge : frmHootBase
     {
-        public frmJudge() { }
+        private SQLiteDataSet judgeData = new SQLiteDataSet();
+        private Label lblInstructions = new Label();
+        private TextBox txtPlay = new TextBox();
+        private Button btnJudge = new Button();
+        private Label lblVerdict = new Label();
+        private Label lblNotValid = new Label();
+
+        public frmJudge()
+        {
+            Name = "frmJudge";
+            StartPosition = FormStartPosition.CenterScreen;
+            ClientSize = new Size(480, 260);
+            lblInstructions.SetBounds(12, 12, 456, 40);
+            txtPlay.SetBounds(12, 58, 340, 26);
+            btnJudge.SetBounds(362, 56, 106, 28);
+            btnJudge.Click += new EventHandler(btnJudge_Click);
+            lblVerdict.SetBounds(12, 100, 456, 80);
+            lblVerdict.Font = new Font(FontFamily.GenericSansSerif, 20, FontStyle.Bold);
+            lblVerdict.TextAlign = ContentAlignment.MiddleCenter;
+            lblNotValid.SetBounds(12, 190, 456, 60);
+            Controls.AddRange(new Control[] { lblInstructions, txtPlay, btnJudge, lblVerdict, lblNotValid });
+            AcceptButton = btnJudge;
+            KeyPreview = true;
+            KeyPress += (s, e) => { if (e.KeyChar == 27) Close(); };
+            Load += new EventHandler(frmJudge_Load);
+            Shown += (s, e) => { try { SplashForm.CloseForm(); } catch (Exception) { } };
+        }
+
+        protected override void PopulateResources()
+        {
+            Text = "Word Judge";
+            lblInstructions.Text = "Type the words of the play, separated by spaces, and press Enter.";
+            btnJudge.Text = "Judge";
+        }
+
+        private void frmJudge_Load(object sender, EventArgs e)
+        {
+            Settings.Default.SetConnectionString();
+            new tblLanneRelsTableAdapter().Fill(judgeData.tblLanneRels, Settings.Default.Lexicon);
+            Text += " - " + new tblLexiconsTableAdapter().LexiconName(Settings.Default.Lexicon);
+        }
+
+        private void btnJudge_Click(object sender, EventArgs e)
+        {
+            List<string> notValid = new List<string>();
+            MatchCollection words = Regex.Matches(txtPlay.Text.ToUpper(), "[A-Z]+");
+            foreach (Match word in words)
+                if (!Judge.wordJudge(word.Value, judgeData))
+                    notValid.Add(word.Value);
+            bool acceptable = words.Count > 0 && notValid.Count == 0;
+            lblVerdict.Text = acceptable ? "Play is acceptable" : "Play is not acceptable";
+            lblVerdict.ForeColor = acceptable ? Color.DarkGreen : Color.DarkRed;
+            lblNotValid.Text = acceptable ? "" : bt.GetString("WordsNotValid") + ": " + string.Join(" ", notValid);
+            txtPlay.Focus();
+            txtPlay.SelectAll();
+        }
     }
 }
