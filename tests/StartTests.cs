@@ -17,6 +17,7 @@ namespace Hoot.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
+            Flags.lenLimit = Settings.Default.usrLenLimit;
         }
 
         static T Get<T>(object obj, string name)
