@@ -45,7 +45,7 @@ namespace Hoot
         protected override void PopulateResources()
         {
             Text = "Word Judge";
-            lblInstructions.Text = "Type the words of the play, separated by spaces, and press Enter.";
+            lblInstructions.Text = bt.GetString("JudgeInstructions");
             btnJudge.Text = "Judge";
         }
 
@@ -64,9 +64,9 @@ namespace Hoot
                 if (!Judge.wordJudge(word.Value, judgeData))
                     notValid.Add(word.Value);
             bool acceptable = words.Count > 0 && notValid.Count == 0;
-            lblVerdict.Text = acceptable ? "Play is acceptable" : "Play is not acceptable";
+            lblVerdict.Text = bt.GetString(acceptable ? "PlayAcceptable" : "PlayNotAcceptable");
             lblVerdict.ForeColor = acceptable ? Color.DarkGreen : Color.DarkRed;
-            lblNotValid.Text = acceptable ? "" : bt.GetString("WordsNotValid") + ": " + string.Join(" ", notValid);
+            lblNotValid.Text = acceptable ? "" : bt.GetString(notValid.Count == 1 ? "NotValidWord" : "WordsNotValid") + ": " + string.Join(" ", notValid);
             txtPlay.Focus();
             txtPlay.SelectAll();
         }
