@@ -183,9 +183,8 @@ namespace Hoot
             this.cboPlayStart.Location = new System.Drawing.Point(582, 424);
             this.cboPlayStart.Margin = new System.Windows.Forms.Padding(4);
             this.cboPlayStart.Name = "cboPlayStart";
-            this.cboPlayStart.Size = new System.Drawing.Size(70, 24);
+            this.cboPlayStart.Size = new System.Drawing.Size(130, 24);
             this.cboPlayStart.TabIndex = 115;
-            this.cboPlayStart.Visible = false;
             // 
             // frmAnalysis
             // 

@@ -61,7 +61,7 @@ namespace Hoot
             // One entry per word length, from 2 up to Flags.lenLimit.
             for (int i = 2; i < Flags.lenLimit + 1; i++)
             {
-                sizes.Add(string.Format("{0} {1}", i, rm.GetString("letters")));
+                sizes.Add(string.Format("{0} {1}", i, rm.GetString("Letters")));
             }
             this.cboPlayStart.DataSource = new List<string>(sizes);
         }
@@ -91,6 +91,8 @@ namespace Hoot
             }
             // The label shows the lexicon from settings, not the current selection.
             this.cboLexicon.Text = string.Format("{0}: {1}", rm.GetString("Lexicon"), tblLexiconsTableAdapter.LexiconName(Settings.Default.Lexicon));
+            // The analysis runs on the loaded lexicon, so the box only shows it.
+            this.cboLexicon.Enabled = false;
         }
         private void nbtnAnalyze_Click(object sender, EventArgs e)
         {
@@ -110,13 +112,15 @@ namespace Hoot
             lvAnalysis.Items.Clear();
             this.nextSize = 2;
             this.pass = 0;
+            // Index 1 of cboPlayStart is 2 letters; the placeholder also starts at 2.
+            int start = Math.Max(2, cboPlayStart.SelectedIndex + 1);
             // A second pass runs only if every length in the first pass completed.
-            if (Analyze(2)) // only proceed if continue is yes
+            if (Analyze(start)) // only proceed if continue is yes
             {
                 this.pass = 1;
                 DialogResult dr = MessageBoxEx.Show("Finished 1st Pass..\r\nContinue processing, Yes or No?", "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2, (uint)5000);
                 if (dr == DialogResult.No) return;
-                Analyze(2);
+                Analyze(start);
             }
         }
         private bool Analyze(int sizeStart)
@@ -167,15 +171,18 @@ namespace Hoot
                 }
                 
                 float maxAlpha = 0; float maxKappa = 0; float maxDelta = 0;
-                // FindMaxValue throws on an empty list. A length with zero or one word therefore
-                // ends the whole run with false, and longer lengths are not processed.
+                // FindMaxValue throws on an empty list, so a length with zero or one word is
+                // skipped. A maximum of 0 counts as 1, so the scaling below never divides by 0.
                 if (this.studySet.Count > 1)
                 {
                     maxAlpha = (float)FindMaxValue(studySet, x => x.hRating);
                     maxKappa = (float)FindMaxValue(studySet, x => x.pRating);
                     maxDelta = (float)FindMaxValue(studySet, x => x.eRating);
                 }
-                else return false;
+                else continue;
+                if (maxAlpha == 0) maxAlpha = 1;
+                if (maxKappa == 0) maxKappa = 1;
+                if (maxDelta == 0) maxDelta = 1;
                 Hoot.SQLiteDataSetTableAdapters.tblLanneRelsTableAdapter adapter = new SQLiteDataSetTableAdapters.tblLanneRelsTableAdapter();
                 SQLiteConnection conn = new SQLiteConnection(Settings.Default.SQLiteConnectionString);
                 conn.Open();
@@ -191,6 +198,7 @@ namespace Hoot
                     // Integer average of the three scaled factors. For example, 50, 100 and 1 give
                     // 151 / 3 = 50.
                     int play = (factor + factor2 + factor3) / 3;
+                    word.Rating = play;
                     word.Rank = play;
                 }
                 // Take the maximum before the next loop, because that loop overwrites Rank in
@@ -239,7 +247,7 @@ namespace Hoot
                 // default button.
                 if (!chkNonStop.Checked)
                 {
-                    DialogResult dr = MessageBoxEx.Show("Continue processing " + this.nextSize + " letter words, Yes or No?", "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2, (uint)5000);
+                    DialogResult dr = MessageBoxEx.Show("Continue processing " + (j + 1) + " letter words, Yes or No?", "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2, (uint)5000);
                     if (dr == DialogResult.No)
                     {
                         // Remember the next length so Continue Analysis resumes after the one just
@@ -368,7 +376,7 @@ namespace Hoot
             // '?' becomes one any-character and '*' becomes any run. The pattern is anchored at
             // both ends, so a row matches at most once. For example, "?AT" becomes "^.AT$".
             string regText = @"^" + word.Replace('?', '.') + @"$";
-            regText = regText.Replace("*", ".*");
+            regText = regText.Replace("*", ".*").Replace("~", "?");
             string regText2 = regText;
             foreach (DataRow row in hayfield.tblLanneRels.Select(strExpress))
             {

@@ -436,7 +436,6 @@ namespace Hoot
             this.Load += new System.EventHandler(this.frmCombo_Load);
             this.Shown += new System.EventHandler(this.frmCombo_Shown);
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.frmCombo_HelpRequested);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmBasicSearches_KeyPress);
             this.Controls.SetChildIndex(this.lstResults, 0);
             this.Controls.SetChildIndex(this.lblTimer, 0);
             this.Controls.SetChildIndex(this.lblTrigger, 0);

@@ -286,7 +286,12 @@ namespace Hoot
             if (maxLen == 1) maxLen = Flags.lenLimit;
             statusCount.Text = rm.GetString("Searching") + " . . .";
             statusStrip2.Refresh();
-            doSearch();
+            // The search runs unlimited, so the prefix, suffix and length filters see every word;
+            // get_MinMax applies the list limit once afterwards.
+            bool limited = Flags.listLimited;
+            Flags.listLimited = false;
+            try { doSearch(); }
+            finally { Flags.listLimited = limited; }
             lblLexicon.Text = string.Format("{0}: {1}", rm.GetString("Lexicon"), tblLexiconsTableAdapter.LexiconName(Properties.Settings.Default.Lexicon));
             if (resultSet == null || resultSet.Count == 0)
             {
@@ -346,6 +351,7 @@ namespace Hoot
             }
             else
             {
+                filterSet = null;
                 this.Text = primaryTitle;
                 lstResults.DataSource = resultSet;
             }
@@ -536,9 +542,10 @@ namespace Hoot
                     primaryTitle = rm.GetString("SuperAnagrams") + " " + qword.ToString();
                     break;
                 case "Hooks":
+                    primaryTitle = rm.GetString("Hooks") + " " + qword.ToString();
                     // With no term, words with hooks in the chosen length range are listed and the
-                    // method returns at once. primaryTitle, the display member and the lexicon
-                    // label keep their previous values.
+                    // method returns at once. The display member and the lexicon label keep their
+                    // previous values.
                     if (qword.Length == 0)
                     {
                         resultSet = Hooks.hasHooks(ElveVia.hootData, cboMin.SelectedIndex + 1, cboMax.SelectedIndex + 1);
@@ -549,7 +556,7 @@ namespace Hoot
                 case "AnagramHooks":
                     if (qword.Length == 0) return;
                     resultSet = Hooks.get_AnagramHooks(qword, ElveVia.hootData);
-                    primaryTitle = rm.GetString("Hooks") + " " + qword.ToString();
+                    primaryTitle = rm.GetString("AnagramHooks") + " " + qword.ToString();
                     break;
                 case "Extensions":
                     if (qword.Length == 0) return;
@@ -668,7 +675,7 @@ namespace Hoot
             txtFilter.Text = "";
             resultSet = Hoot.SortList.reSort(resultSet, ref sorttype, ref sortdirection);
             lstResults.DataSource = resultSet;
-            filterSet.Clear();
+            filterSet = null;
             this.Text = primaryTitle;
         }
 
@@ -676,10 +683,7 @@ namespace Hoot
         {
             if (resultSet == null) return;
             if (txtFilter.Text.Length == 0) return;
-            string fits = txtFilter.Text;
-            // This path appends the search term as typed, without validateString.
-            if (chkIncludeSearch.Checked)
-                fits += txtSearch.Text;
+            string fits = normalizedFilter();
             filterSet = Anagrams.rackfilter(fits, resultSet);
             filterSet = Hoot.SortList.reSort(filterSet, ref sorttype, ref sortdirection);
             this.Text = primaryTitle + " " + rm.GetString("Filter") + ": " + txtFilter.Text;
@@ -703,6 +707,7 @@ namespace Hoot
             // The display member is saved across the rebind, as in normalSearch.
             var displayMem = lstResults.DisplayMember;
             resultSet = null;
+            filterSet = null;
             lstResults.DataSource = resultSet;
             lstResults.DisplayMember = displayMem;
             this.Text = rm.GetString("Combination");
@@ -1101,7 +1106,11 @@ namespace Hoot
         }
         protected override void lblFormTrigger_TextChanged(object sender, EventArgs e)
         {
-            base.lblFormTrigger_TextChanged(sender, e);
+            // Anagrams and Hooks are also the base's sort and display commands; a window with no
+            // results takes them as the search type (frmMoreSearch sends them to a new window).
+            if (!((resultSet == null || resultSet.Count == 0) &&
+                (lblTrigger.Text == FormTrigger.Anagrams || lblTrigger.Text == FormTrigger.Hooks)))
+                base.lblFormTrigger_TextChanged(sender, e);
             // Trigger is the idle value. Resetting to it at the end lets the same trigger fire
             // again, because TextChanged only fires on a change. That reset comes back through
             // this branch and reapplies any filter.
@@ -1261,8 +1270,16 @@ namespace Hoot
                 string word = txtSearch.Text;
                 switch (cboSearchType.SelectedValue.ToString())
                 {
-                    case "By Letter":
+                    case "ByLetterCount":
                         primaryTitle = minLen.ToString() + " " + rm.GetString("Letters");
+                        break;
+                    case "CompoundAnagram":
+                        primaryTitle = minLen.ToString() + " " + rm.GetString("CompoundAnagram");
+                        break;
+                    case "Joins":
+                    case "Stretches":
+                    case "Related":
+                        primaryTitle = rm.GetString(cboSearchType.SelectedValue.ToString()) + " " + word;
                         break;
                     case "Compounds":
                         primaryTitle = minLen.ToString() + " " + rm.GetString("Compounds");

@@ -206,6 +206,10 @@ namespace Hoot
             cboMin.DroppedDown = false;
             // The search key also serves as the resource key for the title text.
             UpdateStatus(cboSearch.SelectedValue.ToString());
+            // The list runs unlimited, so the length filter sees every word; get_MinMax applies
+            // the list limit once afterwards.
+            bool limited = Flags.listLimited;
+            Flags.listLimited = false;
             switch (cboSearch.SelectedValue.ToString())
             {
                 case "TwoLetter":
@@ -254,6 +258,7 @@ namespace Hoot
                     if (tblLexiconsTableAdapter.CurrentIndexState(Properties.Settings.Default.Lexicon) == false)
                     {
                         string msg = string.Format("Lexicon {0} has NOT been indexed for hooks.", tblLexiconsTableAdapter.LexiconName(Properties.Settings.Default.Lexicon));
+                        Flags.listLimited = limited;
                         MessageBox.Show(msg);
                         return;
                     }
@@ -283,8 +288,7 @@ namespace Hoot
                     resultSet = SpecialLists.get_HighEnds(Tiles.valueLetters(new int[] { 4, 5, 6, 7, 8, 9, 10 }), "", 6, ElveVia.hootData);
                     break;
             }
-            // The count is taken from resultSet before the length filter below is applied.
-            UpdateCounts();
+            Flags.listLimited = limited;
             // minLen changes only when a list is chosen in cboSearch; otherwise the previous
             // minimum (0 at start) is kept. Index i maps to i + 1 letters, so index 4 ("5
             // Letters") gives 5.
@@ -297,7 +301,7 @@ namespace Hoot
             // The direction is inverted before SortList is called with the last sort key.
             if (sortdirection == 0) sortdirection = 1; else sortdirection = 0;
             this.SortList(lastsort);
-            lstResults.DataSource = resultSet;
+            UpdateCounts();
             stopwatch.Stop();
             TimeSpan ts = stopwatch.Elapsed;
             // The format depends on the elapsed time. For example, 65.5 s shows "01:05.500

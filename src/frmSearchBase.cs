@@ -246,9 +246,12 @@ namespace Hoot
                         break;
                     }
             }
+            // A filtered view is sorted the same way and stays the one shown.
+            if (filterSet != null && filterSet.Count > 0)
+                filterSet = Hoot.SortList.reSort(filterSet, ref sorttype, ref sortdirection);
             lastsort = newSort;
             // Reassigning DataSource makes the ListBox rebind to the list sortList returned.
-            lstResults.DataSource = resultSet;
+            lstResults.DataSource = filterSet != null && filterSet.Count > 0 ? filterSet : resultSet;
         }
 
         /// <summary>
@@ -267,6 +270,7 @@ namespace Hoot
         /// </summary>
         protected virtual void Pop(int stype)
         {
+            if (lstResults.SelectedItem == null) return;
             HookSet hset = (HookSet)lstResults.SelectedItem;
             string rw = string.Copy(hset.Word.ToString());
             if (rw.Length > 1)
@@ -283,6 +287,7 @@ namespace Hoot
             List<HookSet> hset;
             List<HookSet> extset;
             List<HookSet> baset;
+            if (lstResults.SelectedItem == null) return;
             HookSet hsetup = (HookSet)lstResults.SelectedItem;
             string rw = string.Copy(hsetup.Word.ToString());
             pnlDetail.Visible = true;
@@ -296,7 +301,7 @@ namespace Hoot
             lstHooks.Refresh();
             // Only superanagrams exactly one letter longer are asked for. A 5-letter word gives
             // 6-letter words, which are the word's blank anagrams.
-            baset = Anagrams.get_superanagram(rw, ElveVia.hootData, rw.Length + 1);
+            baset = Anagrams.get_superanagram(rw, ElveVia.hootData, rw.Length + 1, rw.Length + 1);
             lstBA.ValueMember = "WordID";
             lstBA.DisplayMember = "Word";
             lstBA.DataSource = baset;
@@ -1177,8 +1182,27 @@ namespace Hoot
         /// Detaches the form from the MDI parent. The sand button is then the only way to reach the
         /// float ribbon, so it is made visible.
         /// </summary>
+        private bool loaded;
+        /// <summary>
+        /// Mono raises Load again each time the window is floated or restored (it makes a new
+        /// handle), so the window is set up only the first time.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (loaded) return;
+            loaded = true;
+            base.OnLoad(e);
+        }
+
         protected void FloatWindow()
         {
+            // Mono leaves its MDI window manager's handlers on a form taken out of its parent, and
+            // they throw on the next text, size or location change, so they are dropped first.
+            object wm = typeof(Form).GetField("window_manager", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(this);
+            if (wm != null)
+                foreach (string ev in new[] { "Text", "Location", "Size", "Visible" })
+                    typeof(Control).GetEvent(ev + "Changed").RemoveEventHandler(this,
+                        Delegate.CreateDelegate(typeof(EventHandler), wm, "Form" + ev + "ChangedHandler", false, false));
             MdiParent = null;
             this.StartPosition = FormStartPosition.CenterScreen;
             sand.Visible = true;
@@ -1494,7 +1518,6 @@ namespace Hoot
             popSaveList.Name = "popSaveList";
             popSaveList.Size = new Size(187, 24);
             popSaveList.Text = "Save List";
-            popSaveList.Click += new EventHandler(popSaveList_Click);
             // 
             // popSaveListWords
             // 
@@ -1533,7 +1556,6 @@ namespace Hoot
             popCopyList.Name = "popCopyList";
             popCopyList.Size = new Size(187, 24);
             popCopyList.Text = "Copy List";
-            popCopyList.Click += new EventHandler(popCopyList_Click);
             // 
             // popCopyListWords
             // 

@@ -480,6 +480,7 @@ namespace Hoot
             // From here on the form treats the list as existing, so a later save updates its
             // details instead of checking the name as new.
             editMode = (int)mode.edit;
+            currentList = listID;
 
             // Moves the staged words into the list whose ID is in txtListIDBind. If nothing was
             // added, the list combo is not refreshed.
@@ -573,6 +574,7 @@ namespace Hoot
             list.ListCredits = txtListCredits.Text.Trim();
             list.ListSource = txtListSource.Text.Trim();
             list.ListDescription = txtListDescription.Text;
+            list.ListLink = txtListLink.Text;
             list.CategoryID = Convert.ToInt32(cboListCat.SelectedValue);
 
             if (editMode == (int)mode.edit)
@@ -717,19 +719,8 @@ namespace Hoot
             //handle new words correctly and needed words in the list already
             List<WordSet> listWords = new List<WordSet>();
 
-            if (editMode == (int)mode.edit)
-            {
-                foreach (DataRow dr in SQLiteDataSet1.SubjectList.Rows)
-                {
-                    WordSet words = new WordSet();
-                    words.Word = dr["Word"].ToString();
-                    listWords.Add(words);
-                }
-            }
-
-            // In edit mode only words not already stored for this list go into the staging table.
-            // The comparison uses WordSetComparer against the SubjectList rows loaded by LoadList,
-            // so those rows must reflect the list being saved.
+            // Every shown word is staged once; in edit mode the stored words are deleted first
+            // (below), so words deleted on screen leave the list.
             IEnumerable<WordSet> addWords = resultSet.Except(listWords, new WordSetComparer());
 
             //create new table and drop existing if necessary
@@ -752,6 +743,12 @@ namespace Hoot
             // example, 10 words with 1 failure gives ccount 9.
             tnx = sqliteConnection.BeginTransaction();
             myCommand.Transaction = tnx;
+            if (editMode == (int)mode.edit)
+            {
+                myCommand.CommandText = "DELETE FROM WordList WHERE ListID = @list;";
+                myCommand.Parameters.AddWithValue("@list", currentList);
+                myCommand.ExecuteNonQuery();
+            }
             
             foreach (WordSet dr in addWords)
             {

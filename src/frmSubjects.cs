@@ -177,7 +177,11 @@ namespace Hoot
         {
             // ListID 0 is the placeholder, so the editor opens only for a real list.
             if ((int)cboListSelect.SelectedValue > 0)
-                OpenSibling(new frmSubjectListEditor((int)cboListSelect.SelectedValue));
+            {
+                frmSubjectListEditor editor = new frmSubjectListEditor((int)cboListSelect.SelectedValue);
+                editor.FormClosing += editor_Closing;
+                OpenSibling(editor);
+            }
         }
 
         private void editor_Closing(object sender, FormClosingEventArgs e)
