@@ -1178,10 +1178,6 @@ namespace Hoot
             }
         }
 
-        /// <summary>
-        /// Detaches the form from the MDI parent. The sand button is then the only way to reach the
-        /// float ribbon, so it is made visible.
-        /// </summary>
         private bool loaded;
         /// <summary>
         /// Mono raises Load again each time the window is floated or restored (it makes a new
@@ -1194,6 +1190,10 @@ namespace Hoot
             base.OnLoad(e);
         }
 
+        /// <summary>
+        /// Detaches the form from the MDI parent. The sand button is then the only way to reach the
+        /// float ribbon, so it is made visible.
+        /// </summary>
         protected void FloatWindow()
         {
             // Mono leaves its MDI window manager's handlers on a form taken out of its parent, and

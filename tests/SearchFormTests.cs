@@ -1,0 +1,254 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Hoot;
+using Xunit;
+
+namespace Hoot.Tests
+{
+    public class SearchFormTests : IDisposable
+    {
+        readonly List<Form> forms = new List<Form>();
+
+        public SearchFormTests() { TestData.Load(); }
+
+        public void Dispose()
+        {
+            foreach (Form f in forms) f.Dispose();
+        }
+
+        T Open<T>(T form) where T : Form
+        {
+            forms.Add(form);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static FieldInfo Field(Type t, string name)
+        {
+            for (; t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return f;
+            }
+            return null;
+        }
+
+        static T Get<T>(object o, string name) { return (T)Field(o.GetType(), name).GetValue(o); }
+
+        static void Set(object o, string name, object value) { Field(o.GetType(), name).SetValue(o, value); }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (m != null) return m.Invoke(o, args);
+            }
+            throw new MissingMethodException(name);
+        }
+
+        static void Click(object o, string handler) { Call(o, handler, o, EventArgs.Empty); }
+
+        static string Words(IEnumerable<HookSet> list) { return string.Join(" ", list.Select(h => h.Word)); }
+
+        static string Shown(frmSearchBase f) { return Words((IEnumerable<HookSet>)Get<ListBox>(f, "lstResults").DataSource); }
+
+        frmCombo Search(string type, string term, string filter = "")
+        {
+            frmCombo f = Open(new frmCombo());
+            Get<ComboBox>(f, "cboSearchType").SelectedValue = type;
+            Get<TextBox>(f, "txtSearch").Text = term;
+            Get<TextBox>(f, "txtFilter").Text = filter;
+            Click(f, "btnSearch_Click");
+            return f;
+        }
+
+        [Theory]
+        [InlineData("Anagrams", "EATS", "EAST EATS SEAT TEAS")]
+        [InlineData("Hooks", "AT", "ATE CAT EAT HAT QAT RAT")]
+        [InlineData("Pattern", "C?T*", "CAT CATS CATNAP CATFISH CATNAPPER")]
+        public void ComboSearchShowsSampleWords(string type, string term, string expected)
+        {
+            Assert.Equal(expected, Shown(Search(type, term)));
+        }
+
+        [Theory]
+        [InlineData("btnAnagrams_Click", "Anagrams")]
+        [InlineData("btnHooks_Click", "Hooks")]
+        [InlineData("btnPattern_Click", "Pattern")]
+        public void MoreSearchButtonOpensComboOnThatSearch(string button, string type)
+        {
+            frmHootGold main = Open(new frmHootGold());
+            frmMoreSearch more = new frmMoreSearch();
+            main.OpenChild(more);
+            Click(more, button);
+            frmCombo combo = main.MdiChildren.OfType<frmCombo>().Single();
+            forms.Insert(0, combo);
+            Assert.Equal(type, Get<ComboBox>(combo, "cboSearchType").SelectedValue);
+            Assert.Equal("Normal", Get<string>(combo, "lastsort"));
+        }
+
+        [Fact]
+        public void PredefinedListAppliesLengthsBeforeCounting()
+        {
+            frmPredefine f = Open(new frmPredefine());
+            Get<ComboBox>(f, "cboGroup").SelectedValue = "Beginners";
+            Get<ComboBox>(f, "cboSearch").SelectedValue = "QNotU";
+            Get<ComboBox>(f, "cboMin").SelectedIndex = 3;
+            Click(f, "btnSearch_Click");
+            Assert.Equal("QADI", Shown(f));
+            Assert.Equal("1 words", Get<ToolStripStatusLabel>(f, "statusCount").Text);
+        }
+
+        [Fact]
+        public void SubjectListEditedInEditorRefreshesTheList()
+        {
+            frmSubjects subjects = Open(new frmSubjects());
+            Get<ComboBox>(subjects, "cboListSelect").SelectedIndex = 1;
+            Assert.Equal("CAT RAT TARPAN CATFISH", Shown(subjects));
+            Click(subjects, "btnEdit_Click");
+            frmSubjectListEditor editor = Application.OpenForms.OfType<frmSubjectListEditor>().Single();
+            forms.Insert(0, editor);
+            Application.DoEvents();
+            ListBox words = Get<ListBox>(editor, "lstResults");
+            words.SetSelected(words.FindStringExact("RAT"), true);
+            Click(editor, "btnDeleteWord_Click");
+            Click(editor, "btnSave_Click");
+            editor.Close();
+            Assert.Equal("CAT TARPAN CATFISH", Shown(subjects));
+        }
+
+        [Fact]
+        public void SecondSaveOfANewListUpdatesThatList()
+        {
+            frmSubjectListEditor editor = Open(new frmSubjectListEditor());
+            Get<TextBox>(editor, "txtListName").Text = "Snacks";
+            Get<TextBox>(editor, "txtMyWord").Text = "EAT\r\nTEA";
+            Click(editor, "btnAddSingle_Click");
+            Click(editor, "btnSave_Click");
+            Get<TextBox>(editor, "txtListAuthor").Text = "Me";
+            Click(editor, "btnSave_Click");
+            Assert.Equal("Me", DBManager.tableString("SELECT ListAuthor FROM WordLists WHERE ListName = 'Snacks'"));
+        }
+
+        [Fact]
+        public void CategoryAddedIsSavedAndSentToSubjectLists()
+        {
+            frmSubjects subjects = Open(new frmSubjects());
+            frmListCategories cats = Open(new frmListCategories());
+            Get<TextBox>(cats, "txtCategory").Text = "Food";
+            Click(cats, "btnAdd_Click");
+            Click(cats, "btnSave_Click");
+            Assert.Equal(2, Get<ComboBox>(subjects, "cboCategory").Items.Count);
+        }
+
+        [Fact]
+        public void TextFileSplitsListedAndUnlistedWords()
+        {
+            string file = TestData.Folder + "words.txt";
+            File.WriteAllText(file, "cat\ndog\neats\nzzz\n");
+            frmTextfiles f = Open(new frmTextfiles());
+            Call(f, "PrepLexiconList");
+            Get<TextBox>(f, "txtImportFile").Text = file;
+            Get<RadioButton>(f, "OneWord").Checked = true;
+            Click(f, "btnGetFile_Click");
+            Assert.Equal("CAT EATS", Words(Get<List<HookSet>>(f, "resultSet")));
+            Assert.Equal("DOG ZZZ", Words(Get<List<HookSet>>(f, "newWords")));
+        }
+
+        [Fact]
+        public void AnalysisRatesEveryLengthWithoutCrash()
+        {
+            frmAnalysis f = Open(new frmAnalysis());
+            Get<CheckBox>(f, "chkNonStop").Checked = true;
+            Call(f, "valueHooks");
+            Assert.True((bool)Call(f, "Analyze", 2));
+            Assert.Equal(ElveVia.hootData.tblLanneRels.Rows.Count, Get<ListView>(f, "lvAnalysis").Items.Count);
+            Assert.Equal(0, DBManager.tableValue("SELECT COUNT(*) FROM tblLanneRels WHERE tempPlay < 1 OR tempPlay > 100"));
+        }
+
+        [Fact]
+        public void FilterButtonDropsTheBlankOfTheSearchTermAsEnterDoes()
+        {
+            frmCombo f = Search("Anagrams", "EAT?", "S");
+            Assert.Equal("EAST EATS SEAT TEAS", Shown(f));
+            Click(f, "btnFilter_Click");
+            Assert.Equal("EAST EATS SEAT TEAS", Shown(f));
+        }
+
+        [Fact]
+        public void NewSearchWithoutFilterDropsTheOldFilteredList()
+        {
+            frmCombo f = Search("Anagrams", "EAT?", "S");
+            Get<TextBox>(f, "txtFilter").Text = "";
+            Get<TextBox>(f, "txtSearch").Text = "AT";
+            Get<ComboBox>(f, "cboSearchType").SelectedValue = "Hooks";
+            Click(f, "btnSearch_Click");
+            Assert.Null(Get<List<HookSet>>(f, "filterSet"));
+            Assert.Equal("ATE CAT EAT HAT QAT RAT", Shown(f));
+        }
+
+        [Fact]
+        public void LengthFilterSeesWordsPastTheListLimit()
+        {
+            int limit = Flags.listLimit;
+            Flags.listLimit = 3;
+            try
+            {
+                frmCombo f = Open(new frmCombo());
+                Get<ComboBox>(f, "cboSearchType").SelectedValue = "Pattern";
+                Get<TextBox>(f, "txtSearch").Text = "*S";
+                Get<ComboBox>(f, "cboMin").SelectedIndex = 4;
+                Click(f, "btnSearch_Click");
+                Assert.Equal("CHATS TAMES RHYTHMS", Shown(f));
+            }
+            finally { Flags.listLimit = limit; }
+        }
+
+        [Fact]
+        public void SortAndDisplayCommandsActOnTheShownList()
+        {
+            frmCombo f = Search("Anagrams", "EAT?", "S");
+            Click(f, "btnSortEnd_Click");
+            Assert.Equal("EATS TEAS EAST SEAT", Shown(f));
+            MDIUtils.SetTrigger("Anagrams", f);
+            Assert.Equal("Anagrams", Get<string>(f, "lastsort"));
+            MDIUtils.SetTrigger("Hooks", f);
+            Assert.Equal("Hooks", Get<ListBox>(f, "lstResults").DisplayMember);
+            Assert.Equal("Anagrams", Get<ComboBox>(f, "cboSearchType").SelectedValue);
+        }
+
+        [Fact]
+        public void WindowFloatsSearchesAndDocksAgain()
+        {
+            frmHootGold main = Open(new frmHootGold());
+            frmCombo f = new frmCombo();
+            main.OpenChild(f);
+            forms.Insert(0, f);
+            MDIUtils.SetTrigger("FloatWindow", f);
+            Application.DoEvents();
+            Assert.Null(f.MdiParent);
+            Get<TextBox>(f, "txtSearch").Text = "EATS";
+            Click(f, "btnSearch_Click");
+            Assert.Equal("EAST EATS SEAT TEAS", Shown(f));
+            Click(f, "btnRestore_Click");
+            Assert.Same(main, f.MdiParent);
+            Assert.Single(Get<ContextMenuStrip>(f, "contextMenuStrip1").Items.Cast<ToolStripItem>(), i => i.Name == "popLoadSearch");
+        }
+
+        [Fact]
+        public void EmptyWindowTakesMenuAndClearFilter()
+        {
+            frmCombo f = Open(new frmCombo());
+            Click(f, "btnClearFilter_Click");
+            Call(f, "Pop", 1);
+            Click(f, "popReview_Click");
+            Assert.False(Get<Panel>(f, "pnlDetail").Visible);
+        }
+    }
+}
