@@ -92,6 +92,7 @@ namespace Hoot
                 found.Sort();
                 lstFound.DataSource = null;
                 lstFound.DataSource = found;
+                lstFound.ClearSelected();
                 lblMessage.Text = found.Count == words.Count ? bt.GetString("Finished") : "";
             }
             else
@@ -105,6 +106,7 @@ namespace Hoot
         private void btnMissed_Click(object sender, EventArgs e)
         {
             lstMissed.DataSource = words.Except(found).OrderBy(w => w).ToList();
+            lstMissed.ClearSelected();
             txtEntry.Enabled = false;
             btnCheck.Enabled = false;
             ShowCount();

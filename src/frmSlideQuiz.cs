@@ -144,6 +144,7 @@ namespace Hoot
             List<string> shown = answers.Select(a => (typed.Contains(a) ? "+ " : "- ") + a).ToList();
             shown.AddRange(typed.Except(answers).Select(t => "x " + t));
             lstResults.DataSource = shown;
+            lstResults.ClearSelected();
             if (answers.All(typed.Contains) && typed.All(answers.Contains))
                 correct++;
             else

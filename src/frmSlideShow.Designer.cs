@@ -81,7 +81,6 @@ namespace Hoot
             this.btnRestore.ForeColor = System.Drawing.Color.White;
             this.btnRestore.Location = new System.Drawing.Point(326, 1);
             this.btnRestore.Size = new System.Drawing.Size(106, 25);
-            this.btnRestore.Text = "";
             this.btnRestore.UseVisualStyleBackColor = false;
             // 
             // SQLiteDataSet1

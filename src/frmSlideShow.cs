@@ -114,6 +114,8 @@ namespace Hoot
                     break;
                 // No Search
                 case 2:
+                    // .NET holds the form to MinimumSize; Mono does not, and the anchored panes
+                    // then overgrow the buttons when the form grows again.
                     this.Height = Math.Max(325, MinimumSize.Height);
                     lstFrontHooks.Visible = false;
                     lblFrontHookCount.Visible = false;
@@ -273,8 +275,8 @@ namespace Hoot
             lstBlindSource.Visible = false;
             numSelectWidth.Visible = false;
             txtWordShow.Text = lstBlindSource.Text;
-            // Only the shown text gets the trailing "?"; the search below uses the list text
-            // without it.
+            // Only the shown text gets the trailing "?"; the search below uses the word without
+            // it.
             if (searchtype == 15)
                 txtWordShow.Text = lstBlindSource.Text + "?";
             if (txtWordShow.Text.Length > 10)
