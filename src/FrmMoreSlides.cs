@@ -7,16 +7,9 @@ namespace Hoot
 {
     public partial class frmMoreSlides : Form
     {
-        // The result window to act on, taken before this window opens: once open as a child of the
-        // main window, this window is the active child. Null when no document window is active.
-        private Form child;
-
         public frmMoreSlides()
         {
             InitializeComponent();
-            Form mainForm = Application.OpenForms["frmHootGold"];
-            if (mainForm != null)
-                child = mainForm.ActiveMdiChild;
         }
 
         private void frmMoreSlides_Load(object sender, EventArgs e)
@@ -59,24 +52,34 @@ namespace Hoot
 
         private void btnSlides_Click(object sender, EventArgs e)
         {
+            // Assumes the main window is open under this name. child is null when no document
+            // window is active, and is passed on as is.
+            Form mainForm = Application.OpenForms["frmHootGold"];
+            Form child = mainForm.ActiveMdiChild;
             MDIUtils.SetTrigger("Slides", child);
             Close();
         }
 
         private void btnFloating_Click(object sender, EventArgs e)
         {
+            Form mainForm = Application.OpenForms["frmHootGold"];
+            Form child = mainForm.ActiveMdiChild;
             MDIUtils.SetTrigger("Float", child);
             Close();
         }
 
         private void btnTiny_Click(object sender, EventArgs e)
         {
+            Form mainForm = Application.OpenForms["frmHootGold"];
+            Form child = mainForm.ActiveMdiChild;
             MDIUtils.SetTrigger("Tiny", child);
             Close();
         }
 
         private void btnQuiz_Click(object sender, EventArgs e)
         {
+            Form mainForm = Application.OpenForms["frmHootGold"];
+            Form child = mainForm.ActiveMdiChild;
             MDIUtils.SetTrigger("QuizSlides", child);
             Close();
         }

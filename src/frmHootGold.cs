@@ -40,7 +40,7 @@ namespace Hoot
 
             ToolStripDropDownButton search = Menu("Search");
             Open(search, "Search", () => new frmCombo());
-            Open(search, "More Searches", () => new frmMoreSearch());
+            Popup(search, "More Searches", () => new frmMoreSearch());
             Open(search, "Predefined Lists", () => new frmPredefine());
             Open(search, "Subject Lists", () => new frmSubjects());
             Open(search, "Text Files", () => new frmTextfiles());
@@ -58,7 +58,7 @@ namespace Hoot
             foreach (string cmd in new[] { "Slides", "Float", "QuizSlides", "FloatQuizSlides", "ListQuiz",
                 "FloatListQuiz", "Tiny" })
                 Command(slides, cmd);
-            Open(slides, "More Slides", () => new frmMoreSlides());
+            Popup(slides, "More Slides", () => new frmMoreSlides());
 
             ToolStripDropDownButton study = Menu("Study");
             Open(study, "Card Quizzes", () => new frmCardQuizzes());
@@ -86,7 +86,7 @@ namespace Hoot
             });
 
             ToolStripDropDownButton window = Menu("Window");
-            Open(window, "More...", () => new frmMoreWindow());
+            Popup(window, "More...", () => new frmMoreWindow());
             Command(window, "FloatWindow");
             window.DropDownItems.Add("Cascade", null, (s, e) => LayoutMdi(MdiLayout.Cascade));
 
@@ -109,6 +109,15 @@ namespace Hoot
         private void Open(ToolStripDropDownButton menu, string text, Func<Form> make)
         {
             menu.DropDownItems.Add(text, null, (s, e) => OpenChild(make()));
+        }
+
+        /// <summary>
+        /// The More windows act on the active child, so they open on top of the main window
+        /// instead of as a child.
+        /// </summary>
+        private void Popup(ToolStripDropDownButton menu, string text, Func<Form> make)
+        {
+            menu.DropDownItems.Add(text, null, (s, e) => make().Show(this));
         }
 
         private void Command(ToolStripDropDownButton menu, string command)
