@@ -258,7 +258,9 @@ namespace Hoot
                 theLine = hStringUtils.RemoveDiacritics(theLine);
                 if (theLine.Length == 0)
                     continue;
-                if (!Char.IsLetter(theLine[0])) // skip lines with non-letters at beginning
+                // These lines start with the numeric ID, so lines that do not start with a digit
+                // are skipped.
+                if (!Char.IsDigit(theLine[0]))
                     continue;
                 string[] entry = theLine.Split('\t');
                 if (entry[0].Length >= 22) // skip really long lines
@@ -306,7 +308,9 @@ namespace Hoot
                 theLine = hStringUtils.RemoveDiacritics(theLine);
                 if (theLine.Length == 0)
                     continue;
-                if (!Char.IsLetter(theLine[0])) // skip lines with non-letters at beginning
+                // These lines start with the numeric ID, so lines that do not start with a digit
+                // are skipped.
+                if (!Char.IsDigit(theLine[0]))
                     continue;
                 string[] entry = theLine.Split('\t');
                 if (entry[0].Length >= 22) // skip really long lines

@@ -141,12 +141,11 @@ namespace Hoot
                             if (defLine.Length > 255) defLine = defLine.Substring(0, 255);                        
                             if (i > 0) uWord = l.Substring(0, i);
                             uWord = uWord.ToUpper();
-                            // A '(' anywhere in the line, including inside the definition, routes
-                            // it through ShortCutWords. Each expanded form then gets the same
-                            // definition.
-                            if (l.Contains('('))
+                            // A '(' in the word field routes it through ShortCutWords. Each
+                            // expanded form then gets the same definition.
+                            if (uWord.Contains('('))
                             {
-                                string[] phrases = ShortCutWords(l);
+                                string[] phrases = ShortCutWords(uWord);
                                 foreach (string phrase in phrases)
                                     definitionSet.Add(new DefSet(phrase, defLine));
                             } else
@@ -489,9 +488,6 @@ namespace Hoot
         /// <returns></returns>
         public static bool assignDefinitions(int DictionaryID)
         {
-            // The argument is always replaced here, so every link is written under DictionaryID 1.
-            DictionaryID = 1;
-
             Assembly asm = Assembly.GetExecutingAssembly();
             ResourceManager resManager = new ResourceManager("Hoot.Resources.Strings", asm);
             frmDefinitions OpenForm = (frmDefinitions)Application.OpenForms["frmDefinitions"];
@@ -528,7 +524,15 @@ namespace Hoot
             {
                 try
                 {
-                    Command.CommandText = "INSERT INTO tblWordDefinitions (WordID, DictionaryID, DefinitionID)" +
+                    // The WordID is looked up from the word the definition starts with; a
+                    // definition whose word is not in Words is not linked.
+                    Command.Parameters.Clear();
+                    Command.Parameters.AddWithValue("@Word", addition.Word);
+                    Command.CommandText = "SELECT WordID FROM Words WHERE Word = @Word;";
+                    addition.WordID = Convert.ToInt32(Command.ExecuteScalar());
+                    if (addition.WordID == 0) continue;
+                    // Links that already exist are skipped, as AddDefinitions does.
+                    Command.CommandText = "INSERT OR IGNORE INTO tblWordDefinitions (WordID, DictionaryID, DefinitionID)" +
                         "VALUES ('" + addition.WordID.ToString() + "', '" + DictionaryID.ToString() + "', '" +
                                 addition.DefinitionID.ToString() + "');";
                     Command.ExecuteNonQuery();
@@ -667,9 +671,7 @@ namespace Hoot
                         if (rtnString != "")
                             rtnString += "\r\n";
                         string def = sqlDataReader.GetString(0);
-                        // Each row overwrites the previous one, so only the last definition read
-                        // is returned.
-                        rtnString = def;
+                        rtnString += def;
                     }
                 }
                 else

@@ -71,8 +71,8 @@ namespace Hoot
         }
 
         /// <summary>
-        /// Reads a tab-separated list (word, front hooks, back hooks) into LexTable and returns the
-        /// number of rows inserted. LexName is not used.
+        /// Reads a tab-separated list (word, front hooks, back hooks), or one word per line, into
+        /// LexTable and returns the number of rows inserted. LexName is not used.
         /// </summary>
         public static int getLexicon(string LexFile, string LexName)
         {
@@ -98,13 +98,12 @@ namespace Hoot
                 // "//" header lines that exportLexicon writes.
                 if (s.Length == 0 || !char.IsLetter(s[0])) continue;
                 string[] words;
-                words = s.Split('\t');
+                // A plain word list has no hook fields; the appended tabs make them empty.
+                words = (s + "\t\t").Split('\t');
 
                 // Words of 22 or more characters are dropped without a message.
                 if (words[0].Length < 22)
                 {
-                    // A line with fewer than three tab fields throws on words[1] or words[2]; the
-                    // catch reports it and the loop carries on with the next line.
                     try
                     {
                         cmd.CommandText = "INSERT INTO " + LexTable +
@@ -112,11 +111,10 @@ namespace Hoot
                         // The command object is reused for every row, so the previous row's
                         // parameters must be cleared first.
                         cmd.Parameters.Clear();
-                        cmd.Parameters.AddWithValue("@word", words[0]);
-                        // Hook fields are stored with a leading space, so an empty hook field is
-                        // saved as " ", not as an empty string.
-                        cmd.Parameters.AddWithValue("@front", " " + words[1]);
-                        cmd.Parameters.AddWithValue("@back", " " + words[2]);
+                        // Words are stored upper case and hooks as written, without padding.
+                        cmd.Parameters.AddWithValue("@word", words[0].ToUpper());
+                        cmd.Parameters.AddWithValue("@front", words[1]);
+                        cmd.Parameters.AddWithValue("@back", words[2]);
                         cmd.ExecuteNonQuery();
                         LexSize++;
                     }
@@ -173,9 +171,9 @@ namespace Hoot
                         "@word, @front, @back,  " + Utilities.getBoolValue(words[3]) + ",  " + Utilities.getBoolValue(words[4]) +
                         ",  " + Convert.ToInt32(words[5]) + ",  " + Convert.ToInt32(words[6]) + ",  " + Convert.ToInt32(words[7]) + "); ";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.AddWithValue("@word", words[0]);
-                        cmd.Parameters.AddWithValue("@front", " " + words[1]);
-                        cmd.Parameters.AddWithValue("@back", " " + words[2]);
+                        cmd.Parameters.AddWithValue("@word", words[0].ToUpper());
+                        cmd.Parameters.AddWithValue("@front", words[1]);
+                        cmd.Parameters.AddWithValue("@back", words[2]);
                         cmd.ExecuteNonQuery();
                         LexSize++;
                     }
@@ -225,9 +223,9 @@ namespace Hoot
                         "@word, @front, @back,  " + Utilities.getBoolValue(words[3]) + ",  " + Utilities.getBoolValue(words[4]) +
                         ",  " + Convert.ToInt32(words[5]) + ",  " + Convert.ToInt32(words[6]) + ",  " + Convert.ToInt32(words[7]) + ",  " + Convert.ToInt32(words[8]) + "); ";
                         cmd.Parameters.Clear();
-                        cmd.Parameters.AddWithValue("@word", words[0]);
-                        cmd.Parameters.AddWithValue("@front", " " + words[1]);
-                        cmd.Parameters.AddWithValue("@back", " " + words[2]);
+                        cmd.Parameters.AddWithValue("@word", words[0].ToUpper());
+                        cmd.Parameters.AddWithValue("@front", words[1]);
+                        cmd.Parameters.AddWithValue("@back", words[2]);
                         cmd.ExecuteNonQuery();
                         LexSize++;
                     }
@@ -294,7 +292,7 @@ namespace Hoot
             queryText += LexTable + ".FrontHooks, ";
             queryText += LexTable + ".BackHooks ";
             queryText += "FROM Words INNER JOIN " + LexTable + " ON Words.Word = " + LexTable + ".Word ";
-            queryText += "WHERE (((Length([Words.Word]))>1)) ";
+            queryText += "WHERE (((Length(Words.Word))>1)) ";
             queryText += "ORDER BY Words.WordID;";
             int result = DBManager.tableCommand(queryText);
             return result;
@@ -390,10 +388,9 @@ namespace Hoot
             saveFileDialog1.DefaultExt = "txt";
             saveFileDialog1.FileName = filename;
 
-            // Cancelling the dialog does not abort the export; it continues with the default name,
-            // which is a bare file name with no folder.
-            if (saveFileDialog1.ShowDialog() != DialogResult.Cancel)
-                filename = saveFileDialog1.FileName;
+            // Cancelling the dialog aborts the export.
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return false;
+            filename = saveFileDialog1.FileName;
 
             // If file already exists, ask to overwrite or cancel
             if (File.Exists(filename))
@@ -463,8 +460,8 @@ namespace Hoot
             saveFileDialog1.DefaultExt = "txt";
             saveFileDialog1.FileName = filename;
 
-            if (saveFileDialog1.ShowDialog() != DialogResult.Cancel)
-                filename = saveFileDialog1.FileName;
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return false;
+            filename = saveFileDialog1.FileName;
 
             // If file already exists, ask to overwrite or cancel
             if (File.Exists(filename))
@@ -1192,8 +1189,8 @@ namespace Hoot
         }
 
         /// <summary>
-        /// Sets LexiconHookIndex on the lexicon's row and mirrors the value into Flags. All lexicon
-        /// rows are loaded and matched by ID as text.
+        /// Sets LexiconHookIndex on the lexicon's row and, for the loaded lexicon, mirrors the value
+        /// into Flags. All lexicon rows are loaded and matched by ID as text.
         /// </summary>
         public static void flagHooks(int Lexicon, bool setting)
         {
@@ -1211,7 +1208,8 @@ namespace Hoot
                     {
                         row["LexiconHookIndex"] = setting;
                         lta.Update(row);
-                        Flags.hasHooksSet(setting);
+                        // Flags describe the loaded lexicon only.
+                        if (Lexicon == Properties.Settings.Default.Lexicon) Flags.hasHooksSet(setting);
                         break;
                     }
                     catch (Exception es) { MessageBox.Show(string.Format("{0}: {1}", rm.GetString("UpdateFailed"), es)); }
@@ -1392,7 +1390,7 @@ namespace Hoot
                     {
                         row["LexiconInnerIndex"] = setting;
                         lta.Update(row);
-                        Flags.InnerSet(setting);
+                        if (Lexicon == Properties.Settings.Default.Lexicon) Flags.InnerSet(setting);
                         break;
                     }
                     catch (Exception es) { MessageBox.Show(string.Format("{0}: {1}", rm.GetString("UpdateFailed"), es)); }
@@ -2175,8 +2173,7 @@ namespace Hoot
 
         /// <summary>
         /// Ranks playability length by length from sizeStart to Flags.lenLimit, asking after each
-        /// length whether to continue. A length with fewer than two words makes savePlays return
-        /// false, which ends the whole run.
+        /// length whether to continue. A length with fewer than two words is skipped.
         /// </summary>
         public static bool Analyze(int LexiconID, int sizeStart)
         {
@@ -2194,6 +2191,8 @@ namespace Hoot
                 string sql = string.Format("Len(Word) = {0}", i);
                 foreach (DataRow row in hayfield.tblLanneRels.Select(sql))
                     studySet.Add(new Playability((int)row["WordID"], row["Word"].ToString(), Convert.ToInt32(row["ProbFactor"])));
+                // A length with fewer than two words has nothing to rank and is skipped.
+                if (studySet.Count < 2) continue;
 
                 // calcPlays reads letterProb and hookCount, so valueHooks must already have run
                 // for this lexicon; addPlayability does that first.
@@ -2323,6 +2322,10 @@ namespace Hoot
                 maxH = FindMaxValue(studySet, x => x.hRating);
                 maxP = FindMaxValue(studySet, x => x.pRating);
                 maxE = FindMaxValue(studySet, x => x.eRating);
+                // A length where no word has a rating would divide by 0.
+                if (maxH == 0) maxH = 1;
+                if (maxP == 0) maxP = 1;
+                if (maxE == 0) maxE = 1;
             }
             else return false;
 
@@ -2488,8 +2491,8 @@ namespace Hoot
             string lenQuery = string.Format("Len(Word) < {0}", (maxlength + 1));
             float v = 0;
 
-            // change ? to . and * to .*
-            string p_exp = "^" + word.Replace('?', '.') + "$";
+            // change ~ and ? to . and * to .*
+            string p_exp = "^" + word.Replace('~', '?').Replace('?', '.') + "$";
             p_exp = p_exp.Replace("*", ".*");
             string instr = p_exp;
             MatchCollection matches;

@@ -155,7 +155,7 @@ namespace Hoot
             // chkInnersIndexed
             // 
             this.chkInnersIndexed.AutoEllipsis = true;
-            this.chkInnersIndexed.Enabled = false;
+            this.chkInnersIndexed.Visible = false;
             this.chkInnersIndexed.Location = new System.Drawing.Point(149, 78);
             this.chkInnersIndexed.Margin = new System.Windows.Forms.Padding(4);
             this.chkInnersIndexed.Name = "chkInnersIndexed";
@@ -168,7 +168,7 @@ namespace Hoot
             // chkHooksIndexed
             // 
             this.chkHooksIndexed.AutoEllipsis = true;
-            this.chkHooksIndexed.Enabled = false;
+            this.chkHooksIndexed.Visible = false;
             this.chkHooksIndexed.Location = new System.Drawing.Point(16, 81);
             this.chkHooksIndexed.Margin = new System.Windows.Forms.Padding(4);
             this.chkHooksIndexed.Name = "chkHooksIndexed";
@@ -181,7 +181,7 @@ namespace Hoot
             // chkProbability
             // 
             this.chkProbability.AutoEllipsis = true;
-            this.chkProbability.Enabled = false;
+            this.chkProbability.Visible = false;
             this.chkProbability.Location = new System.Drawing.Point(295, 78);
             this.chkProbability.Margin = new System.Windows.Forms.Padding(4);
             this.chkProbability.Name = "chkProbability";
@@ -283,6 +283,7 @@ namespace Hoot
             this.Name = "frmAddLexiconEntries";
             this.Text = "Add Lexicon Entries";
             this.Load += new System.EventHandler(this.frmAddLexiconEntries_Load);
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.frmLexicons_HelpRequested);
             this.Controls.SetChildIndex(this.btnRestore, 0);
             this.Controls.SetChildIndex(this.lblTrigger, 0);
             this.Controls.SetChildIndex(this.cboLexicon, 0);

@@ -393,11 +393,13 @@ namespace Hoot
             // LexID is an int, so only digits are concatenated into the SQL text.
             SQLString += "SELECT " + LexID.ToString() + ", Words.WordID ";
             // The join covers every word in the import table, both those just added and those
-            // already in the dictionary.
+            // already in the dictionary, that the lexicon does not hold yet.
             SQLString += "FROM Words INNER JOIN " + LexTable + " ON Words.Word = " + LexTable + ".Word ";
             // One-letter words are never linked to the lexicon, even when AddNewWords has just put
             // them into Words; "A" gets no lexicon entry, "AA" does.
             SQLString += "WHERE (((Length(Words.Word))>1)) ";
+            // Words already in the lexicon are not linked again.
+            SQLString += "AND Words.WordID NOT IN (SELECT WordID FROM tblLanneRels WHERE LexiconID = " + LexID.ToString() + ") ";
             SQLString += "ORDER BY Words.WordID;";
 
             int numlines = DBManager.tableCommand(SQLString);

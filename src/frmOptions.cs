@@ -66,10 +66,10 @@ namespace Hoot
             foreach (string s in Tiles.getTileSets())
                 cboTileSet.Items.Add(s);
             // Items must be filled before SelectedIndex is set, because an index outside
-            // -1..Count-1 throws ArgumentOutOfRangeException. Setting it raises
-            // cboTileSet_SelectedIndexChanged, which reloads the tiles, rebuilds the combination
-            // table and rewrites usrTileSet.
-            cboTileSet.SelectedIndex = Settings.Default.usrTileSet;
+            // -1..Count-1 throws ArgumentOutOfRangeException. usrTileSet is one-based and the
+            // index zero-based. Setting it raises cboTileSet_SelectedIndexChanged, which reloads
+            // the tiles, rebuilds the combination table and rewrites usrTileSet.
+            cboTileSet.SelectedIndex = Settings.Default.usrTileSet - 1;
 
             chkLimitHistory.Checked = Settings.Default.usrLimitHistory;
             chkSaveHistory.Checked = Settings.Default.usrSaveHistory;
@@ -245,22 +245,22 @@ namespace Hoot
 
         private void grpDisplayOptions_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.White, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, ((Control)sender).ClientRectangle, Color.White, ButtonBorderStyle.Solid);
         }
 
         private void grpListOptions_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.White, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, ((Control)sender).ClientRectangle, Color.White, ButtonBorderStyle.Solid);
         }
 
         private void grpUserFolder_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.White, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, ((Control)sender).ClientRectangle, Color.White, ButtonBorderStyle.Solid);
         }
 
         private void grpNavigator_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.White, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, ((Control)sender).ClientRectangle, Color.White, ButtonBorderStyle.Solid);
         }
 
         private void grpNavigator_Enter(object sender, EventArgs e)
@@ -463,6 +463,7 @@ namespace Hoot
             txtListLimit.Name = "txtListLimit";
             txtListLimit.Size = new System.Drawing.Size(105, 22);
             txtListLimit.TabIndex = 0;
+            txtListLimit.KeyPress += txtListLimit_KeyPress;
             // 
             // chkListLimited
             // 

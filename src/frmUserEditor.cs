@@ -65,6 +65,8 @@ namespace Hoot
                     DBManager.tableCommand("DELETE FROM tblUserKnownWords WHERE UserID = " + userID + ";");
                     DBManager.tableCommand("DELETE FROM tblChecklists WHERE UserID = " + userID + ";");
                     DBManager.tableCommand("DELETE FROM tblUsers WHERE UserID = " + userID + ";");
+                    // Deleting the logged-in user leaves no user, so closing asks for a login.
+                    if (userID == Settings.Default.User) Settings.Default.User = 0;
                 }
             }
             
