@@ -170,6 +170,18 @@ namespace Hoot
             new SQLiteDataSetTableAdapters.tblDefinitionsTableAdapter().Fill(ElveVia.hootData.tblDefinitions, Settings.Default.Lexicon);
         }
 
+        protected override void lblTrigger_TextChanged(object sender, EventArgs e)
+        {
+            base.lblTrigger_TextChanged(sender, e);
+            switch (lblTrigger.Text)
+            {
+                case "LoadDatabase":
+                    FillDictionaries();
+                    break;
+            }
+            lblTrigger.Text = "Trigger";
+        }
+
         private void btnLookup_Click(object sender, EventArgs e)
         {
             if (txtWord.Text.Trim() == "") return;

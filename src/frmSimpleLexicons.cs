@@ -343,6 +343,7 @@ namespace Hoot
             switch (lblTrigger.Text)
             {
                 case "UpdateLexicons":
+                case "LoadDatabase":
                     FillLexicons();
                     break;
             }
