@@ -244,7 +244,6 @@ namespace Hoot.Tests
         [Fact]
         public void ProbabilityRanksCommonLettersHigher()
         {
-            Open<frmOptions>();
             Open<frmSimpleLexicons>();
             Lexicons.addProbability(1);
             SQLiteDataSet data = LexiconData(1);
