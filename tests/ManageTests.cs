@@ -24,9 +24,14 @@ namespace Hoot.Tests
 
         private readonly Dialogs dialogs;
 
+        // CardTests leaves a static timer running that closes every message box at once; it is
+        // paused here so that these tests can answer the boxes.
+        private readonly Timer cardCloser = typeof(CardTests).GetField("closer", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null) as Timer;
+
         public ManageTests()
         {
             TestData.Load();
+            cardCloser?.Stop();
             dialogs = new Dialogs();
         }
 
@@ -37,6 +42,7 @@ namespace Hoot.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
             dialogs.Dispose();
+            cardCloser?.Start();
             Settings.Default.usrListLimit = Flags.listLimit = listLimit;
             Settings.Default.usrLenLimit = Flags.lenLimit = lenLimit;
             Settings.Default.showInnerHooks = Flags.InnerHooks = innerHooks;
@@ -84,7 +90,8 @@ namespace Hoot.Tests
                     Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
                     if (box == null) { waited = 0; return; }
                     Button b = answers.Count == 0 ? null : Buttons(box).FirstOrDefault(x => x.Text == answers.Peek());
-                    if (b != null)
+                    // A button is pressed only once its dialog can take the click.
+                    if (b != null && b.CanSelect)
                     {
                         answers.Dequeue();
                         b.PerformClick();
