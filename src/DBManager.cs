@@ -780,7 +780,7 @@ namespace Hoot
         }
         /// <summary>
         /// Returns true if the file or any folder above it has the read-only attribute. The
-        /// Documents folder, and C:\Users for the parent folders, are exempt.
+        /// Documents folder and the folders above it are exempt.
         /// </summary>
         public static bool IsInReadOnly(string file)
         {
@@ -794,19 +794,19 @@ namespace Hoot
             DirectoryInfo DI = new DirectoryInfo(Path.GetDirectoryName(file));
             // Check the containing directory
             if (DI.Attributes.HasFlag(FileAttributes.ReadOnly))
-                if (DI.FullName != NONREADONLY)
-                    return true; // don't worry if its Documents
+                if (!NONREADONLY.StartsWith(DI.FullName))
+                    return true; // don't worry if its Documents or a folder above it
 
             // Now check all containing parent folders to see if they're read-only
-            // but don't warn if we're under C:\Users, because those will never be writeable
-            // in Windows 8/Vista+ default path to Documents library
+            // but don't warn for the folders above Documents (C:\Users, /home), because those
+            // are never writeable for the user
             do
             {
                 // The loop climbs one level per pass and stops after checking the folder whose
                 // parent is null, which is the root.
                 DI = new DirectoryInfo(Path.GetDirectoryName(DI.FullName));
                 if (DI.Attributes.HasFlag(FileAttributes.ReadOnly))
-                    if (DI.FullName != NONREADONLY && DI.FullName != "C:\\Users")
+                    if (!NONREADONLY.StartsWith(DI.FullName))
                         return true;
             }
             while (DI.Parent != null);

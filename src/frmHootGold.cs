@@ -71,8 +71,9 @@ namespace Hoot
             Open(manage, "Users", () => new frmUserEditor());
             Open(manage, "New Subject List", () => new frmSubjectListEditor());
             Open(manage, "Add Lexicon Entries", () => new frmAddLexiconEntries());
-            Open(manage, "Lexicons", () => new frmSimpleLexicons());
-            Open(manage, "Definitions", () => new frmDefinitions());
+            // Lexicons.cs and Definitions.cs report to the first open window of these names, so one is kept.
+            Open(manage, "Lexicons", () => Application.OpenForms["frmSimpleLexicons"] ?? new frmSimpleLexicons());
+            Open(manage, "Definitions", () => Application.OpenForms["frmDefinitions"] ?? new frmDefinitions());
 
             ToolStripDropDownButton database = Menu("Database");
             database.DropDownItems.Add("Backup", null, (s, e) => DBManager.BackupDatabase());
@@ -129,6 +130,7 @@ namespace Hoot
         {
             child.MdiParent = this;
             child.Show();
+            child.Activate();
         }
 
         /// <summary>

@@ -9,9 +9,15 @@ using Xunit;
 
 namespace Hoot.Tests
 {
-    public class CardTests
+    public class CardTests : IDisposable
     {
         public CardTests() { TestData.Load(); }
+
+        public void Dispose()
+        {
+            closer?.Stop();
+            closer = null;
+        }
 
         static Timer closer;
         static readonly Cardbox anagrams = new Cardbox("Hoot", "Sample", "Anagrams");

@@ -24,14 +24,9 @@ namespace Hoot.Tests
 
         private readonly Dialogs dialogs;
 
-        // CardTests leaves a static timer running that closes every message box at once; it is
-        // paused here so that these tests can answer the boxes.
-        private readonly Timer cardCloser = typeof(CardTests).GetField("closer", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null) as Timer;
-
         public ManageTests()
         {
             TestData.Load();
-            cardCloser?.Stop();
             dialogs = new Dialogs();
         }
 
@@ -42,7 +37,6 @@ namespace Hoot.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
             dialogs.Dispose();
-            cardCloser?.Start();
             Settings.Default.usrListLimit = Flags.listLimit = listLimit;
             Settings.Default.usrLenLimit = Flags.lenLimit = lenLimit;
             Settings.Default.showInnerHooks = Flags.InnerHooks = innerHooks;
