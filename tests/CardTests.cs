@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Hoot;
 using Xunit;
+using static Hoot.Tests.Reflect;
 
 namespace Hoot.Tests
 {
@@ -38,28 +39,6 @@ namespace Hoot.Tests
             closer.Start();
         }
 
-        static FieldInfo FieldOf(Type t, string name)
-        {
-            for (; t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null) return f;
-            }
-            return null;
-        }
-
-        static T Get<T>(object o, string name) { return (T)FieldOf(o.GetType(), name).GetValue(o); }
-
-        static void Call(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
-                if (m != null) { m.Invoke(o, new object[] { o, EventArgs.Empty }); return; }
-            }
-            throw new MissingMethodException(name);
-        }
-
         static DateTime Due(ZWord z) { return CardUtils.dtDate(z.next_scheduled).Date; }
 
         /// <summary>
@@ -70,8 +49,8 @@ namespace Hoot.Tests
         static void Answer(frmCardQuiz quiz, string answer)
         {
             Get<TextBox>(quiz, "txtAnswer").Text = answer;
-            Call(quiz, "btnGrade_Click");
-            Call(quiz, "btnNext_Click");
+            Click(quiz, "btnGrade_Click");
+            Click(quiz, "btnNext_Click");
         }
 
         [Fact]
@@ -80,8 +59,8 @@ namespace Hoot.Tests
             CloseMessageBoxes();
             var search = new frmCombo();
             search.Show();
-            FieldOf(typeof(frmCombo), "resultSet").SetValue(search, HooksOfAt());
-            Call(search, "AnagramCards_Click");
+            Field(typeof(frmCombo), "resultSet").SetValue(search, HooksOfAt());
+            Click(search, "AnagramCards_Click");
             search.Close();
             Assert.Equal(new[] { "ACT", "AET", "AHT", "AQT", "ART" }, CardUtils.getCards(anagrams).Select(z => z.question).OrderBy(q => q).ToArray());
             Assert.All(CardUtils.getCards(anagrams), z => Assert.Equal(DateTime.Today.AddDays(1), Due(z)));
@@ -111,7 +90,7 @@ namespace Hoot.Tests
             Get<TextBox>(specs, "txtTitle").Text = "At";
             Get<ComboBox>(specs, "cboQuizType").SelectedItem = "Anagrams";
             Get<NumericUpDown>(specs, "numBox").Value = 2;
-            Call(specs, "btnOK_Click");
+            Click(specs, "btnOK_Click");
             HList made = CardUtils.getList(lists, "At");
             Assert.Equal(1, made.quiz_type);
             Assert.Equal(70, made.passing);
@@ -161,7 +140,7 @@ namespace Hoot.Tests
             Get<TextBox>(specs, "txtDescription").Text = "Hooks of AT";
             Get<ComboBox>(specs, "cboQuizType").SelectedItem = "Hooks";
             Get<NumericUpDown>(specs, "numPassing").Value = 80;
-            Call(specs, "btnOK_Click");
+            Click(specs, "btnOK_Click");
             HList l = CardUtils.getList(lists, "At");
             Assert.Equal("Hooks of AT", l.description);
             Assert.Equal(4, l.quiz_type);
@@ -179,7 +158,7 @@ namespace Hoot.Tests
             Assert.Equal("Box 0\t5 cards", Get<TextBox>(screen, "txtCardBoxes").Text.Trim());
             Assert.StartsWith("5 cards\tDue Tomorrow", Get<TextBox>(screen, "txtSchedules").Text);
             Get<DateTimePicker>(screen, "dtScheduled").Value = DateTime.Today.AddDays(1);
-            Call(screen, "btnCardQuiz_Click");
+            Click(screen, "btnCardQuiz_Click");
             frmCardQuiz quiz = Application.OpenForms.OfType<frmCardQuiz>().Single();
             Assert.Equal(5, Get<List<ZWord>>(quiz, "cards").Count);
             quiz.Close();
@@ -191,7 +170,7 @@ namespace Hoot.Tests
         {
             var dlg = new frmSelectLexiconDialog();
             dlg.Show();
-            Call(dlg, "btnOK_Click");
+            Click(dlg, "btnOK_Click");
             Assert.Equal(1, dlg.LexiconID);
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
         }
@@ -206,23 +185,23 @@ namespace Hoot.Tests
             screen.Show();
             var words = Get<ListBox>(screen, "lstWords");
             Get<ComboBox>(screen, "cboCardBox").SelectedItem = "Anagrams";
-            Call(screen, "btnGetAll_Click");
+            Click(screen, "btnGetAll_Click");
             foreach (string q in new[] { "AET", "ACT" }) words.SetSelected(words.Items.Cast<ZWord>().ToList().FindIndex(z => z.question == q), true);
-            Call(screen, "btnMoveNext_Click");
+            Click(screen, "btnMoveNext_Click");
             Assert.Equal(new[] { "ACT", "AET" }, CardUtils.getCardBox(anagrams, 1).Select(z => z.question).OrderBy(q => q).ToArray());
 
             Get<DateTimePicker>(screen, "dtScheduled").Value = DateTime.Today.AddDays(10);
-            Call(screen, "btnGetScheduled_Click");
+            Click(screen, "btnGetScheduled_Click");
             words.SelectedIndex = words.Items.Cast<ZWord>().ToList().FindIndex(z => z.question == "AET");
             Assert.Contains("Correct: 1 times  Streak:1", Get<Label>(screen, "lblWordInfo").Text);
             Get<NumericUpDown>(screen, "numMoveBox").Value = 3;
-            Call(screen, "btnMoveSpecific_Click");
+            Click(screen, "btnMoveSpecific_Click");
             Assert.Equal(DateTime.Today.AddDays(12), Due(CardUtils.getCard(anagrams, "AET")));
 
             Get<ComboBox>(screen, "cboCardBox").SelectedItem = "List";
-            Call(screen, "btnMoveSpecific_Click");
+            Click(screen, "btnMoveSpecific_Click");
             Assert.Equal(3, CardUtils.getList(lists, "At").cardbox);
-            Call(screen, "btnDropList_Click");
+            Click(screen, "btnDropList_Click");
             Assert.Empty(Get<ComboBox>(screen, "cboListTitles").Items);
             screen.Close();
         }
@@ -237,14 +216,14 @@ namespace Hoot.Tests
             dev.Show();
             var words = Get<ListBox>(dev, "lstWords");
             Get<ComboBox>(dev, "cboCardBox").SelectedItem = "Anagrams";
-            Call(dev, "btnGetBox_Click");
+            Click(dev, "btnGetBox_Click");
             words.SelectedIndex = 0;
             string moved = ((ZWord)words.SelectedItem).question;
-            Call(dev, "btnMoveNext_Click");
+            Click(dev, "btnMoveNext_Click");
             Assert.Equal(1, CardUtils.getCard(anagrams, moved).cardbox);
 
             Get<ComboBox>(dev, "cboCardBox").SelectedItem = "List";
-            Call(dev, "btnGetBox_Click");
+            Click(dev, "btnGetBox_Click");
             words.SelectedIndex = 0;
             Get<Button>(dev, "button1").PerformClick();
             Assert.Equal(new[] { "HAT" }, CardUtils.getListWords(lists, "At").Select(w => w.word).ToArray());
@@ -260,7 +239,7 @@ namespace Hoot.Tests
             var dev = new frmCardBoxDev();
             dev.Show();
             Get<ComboBox>(dev, "cboNewCardBox").SelectedItem = "Hooks";
-            Call(dev, "btnCreateCardDatabase_Click");
+            Click(dev, "btnCreateCardDatabase_Click");
             Assert.True(File.Exists(CardUtils.dbSource(new Cardbox("Hoot", "Sample", "Hooks"))));
             Assert.Contains("Hooks", Get<ComboBox>(dev, "cboCardBox").Items.Cast<string>());
             dev.Close();

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Hoot;
 using Hoot.Properties;
 using Xunit;
+using static Hoot.Tests.Reflect;
 
 namespace Hoot.Tests
 {
@@ -46,17 +47,6 @@ namespace Hoot.Tests
             Flags.InnerSet(inner);
             Tiles.SetTiles(tileSet);
             combs.CopyTo(Probability.combs, 0);
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
         static T Open<T>() where T : Form, new()
@@ -136,9 +126,9 @@ namespace Hoot.Tests
         public void OptionsSavedAreReadBack()
         {
             frmOptions options = Open<frmOptions>();
-            Field<TextBox>(options, "txtListLimit").Text = "1234";
-            Field<NumericUpDown>(options, "numLenLimit").Value = 9;
-            Field<CheckBox>(options, "chkInnerHooks").Checked = true;
+            Get<TextBox>(options, "txtListLimit").Text = "1234";
+            Get<NumericUpDown>(options, "numLenLimit").Value = 9;
+            Get<CheckBox>(options, "chkInnerHooks").Checked = true;
             dialogs.Expect("OK");
             Click(options, "btnSave_Click");
             Settings.Default.Reload();
@@ -153,7 +143,7 @@ namespace Hoot.Tests
         public void UserAddedLogsIn()
         {
             frmUserEditor editor = Open<frmUserEditor>();
-            Field<TextBox>(editor, "txtUser").Text = "Tester";
+            Get<TextBox>(editor, "txtUser").Text = "Tester";
             Click(editor, "btnAddUser_Click");
             Click(editor, "btnLogin_Click");
             Assert.Equal((int)new SQLiteDataSetTableAdapters.tblUsersTableAdapter().CurrentUserID("Tester").Value, Settings.Default.User);
@@ -163,9 +153,9 @@ namespace Hoot.Tests
         public void AddedWordsJoinTheLexicon()
         {
             frmAddLexiconEntries form = Open<frmAddLexiconEntries>();
-            Field<ComboBox>(form, "cboLexicon").SelectedValue = 1;
-            Field<TextBox>(form, "txtImportFile").Text = WordFile("tats", "cat");
-            Field<RadioButton>(form, "OneWord").Checked = true;
+            Get<ComboBox>(form, "cboLexicon").SelectedValue = 1;
+            Get<TextBox>(form, "txtImportFile").Text = WordFile("tats", "cat");
+            Get<RadioButton>(form, "OneWord").Checked = true;
             dialogs.Expect("Yes", "No");
             Click(form, "btnAddLexiconFile_Click");
             Assert.Equal(new[] { "TATS" }, Words(Searches.Search(4, "TAT", LexiconData(1))));
@@ -175,8 +165,8 @@ namespace Hoot.Tests
         public void LexiconFromWordFileIsIndexedAndSearched()
         {
             frmSimpleLexicons form = Open<frmSimpleLexicons>();
-            Field<TextBox>(form, "txtName").Text = "Small";
-            Field<TextBox>(form, "txtFile").Text = WordFile("at", "cat", "rat", "cats", "star", "rats", "arts", "tars", "tsar");
+            Get<TextBox>(form, "txtName").Text = "Small";
+            Get<TextBox>(form, "txtFile").Text = WordFile("at", "cat", "rat", "cats", "star", "rats", "arts", "tars", "tsar");
             Click(form, "btnCreate_Click");
             Click(form, "btnIndexHooks_Click");
             Click(form, "btnAnagrams_Click");
@@ -193,15 +183,15 @@ namespace Hoot.Tests
         public void DefinitionsFileImportedAndLookedUp()
         {
             frmDefinitions form = Open<frmDefinitions>();
-            Field<TextBox>(form, "txtDictionary").Text = "Test Dictionary";
+            Get<TextBox>(form, "txtDictionary").Text = "Test Dictionary";
             Click(form, "btnCreate_Click");
-            Field<TextBox>(form, "txtFile").Text = WordFile("RAT(S)\ta long-tailed rodent", "TAR\tresin (from pine)");
-            Field<RadioButton>(form, "rdoTab").Checked = true;
+            Get<TextBox>(form, "txtFile").Text = WordFile("RAT(S)\ta long-tailed rodent", "TAR\tresin (from pine)");
+            Get<RadioButton>(form, "rdoTab").Checked = true;
             Click(form, "btnImport_Click");
-            Field<TextBox>(form, "txtWord").Text = "rats";
+            Get<TextBox>(form, "txtWord").Text = "rats";
             Click(form, "btnLookup_Click");
-            Assert.Contains("a long-tailed rodent", Field<TextBox>(form, "txtDefinition").Text);
-            Assert.Contains("Test Dictionary", Field<TextBox>(form, "txtDefinition").Text);
+            Assert.Contains("a long-tailed rodent", Get<TextBox>(form, "txtDefinition").Text);
+            Assert.Contains("Test Dictionary", Get<TextBox>(form, "txtDefinition").Text);
             Assert.Equal("TAR resin (from pine)", Definitions.TALookup("TAR"));
         }
 
@@ -218,11 +208,11 @@ namespace Hoot.Tests
         public void DeletingTheLoggedInUserAsksForALogin()
         {
             frmUserEditor editor = Open<frmUserEditor>();
-            Field<TextBox>(editor, "txtUser").Text = "Leaving";
+            Get<TextBox>(editor, "txtUser").Text = "Leaving";
             Click(editor, "btnAddUser_Click");
             Click(editor, "btnLogin_Click");
             editor = Open<frmUserEditor>();
-            ListBox users = Field<ListBox>(editor, "lstUsers");
+            ListBox users = Get<ListBox>(editor, "lstUsers");
             users.SelectedItem = "Leaving";
             dialogs.Expect("Yes");
             Click(editor, "btnDelete_Click");
@@ -237,7 +227,7 @@ namespace Hoot.Tests
         {
             Settings.Default.usrTileSet = 2;
             frmOptions options = Open<frmOptions>();
-            Assert.Equal(1, Field<ComboBox>(options, "cboTileSet").SelectedIndex);
+            Assert.Equal(1, Get<ComboBox>(options, "cboTileSet").SelectedIndex);
             Assert.Equal(2, Settings.Default.usrTileSet);
             Assert.Equal(Probability.Combination(Tiles.tiles.tilecount, 7), Probability.combs[6]);
         }
@@ -257,8 +247,8 @@ namespace Hoot.Tests
         public void ExportedLexiconFileIsImportedWithItsFields()
         {
             frmSimpleLexicons form = Open<frmSimpleLexicons>();
-            Field<TextBox>(form, "txtName").Text = "Counted";
-            Field<TextBox>(form, "txtFile").Text = WordFile("//Word\tFrontHooks\tBackHooks", "at\tcr\t\tFalse\tTrue\t7\t0\t0\t2");
+            Get<TextBox>(form, "txtName").Text = "Counted";
+            Get<TextBox>(form, "txtFile").Text = WordFile("//Word\tFrontHooks\tBackHooks", "at\tcr\t\tFalse\tTrue\t7\t0\t0\t2");
             Click(form, "btnCreate_Click");
             DataRow at = LexiconData(Lexicons.getLexID("Counted")).tblLanneRels.Select("Word = 'AT'")[0];
             Assert.Equal(new object[] { "cr", "", true, 7, 2 },

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Hoot;
 using Xunit;
+using static Hoot.Tests.Reflect;
 
 namespace Hoot.Tests
 {
@@ -27,32 +28,6 @@ namespace Hoot.Tests
             Application.DoEvents();
             return form;
         }
-
-        static FieldInfo Field(Type t, string name)
-        {
-            for (; t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return f;
-            }
-            return null;
-        }
-
-        static T Get<T>(object o, string name) { return (T)Field(o.GetType(), name).GetValue(o); }
-
-        static void Set(object o, string name, object value) { Field(o.GetType(), name).SetValue(o, value); }
-
-        static object Call(object o, string name, params object[] args)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (m != null) return m.Invoke(o, args);
-            }
-            throw new MissingMethodException(name);
-        }
-
-        static void Click(object o, string handler) { Call(o, handler, o, EventArgs.Empty); }
 
         static string Words(IEnumerable<HookSet> list) { return string.Join(" ", list.Select(h => h.Word)); }
 

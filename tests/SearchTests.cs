@@ -8,6 +8,7 @@ using Hoot;
 using Hoot.Properties;
 using Hoot.SQLiteDataSetTableAdapters;
 using Xunit;
+using static Hoot.Tests.Reflect;
 
 namespace Hoot.Tests
 {
@@ -18,26 +19,6 @@ namespace Hoot.Tests
         static string[] Words(System.Collections.Generic.List<HookSet> list)
         {
             return list.Select(h => h.Word).OrderBy(w => w).ToArray();
-        }
-
-        static T Get<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            return default(T);
-        }
-
-        static void Call(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (m != null) { m.Invoke(o, new object[] { o, EventArgs.Empty }); return; }
-            }
-            throw new MissingMethodException(name);
         }
 
         static string[] Shown(Form frm)
@@ -183,7 +164,7 @@ namespace Hoot.Tests
             var source = new frmPopSearch(Searches.Search(1, "TAR", ElveVia.hootData), "Anagrams TAR");
             source.Show();
             Get<ListBox>(source, "lstResults").SelectedIndex = 0;
-            Call(source, "popHooks_Click");
+            Click(source, "popHooks_Click");
             Form pop = Application.OpenForms.Cast<Form>().Last();
             Assert.Equal("Hooks ART", pop.Text);
             Assert.Equal(new[] { "CART" }, Shown(pop));
@@ -225,17 +206,17 @@ namespace Hoot.Tests
             combo.Show();
             Get<ComboBox>(combo, "cboSearchType").SelectedValue = "Anagrams";
             Get<TextBox>(combo, "txtSearch").Text = "EATS";
-            Call(combo, "btnSearch_Click");
+            Click(combo, "btnSearch_Click");
             ListView rows = Get<ListView>(history, "lvwHistory");
             Assert.Equal("EATS", rows.Items.Cast<ListViewItem>().Single().SubItems[2].Text);
 
             rows.Items[0].Selected = true;
-            Call(history, "btnOpen_Click");
+            Click(history, "btnOpen_Click");
             Form reopened = Application.OpenForms.Cast<Form>().Last();
             Assert.NotSame(combo, reopened);
             Assert.Equal(new[] { "EAST", "EATS", "SEAT", "TEAS" }, Shown(reopened).OrderBy(w => w));
 
-            Call(history, "btnDelete_Click");
+            Click(history, "btnDelete_Click");
             Assert.Empty(rows.Items);
             Assert.Equal(0, DBManager.tableValue("SELECT COUNT(*) FROM tblHistory"));
             CloseAll();

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Hoot;
 using Xunit;
+using static Hoot.Tests.Reflect;
 
 namespace Hoot.Tests
 {
@@ -26,23 +27,6 @@ namespace Hoot.Tests
             form.Show();
             Application.DoEvents();
             return form;
-        }
-
-        static FieldInfo Field(Type t, string name)
-        {
-            for (; t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return f;
-            }
-            return null;
-        }
-
-        static T Get<T>(object o, string name) { return (T)Field(o.GetType(), name).GetValue(o); }
-
-        static void Click(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
         }
 
         static string Words(ListBox list) { return string.Join(" ", list.Items.Cast<object>().Select(i => list.GetItemText(i))); }

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Hoot;
 using Hoot.Properties;
 using Xunit;
+using static Hoot.Tests.Reflect;
 
 namespace Hoot.Tests
 {
@@ -18,22 +19,6 @@ namespace Hoot.Tests
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
             Flags.lenLimit = Settings.Default.usrLenLimit;
-        }
-
-        static T Get<T>(object obj, string name)
-        {
-            for (Type t = obj.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(obj);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        static void Call(object obj, string name)
-        {
-            obj.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(obj, new object[] { obj, EventArgs.Empty });
         }
 
         static frmHootGold ShowMain()
@@ -128,9 +113,9 @@ namespace Hoot.Tests
             frmWelcome welcome = new frmWelcome();
             welcome.Show();
             Get<TextBox>(welcome, "txtTask").Text = "Learn the twos";
-            Call(welcome, "btnAdd_Click");
+            Click(welcome, "btnAdd_Click");
             Get<TextBox>(welcome, "txtTask").Text = "Learn the twos";
-            Call(welcome, "btnAdd_Click");
+            Click(welcome, "btnAdd_Click");
             ListView list = Get<ListView>(welcome, "lvChecklist");
             Assert.Equal(1, list.Items.Count);
             list.Items[0].Checked = true;
@@ -147,7 +132,7 @@ namespace Hoot.Tests
             welcome.Show();
             ListView list = Get<ListView>(welcome, "lvChecklist");
             list.Items[0].Selected = true;
-            Call(welcome, "btnDelete_Click");
+            Click(welcome, "btnDelete_Click");
             Assert.Equal("Study hooks", Checklist.LoadChecklists().Single().Task);
             Assert.Equal(1, list.Items.Count);
         }
@@ -160,10 +145,10 @@ namespace Hoot.Tests
             judge.Show();
             TextBox play = Get<TextBox>(judge, "txtPlay");
             play.Text = "cat, qi eats";
-            Call(judge, "btnJudge_Click");
+            Click(judge, "btnJudge_Click");
             Assert.Equal("Play is acceptable", Get<Label>(judge, "lblVerdict").Text);
             play.Text = "cat zzz";
-            Call(judge, "btnJudge_Click");
+            Click(judge, "btnJudge_Click");
             Assert.Equal("Play is not acceptable", Get<Label>(judge, "lblVerdict").Text);
             Assert.EndsWith("ZZZ", Get<Label>(judge, "lblNotValid").Text);
         }

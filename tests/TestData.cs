@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using Hoot;
 using Hoot.Properties;
 using Xunit;
@@ -32,5 +33,40 @@ namespace Hoot.Tests
             Tiles.SetTiles(Settings.Default.usrTileSet);
             frmHootGold.LoadLexiconData();
         }
+    }
+
+    /// <summary>
+    /// Reaches the forms' private controls and handlers, searching the class and its bases.
+    /// </summary>
+    public static class Reflect
+    {
+        public static FieldInfo Field(Type t, string name)
+        {
+            for (; t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return f;
+            }
+            throw new MissingFieldException(name);
+        }
+
+        public static T Get<T>(object o, string name) { return (T)Field(o.GetType(), name).GetValue(o); }
+
+        public static void Set(object o, string name, object value) { Field(o.GetType(), name).SetValue(o, value); }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (m != null) return m.Invoke(o, args);
+            }
+            throw new MissingMethodException(name);
+        }
+
+        /// <summary>
+        /// Runs an event handler as a click would.
+        /// </summary>
+        public static void Click(object o, string handler) { Call(o, handler, o, EventArgs.Empty); }
     }
 }
