@@ -233,9 +233,9 @@ namespace Hoot
             lstHooks.DataSource = hooks;
             lstHooks.Refresh();
 
-            // The length limit is one more than the word, so a 5-letter word gives 6-letter
+            // Both length limits are one more than the word, so a 5-letter word gives only 6-letter
             // results. These fill the blank-anagram list.
-            List<HookSet> bas = Anagrams.get_superanagram(testWord, ElveVia.hootData, testWord.Length+1);
+            List<HookSet> bas = Anagrams.get_superanagram(testWord, ElveVia.hootData, testWord.Length+1, testWord.Length+1);
             lstBA.ValueMember = "WordID";
             lstBA.DisplayMember = "Word";
             lstBA.DataSource = bas;
