@@ -98,6 +98,8 @@ namespace Hoot
             else
                 lblMessage.Text = word + ": " + bt.GetString("NotFound");
             ShowCount();
+            // Enter or a click leaves the focus on the button; the next word is typed in the box.
+            txtEntry.Focus();
         }
 
         /// <summary>

@@ -215,6 +215,8 @@ namespace Hoot
                 alternate = string.Copy(item.Alphagram.ToString());
             }
 
+            // The shown word follows the new DisplayMember at once, not only on the next slide.
+            txtWordShow.Text = lstBlindSource.Text;
             lblAlternate.Text = alternate;
         }
 
@@ -640,7 +642,7 @@ namespace Hoot
         /// <summary>
         /// Finds the first word at or after current's position in hayfield whose Known flag is
         /// false. It then returns the notKnown entry with the same Word, since notKnown is the
-        /// bound list while known words are hidden. List.Find returns null when nothing matches.
+        /// bound list while known words are hidden. With none after it, the first unknown word.
         /// </summary>
         private HookSet nextUnknown(HookSet current)
         {
@@ -655,7 +657,8 @@ namespace Hoot
                     break;
                 }
             }
-            return notKnown.Find(item => item.Word == nextWord);
+            // With no unknown word after current, the show goes back to the first unknown word.
+            return notKnown.Find(item => item.Word == nextWord) ?? notKnown.FirstOrDefault();
         }
 
         private void chkMulticolumn_CheckedChanged(object sender, System.EventArgs e)

@@ -248,7 +248,8 @@ namespace Hoot {
                     break;
                 }
             // Matching is by Word text, so the first notKnown item with that spelling is returned.
-            return notKnown.Find(item => item.Word == nextWord);
+            // With no unknown word after current, the show goes back to the first unknown word.
+            return notKnown.Find(item => item.Word == nextWord) ?? notKnown.FirstOrDefault();
         }
 
         // Timer control belongs here

@@ -197,6 +197,16 @@ namespace Hoot.Tests
         }
 
         [Fact]
+        public void HidingTheLastWordShowsTheFirstUnknownWord()
+        {
+            frmSlideShow f = Open(new frmSlideShow("TA", Anagrams("TA")));
+            Click(f, "btnLast_Click");
+            Click(f, "chkIKnow_Click");
+            Get<CheckBox>(f, "chkHideKnown").Checked = true;
+            Assert.Equal("AT", Get<TextBox>(f, "txtWordShow").Text);
+        }
+
+        [Fact]
         public void SlideQuizOfHooksAsksTheWord()
         {
             frmSlideQuiz f = Open(new frmSlideQuiz("TA", Anagrams("TA"), ElveVia.hootData));
