@@ -2491,9 +2491,9 @@ namespace Hoot
             string lenQuery = string.Format("Len(Word) < {0}", (maxlength + 1));
             float v = 0;
 
-            // change ~ and ? to . and * to .*
-            string p_exp = "^" + word.Replace('~', '?').Replace('?', '.') + "$";
-            p_exp = p_exp.Replace("*", ".*");
+            // change ? to . and * to .*, and ~ (the letter before it is optional) to the regex ?
+            string p_exp = "^" + word.Replace('?', '.') + "$";
+            p_exp = p_exp.Replace("*", ".*").Replace("~", "?");
             string instr = p_exp;
             MatchCollection matches;
             Regex rx = new Regex(p_exp);
