@@ -37,7 +37,9 @@ namespace Hoot
             Controls.AddRange(new Control[] { lblInstructions, txtPlay, btnJudge, lblVerdict, lblNotValid });
             AcceptButton = btnJudge;
             KeyPreview = true;
-            KeyPress += (s, e) => { if (e.KeyChar == 27) Close(); };
+            // Mono does not always send Escape as a key press (after a rejected play it does not), so
+            // the key itself is read.
+            KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) Close(); };
             Load += new EventHandler(frmJudge_Load);
             Shown += (s, e) => { try { SplashForm.CloseForm(); } catch (Exception) { } };
         }

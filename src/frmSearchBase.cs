@@ -813,6 +813,8 @@ namespace Hoot
         {
             frmHootGold parent = (frmHootGold)Application.OpenForms["frmHootGold"];
             this.MdiParent = parent;
+            // The float ribbon that held this button is hidden too, or it stays over the docked form.
+            floatRibbon.Visible = false;
             sand.Visible = false;
         }
 

@@ -211,8 +211,10 @@ namespace Hoot.Tests
             Get<TextBox>(f, "txtSearch").Text = "EATS";
             Click(f, "btnSearch_Click");
             Assert.Equal("EAST EATS SEAT TEAS", Shown(f));
+            Get<Control>(f, "floatRibbon").Visible = true;
             Click(f, "btnRestore_Click");
             Assert.Same(main, f.MdiParent);
+            Assert.False(Get<Control>(f, "floatRibbon").Visible);
             Assert.Single(Get<ContextMenuStrip>(f, "contextMenuStrip1").Items.Cast<ToolStripItem>(), i => i.Name == "popLoadSearch");
         }
 

@@ -151,6 +151,8 @@ namespace Hoot.Tests
             Click(judge, "btnJudge_Click");
             Assert.Equal("Play is not acceptable", Get<Label>(judge, "lblVerdict").Text);
             Assert.EndsWith("ZZZ", Get<Label>(judge, "lblNotValid").Text);
+            Call(judge, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+            Assert.True(judge.IsDisposed);
         }
     }
 }
