@@ -5,7 +5,7 @@ using System.Drawing;
 
 namespace System.Windows.Forms
 {
-    public enum RibbonElementSizeMode { None, Compact, Medium, Large }
+    public enum RibbonElementSizeMode { Medium }
 
     public class RibbonButton : ToolStripButton
     {
