@@ -125,6 +125,8 @@ namespace Hoot
         }
         private bool Analyze(int sizeStart)
         {
+            // Pass 1 reads the tempPlay that pass 0 wrote to the database.
+            if (pass == 1) frmHootGold.LoadLexiconData();
             for (int j = sizeStart; j < Flags.lenLimit + 1; j++)
             {
                 // The set is rebuilt for each length, so maxima and ranks compare words of the

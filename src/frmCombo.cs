@@ -165,8 +165,8 @@ namespace Hoot
                         break;
                     case "SubAnagrams":
                         // The maximum is capped at the term length, and the minimum goes back to
-                        // 2.
-                        if(cboMax.SelectedIndex > txtSearch.Text.Length - 1)
+                        // 2. With no term yet the bounds stay as they are.
+                        if(txtSearch.Text.Length > 0 && cboMax.SelectedIndex > txtSearch.Text.Length - 1)
                         {
                             cboMax.SelectedIndex = txtSearch.Text.Length - 1;
                             cboMin.SelectedIndex = 1;
@@ -197,7 +197,7 @@ namespace Hoot
                         }
                         break;
                     case "Subwords":
-                        if (cboMax.SelectedIndex > txtSearch.Text.Length)
+                        if (txtSearch.Text.Length > 0 && cboMax.SelectedIndex > txtSearch.Text.Length)
                         {
                             cboMax.SelectedIndex = txtSearch.Text.Length;
                             cboMin.SelectedIndex = 1;
@@ -205,7 +205,8 @@ namespace Hoot
                         break;
                     case "BlankAnagrams":
                         // Both bounds become the term length + 1, which matches the one blank that
-                        // doSearch adds.
+                        // doSearch adds. With no term yet the bounds stay as they are.
+                        if (txtSearch.Text.Length == 0) break;
                         cboMin.SelectedIndex = txtSearch.Text.Length;
                         cboMax.SelectedIndex = txtSearch.Text.Length;
                         break;
@@ -1247,9 +1248,9 @@ namespace Hoot
             cboMin.DataSource = minlength;
             cboMax.DataSource = maxlength;
             cboMin.SelectedIndex = minsel;
-            // maxLen was just set to Flags.lenLimit, so this restores only a saved maximum index
-            // below it.
-            if(maxLen > maxsel) cboMax.SelectedIndex = maxsel;
+            // maxLen was just set to Flags.lenLimit; a saved maximum at or past it becomes the new
+            // longest length.
+            cboMax.SelectedIndex = Math.Min(maxsel, maxLen - 1);
         }
 
         protected override void UpdateDisplay()

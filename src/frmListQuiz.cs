@@ -83,6 +83,8 @@ namespace Hoot
         {
             string word = txtEntry.Text.Trim().ToUpper();
             txtEntry.Text = "";
+            // Enter or a click leaves the focus on the button; the next word is typed in the box.
+            txtEntry.Focus();
             if (word == "") return;
             if (found.Contains(word))
                 lblMessage.Text = word + ": already found";
@@ -98,8 +100,6 @@ namespace Hoot
             else
                 lblMessage.Text = word + ": " + bt.GetString("NotFound");
             ShowCount();
-            // Enter or a click leaves the focus on the button; the next word is typed in the box.
-            txtEntry.Focus();
         }
 
         /// <summary>

@@ -140,6 +140,23 @@ namespace Hoot.Tests
         }
 
         [Fact]
+        public void OpenSearchWindowSearchesAfterOptionsLowerTheLengthLimit()
+        {
+            frmHootGold main = Open<frmHootGold>();
+            frmCombo combo = new frmCombo();
+            main.OpenChild(combo);
+            frmOptions options = new frmOptions();
+            main.OpenChild(options);
+            Get<NumericUpDown>(options, "numLenLimit").Value = 5;
+            dialogs.Expect("OK");
+            Click(options, "btnSave_Click");
+            Get<ComboBox>(combo, "cboSearchType").SelectedValue = "Begins";
+            Get<TextBox>(combo, "txtSearch").Text = "C";
+            Click(combo, "btnSearch_Click");
+            Assert.Equal(new[] { "CAR", "CART", "CAT", "CATS", "CHAT", "CHATS", "CRWTH" }, Words((List<HookSet>)Get<ListBox>(combo, "lstResults").DataSource));
+        }
+
+        [Fact]
         public void UserAddedLogsIn()
         {
             frmUserEditor editor = Open<frmUserEditor>();

@@ -52,11 +52,7 @@ namespace Hoot.Tests
             Assert.Equal(expected, Shown(Search(type, term)));
         }
 
-        [Theory]
-        [InlineData("btnAnagrams_Click", "Anagrams")]
-        [InlineData("btnHooks_Click", "Hooks")]
-        [InlineData("btnPattern_Click", "Pattern")]
-        public void MoreSearchButtonOpensComboOnThatSearch(string button, string type)
+        frmCombo FromMoreSearch(string button)
         {
             frmHootGold main = Open(new frmHootGold());
             frmMoreSearch more = new frmMoreSearch();
@@ -64,8 +60,30 @@ namespace Hoot.Tests
             Click(more, button);
             frmCombo combo = main.MdiChildren.OfType<frmCombo>().Single();
             forms.Insert(0, combo);
+            return combo;
+        }
+
+        [Theory]
+        [InlineData("btnAnagrams_Click", "Anagrams")]
+        [InlineData("btnHooks_Click", "Hooks")]
+        [InlineData("btnPattern_Click", "Pattern")]
+        public void MoreSearchButtonOpensComboOnThatSearch(string button, string type)
+        {
+            frmCombo combo = FromMoreSearch(button);
             Assert.Equal(type, Get<ComboBox>(combo, "cboSearchType").SelectedValue);
             Assert.Equal("Normal", Get<string>(combo, "lastsort"));
+        }
+
+        [Theory]
+        [InlineData("btnSubanagrams_Click", "STOP", "POTS SPOT STOP TOPS")]
+        [InlineData("btnSubwords_Click", "CATNAP", "AT NA CAT NAP")]
+        [InlineData("btnBlankAnagrams_Click", "TEA", "EAST EATS HATE HEAT SEAT TAME TEAS")]
+        public void MoreSearchTypePickedBeforeTheTermKeepsEveryLength(string button, string term, string expected)
+        {
+            frmCombo combo = FromMoreSearch(button);
+            Get<TextBox>(combo, "txtSearch").Text = term;
+            Click(combo, "btnSearch_Click");
+            Assert.Equal(expected, Shown(combo));
         }
 
         [Fact]
@@ -145,6 +163,21 @@ namespace Hoot.Tests
             Assert.True((bool)Call(f, "Analyze", 2));
             Assert.Equal(ElveVia.hootData.tblLanneRels.Rows.Count, Get<ListView>(f, "lvAnalysis").Items.Count);
             Assert.Equal(0, DBManager.tableValue("SELECT COUNT(*) FROM tblLanneRels WHERE tempPlay < 1 OR tempPlay > 100"));
+        }
+
+        [Fact]
+        public void AnalysisSecondPassReadsTheFirstPassRatings()
+        {
+            frmAnalysis f = Open(new frmAnalysis());
+            Get<CheckBox>(f, "chkNonStop").Checked = true;
+            Call(f, "valueHooks");
+            Call(f, "Analyze", 2);
+            Click(f, "btnPass2_Click");
+            // EAT's extensions: words ending in EAT, then words starting with it (EAT is both).
+            int sum = DBManager.tableValue("SELECT SUM(tempPlay) FROM tblLanneRels JOIN Words USING (WordID) WHERE Word LIKE '%EAT'")
+                + DBManager.tableValue("SELECT SUM(tempPlay) FROM tblLanneRels JOIN Words USING (WordID) WHERE Word LIKE 'EAT%'");
+            ListViewItem eat = Get<ListView>(f, "lvAnalysis").Items.Cast<ListViewItem>().Single(i => i.Text == "EAT");
+            Assert.Equal(sum / 100f, float.Parse(eat.SubItems[7].Text), 3);
         }
 
         [Fact]
