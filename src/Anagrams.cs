@@ -52,6 +52,8 @@ namespace Hoot
                 results.Add(new HookSet { WordID = (int)0, Word = Stem });
             }
             result.Close();
+            cmd.Dispose();
+            conn.Dispose();
             if (Flags.listLimited == true) return Hoot.Limits.get_LimitedResults(results);
             else return results;
         }
@@ -78,6 +80,8 @@ namespace Hoot
                 results.Add(new HookSet { WordID = (int)0, Word = Stem });
             }
             result.Close();
+            cmd.Dispose();
+            conn.Dispose();
             if (Flags.listLimited == true) return Hoot.Limits.get_LimitedResults(results);
             else return results;
         }
