@@ -540,6 +540,7 @@ namespace Hoot
                 entry.next_scheduled = Convert.ToInt32(rdr["next_scheduled"]);
             }
             rdr.Close();
+            connection.Close();
 
             return entry;
         }
@@ -576,6 +577,7 @@ namespace Hoot
                 entries.Add(entry);
             }
             rdr.Close();
+            connection.Close();
             return entries;
         }
 
@@ -611,6 +613,7 @@ namespace Hoot
                 entries.Add(entry);
             }
             rdr.Close();
+            connection.Close();
             return entries;
         }
 
@@ -643,6 +646,7 @@ namespace Hoot
                 entries.Add(entry);
             }
             rdr.Close();
+            connection.Close();
             return entries;
         }
         public static List<ZWord> getCardSchedule(Cardbox cb)
@@ -672,6 +676,7 @@ namespace Hoot
                 entries.Add(entry);
             }
             rdr.Close();
+            connection.Close();
             return entries;
         }
 
@@ -1296,6 +1301,7 @@ namespace Hoot
                 entries.Add(entry);
             }
             rdr.Close();
+            connection.Close();
 
             return entries;
         }
@@ -1323,6 +1329,7 @@ namespace Hoot
             while (rdr.Read())
                 titles.Add(rdr["ListCardTitle"].ToString());
             rdr.Close();
+            connection.Close();
 
             List<HList> entries = new List<HList>();
             foreach (string title in titles)
@@ -1373,6 +1380,7 @@ namespace Hoot
                 hlist.date_added = Convert.ToInt32(rdr["date_added"]);
             }
             rdr.Close();
+            connection.Close();
 
             return hlist;
         }
@@ -1414,6 +1422,7 @@ namespace Hoot
                 entries.Add(entry);
             }
             rdr.Close();
+            connection.Close();
             return entries;
         }
 
@@ -1454,6 +1463,7 @@ namespace Hoot
                 entries.Add(entry);
             }
             rdr.Close();
+            connection.Close();
             return entries;
         }
 
@@ -1495,6 +1505,7 @@ namespace Hoot
                 entries.Add(entry);
             }
             rdr.Close();
+            connection.Close();
             return entries;
         }
 
@@ -1761,7 +1772,7 @@ namespace Hoot
                 // lastscore takes the list's previous mean before mean is overwritten with the new
                 // average, so the two columns hold the last two means. cardbox holds the unrounded
                 // decimal score, while next_scheduled comes from its integer part.
-                command.CommandText = "UPDATE tblList SET mean = " + mean.ToString() + ", lastscore = " + list.mean.ToString() + ", cardbox = " + difficulty.ToString() + ", attempts = " + (list.attempts + 1).ToString() + ", last_attempt = " + unixTime.ToString() + ", next_scheduled = " + next.ToString() + " WHERE ListCardID = " + list.id.ToString();
+                command.CommandText = "UPDATE tblList SET mean = " + mean.ToString() + ", lastscore = " + list.mean.ToString() + ", cardbox = " + difficulty.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", attempts = " + (list.attempts + 1).ToString() + ", last_attempt = " + unixTime.ToString() + ", next_scheduled = " + next.ToString() + " WHERE ListCardID = " + list.id.ToString();
                 command.ExecuteNonQuery();
 
                 HList newlist = getList(cb, listTitle);
