@@ -12,8 +12,8 @@ namespace Hoot
     public static class DBManager
     {
         /// <summary>
-        /// Schema version this code upgrades to. setDBVersion also treats 1 and -1 as special
-        /// values: 1 forces dbversion to 1, and -1 creates tblVersions seeded with version 1.
+        /// Schema version this code upgrades to. setDBVersion also treats 1 as a special value
+        /// that forces dbversion to 1.
         /// </summary>
         public static int currentDB = 2;
         public static int dbversion;
@@ -43,10 +43,10 @@ namespace Hoot
                 MessageBox.Show(e.ToString());
             }
 
-            // This override and the -1 branch act on currentDB, not on the value just read, so
-            // they only take effect when currentDB is edited.
+            // The override acts on currentDB and only takes effect when currentDB is edited. The
+            // -1 branch acts on the value just read and creates a missing tblVersions.
             if (currentDB == 1) dbversion = 1;
-            if (currentDB == -1)
+            if (dbversion == -1)
             {
                 sqlStatement = "CREATE TABLE tblVersions (VersionID AUTO INCREMENT PRIMARY KEY, VersionNumber INT UNIQUE)";
                 tableCommand(sqlStatement);
@@ -390,10 +390,13 @@ namespace Hoot
                         MessageBoxButtons.OKCancel,
                         MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button2);
-                    // OK continues without a backup. Cancel calls only Application.Exit, so
-                    // execution carries on into the update in this method.
+                    // OK continues without a backup. Cancel ends the process here, before any
+                    // schema change can run.
                     if (result2 == DialogResult.Cancel)
+                    {
                         Application.Exit();
+                        Environment.Exit(0);
+                    }
                 }
                 frmProgress progBar = new frmProgress("Database Update", 300, 300);
                 progBar.Show();
@@ -433,7 +436,7 @@ namespace Hoot
 
                 progBar.progressText = "Adding language setting to prefixes and suffixes";
                 DBManager.tableCommand("ALTER TABLE tblPrefixes ADD COLUMN PrefixLanguage NCHAR VARYING (8) WITH COMPRESSION DEFAULT '' NOT NULL;");
-                DBManager.tableCommand("UPDATE tblPrefixes SET PrefixLanguage = 'en' WHERE PrefixLanguage IS NULL;");
+                DBManager.tableCommand("UPDATE tblPrefixes SET PrefixLanguage = 'en' WHERE PrefixLanguage = '';");
                 // The single-column unique constraint is dropped before the two-column one is
                 // added, so the same prefix may exist once per language.
                 DBManager.tableCommand("ALTER TABLE tblPrefixes DROP CONSTRAINT Prefix UNIQUE;");
@@ -728,12 +731,14 @@ namespace Hoot
                     d.FileName = "pcHoot." + d.DefaultExt;
                     if (d.ShowDialog() == DialogResult.OK)
                     {
-                        CopyDatabase(d.FileName);
-                        // Only after a confirmed save does the connection move to the copy and the
-                        // read-only flag clear. Otherwise the app carries on read-only with the
-                        // original file.
-                        ConnectionStringBuilder.ResetConnection(d.FileName);
-                        Flags.readOnlySet(false);
+                        // Only after a confirmed save and a finished copy does the connection move
+                        // to the copy and the read-only flag clear. Otherwise the app carries on
+                        // read-only with the original file.
+                        if (CopyDatabase(d.FileName))
+                        {
+                            ConnectionStringBuilder.ResetConnection(d.FileName);
+                            Flags.readOnlySet(false);
+                        }
                     }
                     else
                         MessageBox.Show(rm.GetString("DBCopyTip"));
@@ -800,16 +805,15 @@ namespace Hoot
             // Now check all containing parent folders to see if they're read-only
             // but don't warn for the folders above Documents (C:\Users, /home), because those
             // are never writeable for the user
-            do
+            while (DI.Parent != null)
             {
-                // The loop climbs one level per pass and stops after checking the folder whose
-                // parent is null, which is the root.
+                // The loop climbs one level per pass while the current folder has a parent, so
+                // the root is the last folder checked.
                 DI = new DirectoryInfo(Path.GetDirectoryName(DI.FullName));
                 if (DI.Attributes.HasFlag(FileAttributes.ReadOnly))
                     if (!NONREADONLY.StartsWith(DI.FullName))
                         return true;
             }
-            while (DI.Parent != null);
             return false;  // already gone up to root, like C:
         }
         /// <summary>
@@ -989,7 +993,7 @@ namespace Hoot
                         Connection.Open();
                         SQLiteCommand myAccessCommand = new SQLiteCommand(sqlString, Connection);
                         object retval = myAccessCommand.ExecuteScalar();
-                        recs = Convert.ToInt32(retval);
+                        recs = retval is DBNull ? 0 : Convert.ToInt32(retval);
                     }
                     catch (SQLiteException ex)
                     {
