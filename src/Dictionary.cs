@@ -87,6 +87,7 @@ namespace Hoot
                 {
                     // With no rows the empty list comes back at once, skipping the sort and the
                     // result cap.
+                    defsConnection.Close();
                     return wordarray;
                 }
             }
