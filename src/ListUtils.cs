@@ -248,7 +248,7 @@ namespace Hoot
                 sw.WriteLine("//List Source: " + list.ListSource.Replace(Environment.NewLine, " "));
                 sw.WriteLine("//List Credits: " + list.ListCredits.Replace(Environment.NewLine, " "));
                 sw.WriteLine("//List Description: " + list.ListDescription.Replace(Environment.NewLine, " "));
-                string catName = getListCatName(list.CategoryID);
+                string catName = getListCatName(list.CategoryID) ?? "";
                 sw.WriteLine("//List Category: " + catName.Replace(Environment.NewLine, " "));
 
                 foreach (WordSet wSet in saving)
@@ -287,6 +287,7 @@ namespace Hoot
                 if (copyType == "Hooks") str = str + wSet.Hooks + "\r\n";
                 if (copyType == "Special") str = str + wSet.Special + "\r\n";
             }
+            if (str.Length == 0) return;
             Clipboard.SetText(str);
             MessageBox.Show("List has been copied to the clipboard");
         }
@@ -304,6 +305,7 @@ namespace Hoot
             {
                 str = str + line + "\r\n";
             }
+            if (str.Length == 0) return;
             Clipboard.SetText(str);
             MessageBox.Show("List has been copied to the clipboard");
         }
@@ -320,6 +322,7 @@ namespace Hoot
             {
                 str = str + line + "\r\n";
             }
+            if (str.Length == 0) return;
             Clipboard.SetText(str);
             MessageBox.Show("List has been copied to the clipboard");
         }
@@ -386,8 +389,8 @@ namespace Hoot
 
         /// <summary>
         /// Expands shorthand of the form WORD(SUFFIX,/SUFFIX,//SUFFIX) into the base word plus one
-        /// word per comma-separated entry. The phrase must contain '(' and every entry must be at
-        /// least one character long; entries starting with '/' need at least two.
+        /// word per comma-separated entry. The phrase must contain '(' and empty entries are
+        /// skipped; entries starting with '/' need at least two characters.
         /// </summary>
         public static List<WordSet> ShortCutWords(string phrase)
         {
@@ -404,6 +407,7 @@ namespace Hoot
             string[] list = hooks.Split(new char[] { ',' });
             foreach (string hook in list)
             {
+                if (hook.Length == 0) continue;
                 // A leading '/' drops one letter from the end of the base word before adding the
                 // rest, and '//' drops two. For example, BAKE(S,/ING,//X) gives BAKE, BAKES,
                 // BAKING (BAK + ING) and BAX (BA + X).
@@ -437,6 +441,7 @@ namespace Hoot
             string[] list = suffixes.Split(new char[] { ',' });
             foreach (string suffix in list)
             {
+                if (suffix.Length == 0) continue;
                 if (suffix[0] == '/')
                 {
                     int len = 1;
