@@ -39,9 +39,9 @@ namespace Hoot
         public static List<HookSet> sortNumHooks(List<HookSet> resultSet, ref int sorttype, ref int sortdirection)
         {
             if (resultSet == null) return resultSet;
-            // Stores type 1 just as sortNormal does, so length and hook sorts share one toggle
-            // state.
-            if (sorttype == 1)
+            // Stores type 10, the same type sortList uses for hook count, so it keeps its own
+            // toggle state.
+            if (sorttype == 10)
             {
                 if (sortdirection == 1)
                 {
@@ -58,7 +58,7 @@ namespace Hoot
             }
             else
             {
-                sorttype = 1;
+                sorttype = 10;
                 sortdirection = 0;
                 resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Fhooks.Length + item.Bhooks.Length).ThenBy(item => item.Word.ToString()).ToList();
             }
