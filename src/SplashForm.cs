@@ -47,10 +47,10 @@ public class SplashForm
     }
     public static void ShowMessageScreen(frmMessage custom)
     {
-        // The form is stored before the null check, so a non-null form returns at once and only a
-        // null one starts the thread.
+        // The form is stored before the null check, so a null form returns at once and only a
+        // non-null one starts the thread.
         message = custom;
-        if (message != null)
+        if (message == null)
             return;
 
         Thread thread = new Thread(new ThreadStart(SplashForm.ShowMessage));
