@@ -199,9 +199,10 @@ namespace Hoot
 
             //load a search off disk
             SearchSpecs specs = new SearchSpecs();
-            StreamReader SR = new StreamReader(searchFile);
+            StreamReader SR = null;
             try
             {
+                SR = new StreamReader(searchFile);
                 using (SR)
                 {
                     Char searchchar = (Char)SR.Peek();
@@ -255,10 +256,10 @@ namespace Hoot
             }
             catch (Exception readerror)
             {
-                SR.Close();
+                if (SR != null) SR.Close();
                 MessageBox.Show(String.Format("{0} {1} ({2})", resMan.GetString("ErrorReading"), searchFile, readerror));
             }
-            SR.Close();
+            if (SR != null) SR.Close();
             return specs;
         }
 
