@@ -14,11 +14,12 @@ namespace Hoot
         List<HookSet> results = new List<HookSet>();
 
         /// <summary>
-        /// The worker is static, so every Worker form shares it and each constructor call adds
-        /// another set of handlers; two open forms both receive progress and completion events.
+        /// The worker is static, so every Worker form shares it. Each constructor call adds this
+        /// form's handlers and closing the form removes them; the engine is hooked only once.
         /// </summary>
         static BackgroundWorker bw = new BackgroundWorker();
         bwSearchEngine bwSE = new bwSearchEngine();
+        static bool engineHooked;
 
         public Worker()
         {
@@ -30,12 +31,16 @@ namespace Hoot
 
             bw.WorkerReportsProgress = true;
             bw.WorkerSupportsCancellation = true;
-            // Forwards engine progress onto this worker so the update is marshalled to the UI
-            // thread through ProgressChanged.
-            bwSearchEngine.ProgressChanged += (s, pe) => bw.ReportProgress(pe.ProgressPercentage, pe.UserState);
-            // The engine polls this to learn whether a cancel was requested; it reads
-            // CancellationPending from the shared worker.
-            bwSearchEngine.CheckCancel += (sender1, e1) => { e1.Cancel = bw.CancellationPending; };
+            if (!engineHooked)
+            {
+                // Forwards engine progress onto this worker so the update is marshalled to the UI
+                // thread through ProgressChanged.
+                bwSearchEngine.ProgressChanged += (s, pe) => bw.ReportProgress(pe.ProgressPercentage, pe.UserState);
+                // The engine polls this to learn whether a cancel was requested; it reads
+                // CancellationPending from the shared worker.
+                bwSearchEngine.CheckCancel += (sender1, e1) => { e1.Cancel = bw.CancellationPending; };
+                engineHooked = true;
+            }
         }
 
         public Worker(BWParameters specs)
@@ -48,8 +53,12 @@ namespace Hoot
 
             bw.WorkerReportsProgress = true;
             bw.WorkerSupportsCancellation = true;
-            bwSearchEngine.ProgressChanged += (s, pe) => bw.ReportProgress(pe.ProgressPercentage, pe.UserState);
-            bwSearchEngine.CheckCancel += (sender1, e1) => { e1.Cancel = bw.CancellationPending ; };
+            if (!engineHooked)
+            {
+                bwSearchEngine.ProgressChanged += (s, pe) => bw.ReportProgress(pe.ProgressPercentage, pe.UserState);
+                bwSearchEngine.CheckCancel += (sender1, e1) => { e1.Cancel = bw.CancellationPending ; };
+                engineHooked = true;
+            }
 
             // The caller's parameters are used as given, except that the word set is always
             // replaced with the shared lexicon data.
@@ -89,9 +98,8 @@ namespace Hoot
         {
             arguments = new BWParameters();
             arguments.action = 1;
-            // SelectedText is the highlighted part of the editable text, not the chosen item, so
-            // this can be empty even with a type selected.
-            arguments.subaction = Searches.getSearchType(cboSearchType.SelectedText);
+            // SelectedValue is the chosen type's name, because ValueMember is "name".
+            arguments.subaction = Searches.getSearchType(cboSearchType.SelectedValue.ToString());
             arguments.param = txtSearch.Text;
             arguments.set = ElveVia.hootData;
 
@@ -328,6 +336,14 @@ namespace Hoot
             // Only requests a stop; the loop checks CancellationPending after each row and
             // completion still runs.
             bw.CancelAsync();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            bw.DoWork -= new DoWorkEventHandler(bw_DoWork);
+            bw.ProgressChanged -= new ProgressChangedEventHandler(bw_ProgressChanged);
+            bw.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
+            base.OnFormClosed(e);
         }
 
         private List<HookSet> Search()
