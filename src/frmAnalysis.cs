@@ -97,6 +97,7 @@ namespace Hoot
         private void nbtnAnalyze_Click(object sender, EventArgs e)
         {
             this.progressText = "Collecting Lexicon Information";
+            if (this.cboLexicon.SelectedItem == null) return;
             this.LexID = Lexicons.getLexID(this.cboLexicon.SelectedItem.ToString());
             Lexicons.Analyze(this.LexID, 2);
         }
