@@ -104,7 +104,7 @@ namespace Hoot
 				}
 				cboCardBox.Items.Add(System.IO.Path.GetFileNameWithoutExtension(file));
 			}
-			if (files.Count > 0)
+			if (cboCardBox.Items.Count > 0)
 				cboCardBox.SelectedIndex = 0;
 			else
 				cboCardBox.Text = "";
@@ -267,6 +267,8 @@ namespace Hoot
 				}
 				else {
 					HList l = CardUtils.getList(cb, cboListTitles.Text);
+					if (l == null)
+						return;
 					if (CardUtils.dtDate(l.next_scheduled) > dtScheduled.Value) {
 						//not scheduled yet
 						DialogResult r = MessageBox.Show("List Quiz is not scheduled yet", "Continue?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
