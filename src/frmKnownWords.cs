@@ -106,6 +106,9 @@ namespace Hoot
 
         private void btnDeleteKnown_Click(object sender, EventArgs e)
         {
+            // In read-only mode the user gets a message and nothing is deleted.
+            if (Hoot.Flags.readOnlyGet())
+            { System.Windows.Forms.MessageBox.Show(bt.GetString("DBReadOnly")); return; }
             // Each selected word's row is deleted for the current user and the word is removed
             // from the bound list. The list box is rebound only after the loop.
             for (int i = lstKnownWords.SelectedIndices.Count - 1; i >= 0; i--)
