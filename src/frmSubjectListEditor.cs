@@ -243,7 +243,6 @@ namespace Hoot
             cboListName.Visible = true;
             cboListName.Text = "";
             cboListName.DroppedDown = true;
-            editMode = (int)mode.edit;
         }
 
         private void btnClear_Click(object sender, EventArgs e)
@@ -280,6 +279,7 @@ namespace Hoot
             currentList = Convert.ToInt32(cboListName.SelectedValue);
             this.cboListName.Visible = false;
             listprocess = true;
+            editMode = (int)mode.edit;
 
             LoadList();
         }
@@ -788,6 +788,7 @@ namespace Hoot
             // Refills Words so that the dictionary in memory includes the words inserted during
             // this save.
             wordsTableAdapter.Fill(SQLiteDataSet1.Words);
+            allWordList = Conversions.dataToWordSet(SQLiteDataSet1.Words);
             progressText = "Finished . . .";
             txtProgress.Refresh();
             return added;
