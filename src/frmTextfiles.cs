@@ -318,6 +318,8 @@ namespace Hoot
 		private void lstUnlisted_MouseDown(object sender, MouseEventArgs e)
 		{
 			// The drag always carries the whole unlisted list, not the item under the mouse.
+			if (newWords == null)
+				return;
 			lstUnlisted.DoDragDrop(newWords, DragDropEffects.Copy | DragDropEffects.Move);
 		}
 
