@@ -168,12 +168,14 @@ public static string validateString(string text)
 
     if (text.Contains("<"))
     {
-        // Removes every "<...>" group including its contents. A "<" with no closing ">" still
-        // yields a second piece, so the "<" alone is stripped and the loop ends.
+        // Removes every "<...>" group including its contents. A "<" with no closing ">" after it
+        // is stripped alone, so the loop ends.
         do
         {
-            string wildcard = text.Split('<', '>')[1];
-            string tgs = "<" + wildcard + ">";
+            int open = text.IndexOf('<');
+            int close = text.IndexOf('>', open);
+            string wildcard = close < 0 ? "" : text.Substring(open + 1, close - open - 1);
+            string tgs = close < 0 ? "<" : "<" + wildcard + ">";
             text = text.Replace(tgs, "");
         } while (text.Contains("<"));
     }
