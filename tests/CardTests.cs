@@ -166,6 +166,19 @@ namespace Hoot.Tests
         }
 
         [Fact]
+        public void CardQuizzesShowNoBoxForAFolderWithoutDatabases()
+        {
+            Directory.CreateDirectory(CardUtils.lexiconData("Hoot", "Notes"));
+            File.WriteAllText(CardUtils.lexiconData("Hoot", "Notes") + "read.txt", "");
+            var screen = new frmCardQuizzes();
+            screen.Show();
+            Assert.Equal("Notes", Get<ComboBox>(screen, "cboLexicon").Text);
+            Click(screen, "cboLexicon_SelectedIndexChanged");
+            Assert.Empty(Get<ComboBox>(screen, "cboCardBox").Items);
+            screen.Close();
+        }
+
+        [Fact]
         public void SelectLexiconDialogGivesTheChosenId()
         {
             var dlg = new frmSelectLexiconDialog();

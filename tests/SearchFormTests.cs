@@ -130,6 +130,31 @@ namespace Hoot.Tests
         }
 
         [Fact]
+        public void ShorthandWithATrailingCommaAddsTheBaseAndItsForms()
+        {
+            frmSubjectListEditor editor = Open(new frmSubjectListEditor());
+            Get<TextBox>(editor, "txtMyWord").Text = "CAT(S,)";
+            Click(editor, "btnAddSingle_Click");
+            Assert.Equal("CAT CATS", string.Join(" ", Get<List<WordSet>>(editor, "resultSet").Select(w => w.Word)));
+        }
+
+        [Fact]
+        public void FileImportedAfterASaveKnowsTheSavedNewWords()
+        {
+            frmSubjectListEditor editor = Open(new frmSubjectListEditor());
+            Get<TextBox>(editor, "txtListName").Text = "Snacks";
+            Get<TextBox>(editor, "txtMyWord").Text = "JIBE";
+            Click(editor, "btnAddSingle_Click");
+            Click(editor, "btnSave_Click");
+            string file = TestData.Folder + "words.txt";
+            File.WriteAllText(file, "jibe\n");
+            Get<TextBox>(editor, "txtImportFile").Text = file;
+            Get<RadioButton>(editor, "OneWord").Checked = true;
+            Click(editor, "btnGetFile_Click");
+            Assert.Empty(Get<List<WordSet>>(editor, "newWords"));
+        }
+
+        [Fact]
         public void CategoryAddedIsSavedAndSentToSubjectLists()
         {
             frmSubjects subjects = Open(new frmSubjects());

@@ -93,6 +93,14 @@ namespace Hoot.Tests
         }
 
         [Fact]
+        public void SearchTermWithAnUnclosedBracketIsCleanedWithoutHanging()
+        {
+            var clean = System.Threading.Tasks.Task.Run(() => hStringUtils.validateString("ab<c>d<e"));
+            Assert.True(clean.Wait(5000));
+            Assert.Equal("ABDE", clean.Result);
+        }
+
+        [Fact]
         public void LetterCounts()
         {
             Assert.Equal(new[] { "CARPETBAG", "CATNAPPER" }, Words(Letters.get_ByLetterCount(9, ElveVia.hootData)));

@@ -45,6 +45,13 @@ namespace Hoot.Tests
         }
 
         [Fact]
+        public void EmptyPatchTableReadsAsNoPatch()
+        {
+            DBManager.tableCommand("DELETE FROM tblPatches");
+            Assert.Equal(0, DBManager.tableValue("SELECT Max(PatchNumber) from tblPatches"));
+        }
+
+        [Fact]
         public void PickingALexiconReloadsTheWords()
         {
             DBManager.tableCommand("INSERT INTO tblLexicons (LexiconName) VALUES ('Mini')");
