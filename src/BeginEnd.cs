@@ -168,9 +168,9 @@ namespace Hoot
                     if (ending.Equals(hs.Word.Substring(hs.Word.Length - ending.Length, ending.Length)))
                     {
                         sn = hs.Word.Substring(0, hs.Word.Length - ending.Length) + alt;
-                        // The alternate form is always checked against ElveVia.hootData, whatever
+                        // The alternate form is always checked against LocalData.hootData, whatever
                         // hayfield was passed in.
-                        if (Judge.wordGet(sn, ElveVia.hootData) != null)
+                        if (Judge.wordGet(sn, LocalData.hootData) != null)
                         {
                             // These writes change the HookSet objects in the caller's list, so
                             // calling this again on the same list appends a second "(/alt)" to
@@ -205,7 +205,7 @@ namespace Hoot
                     if (ending.Equals(stest.Substring(stest.Length - ending.Length, ending.Length)))
                     {
                         sn = stest.Substring(0, stest.Length - ending.Length) + alt;
-                        if (Judge.wordGet(sn, ElveVia.hootData) != null)
+                        if (Judge.wordGet(sn, LocalData.hootData) != null)
                         {
                             HookSet hs = Conversions.DataRowToHookSet(dr, hayfield);
                             hs.Special = hs.Word + "-" + sn;

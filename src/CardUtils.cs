@@ -227,7 +227,7 @@ namespace Hoot
                     HookSet hs = new HookSet(str);
                     // The HookSet made just above is replaced by the lookup result. Words not
                     // found in hootData come back null and are left out.
-                    hs = HookSet.findWord(str, ElveVia.hootData);     // could be null
+                    hs = HookSet.findWord(str, LocalData.hootData);     // could be null
                     if (hs != null)
                         hooksets.Add(hs);
                 }

@@ -21,7 +21,7 @@ namespace Hoot
 
         public static HookSet DataRowToHookSet(DataRow dr)
         {
-            return DataRowToHookSet(dr, ElveVia.hootData);
+            return DataRowToHookSet(dr, LocalData.hootData);
         }
 
         public static HookSet DataRowToHookSet(DataRow dr, SQLiteDataSet hayfield)
@@ -71,8 +71,8 @@ namespace Hoot
                     {
                         string word = dr["Word"].ToString();
                         // Validity of the inner words is checked against the loaded lexicon.
-                        innerfront = Judge.wordJudge(word.Substring(1), ElveVia.hootData.tblLanneRels);
-                        innerback = Judge.wordJudge(word.Substring(0, word.Length - 1), ElveVia.hootData.tblLanneRels);
+                        innerfront = Judge.wordJudge(word.Substring(1), LocalData.hootData.tblLanneRels);
+                        innerback = Judge.wordJudge(word.Substring(0, word.Length - 1), LocalData.hootData.tblLanneRels);
                     }
                     else
                     {

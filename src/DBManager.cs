@@ -152,10 +152,10 @@ namespace Hoot
                     SQLiteDataSetTableAdapters.tblListCategoriesTableAdapter tm = new SQLiteDataSetTableAdapters.tblListCategoriesTableAdapter();
                     // Category names are trimmed in the dataset and written back through the
                     // adapter, after the column change above.
-                    tm.Fill(ElveVia.hootData.tblListCategories);
-                    foreach (System.Data.DataRow s in ElveVia.hootData.tblListCategories.Rows)
+                    tm.Fill(LocalData.hootData.tblListCategories);
+                    foreach (System.Data.DataRow s in LocalData.hootData.tblListCategories.Rows)
                         s["Category"] = s["Category"].ToString().Trim();
-                    tm.Update(ElveVia.hootData.tblListCategories);
+                    tm.Update(LocalData.hootData.tblListCategories);
                     break;
                 case 3:  // Add Stemming option
                     // The new column defaults to '', and the UPDATE turns those blanks into 'en',
@@ -509,7 +509,7 @@ namespace Hoot
         /// <summary>
         /// Resolves the database path, points the connection at it or at the default, and makes
         /// sure the configured lexicon exists. Then it loads the lexicon and user tables into
-        /// ElveVia.hootData.
+        /// LocalData.hootData.
         /// </summary>
         public static void LoadDatabase()
         {
@@ -549,8 +549,8 @@ namespace Hoot
 
             // We don't need a tag index because we don't plan to open the tables directly, but need to load the data from here
             SQLiteDataSetTableAdapters.tblLexiconsTableAdapter lexTable = new SQLiteDataSetTableAdapters.tblLexiconsTableAdapter();
-            lexTable.Fill(ElveVia.hootData.tblLexicons);
-            foreach (System.Data.DataRow row in ElveVia.hootData.tblLexicons)
+            lexTable.Fill(LocalData.hootData.tblLexicons);
+            foreach (System.Data.DataRow row in LocalData.hootData.tblLexicons)
             {
                 // The stored lexicon ID is checked against every row. A match anywhere sets the
                 // flag.
@@ -561,7 +561,7 @@ namespace Hoot
             {
                 // With no lexicons at all, the default database is restored. Otherwise the first
                 // row's ID becomes the selected lexicon.
-                if (ElveVia.hootData.tblLexicons.Count == 0)
+                if (LocalData.hootData.tblLexicons.Count == 0)
                 {
                     MessageBox.Show(rm.GetString("NoLexicons") + ".\r\n" +
                         rm.GetString("ReloadingDefaultDB") + ".");
@@ -572,13 +572,13 @@ namespace Hoot
                     MessageBoxEx.Show(rm.GetString("NotExistLexicon") + ".\r\n" +
                     rm.GetString("LoadingFirstLexicon") + ".", 5000);
                     // The setting is changed in memory only; nothing in this method calls Save.
-                    Properties.Settings.Default.Lexicon = (int)ElveVia.hootData.tblLexicons[0]["LexiconID"];
+                    Properties.Settings.Default.Lexicon = (int)LocalData.hootData.tblLexicons[0]["LexiconID"];
                 }
             }
 
             // We don't need a tag index because we don't plan to open the tables directly, but need to load the data from here
             SQLiteDataSetTableAdapters.tblUsersTableAdapter UserTable = new SQLiteDataSetTableAdapters.tblUsersTableAdapter();
-            UserTable.Fill(ElveVia.hootData.tblUsers);
+            UserTable.Fill(LocalData.hootData.tblUsers);
         }
         /// <summary>
         /// Copies the database file and returns false if the copy throws. The target folder is

@@ -699,7 +699,7 @@ namespace Hoot
             // Single quotes are doubled because this is a DataTable filter expression, not a
             // parameterised query. A null word is treated as an empty string.
             string MyExpression = " Word = '" + (word ?? "").Replace("'", "''") + "'";
-            DataRow[] rows = ElveVia.hootData.tblDefinitions.Select(MyExpression);
+            DataRow[] rows = LocalData.hootData.tblDefinitions.Select(MyExpression);
 
             foreach (DataRow row in rows)
             {

@@ -79,8 +79,8 @@ namespace Hoot
                     while (reader.Read())
                     {
                         // Rows are turned into HookSets by WordID from the shared in-memory copy
-                        // ElveVia.hootData, not from this query's columns.
-                        wordarray.Add(HookSet.findWord(reader.GetInt32(0), ElveVia.hootData));
+                        // LocalData.hootData, not from this query's columns.
+                        wordarray.Add(HookSet.findWord(reader.GetInt32(0), LocalData.hootData));
                     }
                 }
                 else

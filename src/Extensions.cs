@@ -326,10 +326,10 @@ namespace Hoot
                 string first = original.Substring(0, front);
                 string second = original.Substring(front, back);
 
-                // Parts are judged against ElveVia.hootData, not against the hayfield list, so a
+                // Parts are judged against LocalData.hootData, not against the hayfield list, so a
                 // part counts as a word even if the list passed in lacks it.
-                if (Judge.wordJudge(first, ElveVia.hootData))
-                    if (Judge.wordJudge(second, ElveVia.hootData))
+                if (Judge.wordJudge(first, LocalData.hootData))
+                    if (Judge.wordJudge(second, LocalData.hootData))
                     {
                         // newHook is the caller's own list item, not a copy. Setting Special here
                         // changes that item in the source list too.
@@ -419,9 +419,9 @@ namespace Hoot
                 // [3,5) and [5,9).
                 string third = original.Substring(front + middle, back);
 
-                if (Judge.wordJudge(first, ElveVia.hootData))
-                    if (Judge.wordJudge(second, ElveVia.hootData))
-                        if (Judge.wordJudge(third, ElveVia.hootData))
+                if (Judge.wordJudge(first, LocalData.hootData))
+                    if (Judge.wordJudge(second, LocalData.hootData))
+                        if (Judge.wordJudge(third, LocalData.hootData))
                         {
                             // As in the two-part list overload, this item is the caller's object.
                             // Special is written onto it directly.

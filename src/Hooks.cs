@@ -518,7 +518,7 @@ namespace Hoot
         }
 
         /// <summary>
-        /// Checks each list word with letters in front against ElveVia.hootData, not against the
+        /// Checks each list word with letters in front against LocalData.hootData, not against the
         /// list. A copy of the list entry is returned, its Fhooks followed by "(prefix)".
         /// </summary>
         public static List<HookSet> isPrefix(string letters, List<HookSet> hayfield)
@@ -531,7 +531,7 @@ namespace Hoot
             foreach (HookSet row in hayfield)
             {
                 tempWord = letters + row.Word;
-                tempHs = HookSet.findWord(tempWord, ElveVia.hootData);
+                tempHs = HookSet.findWord(tempWord, LocalData.hootData);
                 if (!(tempHs == null))
                 {
                     trow = new HookSet(row);
@@ -548,7 +548,7 @@ namespace Hoot
 
         /// <summary>
         /// The suffix counterpart of the list isPrefix. It looks up word + letters in
-        /// ElveVia.hootData and returns a copy whose Bhooks is "(suffix)" plus the word's Bhooks.
+        /// LocalData.hootData and returns a copy whose Bhooks is "(suffix)" plus the word's Bhooks.
         /// </summary>
         public static List<HookSet> isSuffix(string letters, List<HookSet> hayfield)
         {
@@ -560,7 +560,7 @@ namespace Hoot
             foreach (HookSet row in hayfield)
             {
                 tempWord = row.Word + letters;
-                tempHs = HookSet.findWord(tempWord, ElveVia.hootData);
+                tempHs = HookSet.findWord(tempWord, LocalData.hootData);
 
                 if (!(tempHs == null))
                 {

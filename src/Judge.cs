@@ -79,7 +79,7 @@ namespace Hoot
 
         /// <summary>
         /// Builds the result from the first matching row only, converting it against
-        /// ElveVia.hootData rather than hayfield. Returns null when nothing matches.
+        /// LocalData.hootData rather than hayfield. Returns null when nothing matches.
         /// </summary>
         public static HookSet wordGet(string word, SQLiteDataSet hayfield)
         {
@@ -88,7 +88,7 @@ namespace Hoot
 
             foreach (DataRow dr in r)
             {
-                return Conversions.DataRowToHookSet(dr, ElveVia.hootData);
+                return Conversions.DataRowToHookSet(dr, LocalData.hootData);
             }
             return null;
         }

@@ -18,7 +18,7 @@ namespace Hoot
             var tlw = new SQLiteDataSet();
             var tlwA = new tblLanneRelsTableAdapter();
             // A fresh dataset is filled with the rows of LexID alone, so the shared copy in
-            // ElveVia.hootData is left alone.
+            // LocalData.hootData is left alone.
             tlwA.Fill(tlw.tblLanneRels, LexID);
 
             wordarray = Conversions.dataToWordSet(tlw.tblLanneRels);

@@ -43,7 +43,7 @@ namespace Hoot
             // DataTable filter literal; null is treated as an empty word.
             string searchterm = "Word = '" + (word ?? "").Replace("'", "''") + "'";
             DataRow[] foundrows;
-            foundrows = ElveVia.hootData.tblLanneRels.Select(searchterm);
+            foundrows = LocalData.hootData.tblLanneRels.Select(searchterm);
             foreach (DataRow eachword in foundrows)
             {
                 string w = eachword["Word"].ToString();

@@ -369,9 +369,9 @@ namespace Hoot
             List<HookSet> front;
             List<HookSet> back;
 
-            // Hook letters always come from ElveVia.hootData, while the matching uses hayfield.
-            string stset2 = get_backparallel(word, ElveVia.hootData);
-            string stset1 = get_frontparallel(word, ElveVia.hootData);
+            // Hook letters always come from LocalData.hootData, while the matching uses hayfield.
+            string stset2 = get_backparallel(word, LocalData.hootData);
+            string stset1 = get_frontparallel(word, LocalData.hootData);
 
             // The list limit applies to the final list only.
             bool limited = Flags.listLimited;
@@ -417,8 +417,8 @@ namespace Hoot
             List<HookSet> front;
             List<HookSet> back;
 
-            string stset2 = get_backparallel(word, ElveVia.hootData);
-            string stset1 = get_frontparallel(word, ElveVia.hootData);
+            string stset2 = get_backparallel(word, LocalData.hootData);
+            string stset1 = get_frontparallel(word, LocalData.hootData);
             back = get_pattern(stset2, maxlength, hayfield);
             front = get_pattern(stset1, maxlength, hayfield);
 

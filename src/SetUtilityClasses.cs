@@ -130,7 +130,7 @@ namespace Hoot
     }
 
     //holds a copy of the local dictionary data
-    public class ElveVia
+    public class LocalData
     {
         /// <summary>
         /// Shared process-wide dataset. HookSet.findWord and Judge.wordGet convert rows against it,
@@ -521,13 +521,13 @@ namespace Hoot
             var wTable = wordTable;
 
             // Quoted filter: the word must not contain a single quote. The row is converted
-            // against ElveVia.hootData, not wordTable.
+            // against LocalData.hootData, not wordTable.
             string condition = "Word = '" + word + "'";
             DataRow[] r = wTable.tblLanneRels.Select(condition);
 
             foreach (DataRow dr in r)
             {
-                return Conversions.DataRowToHookSet(dr, ElveVia.hootData);
+                return Conversions.DataRowToHookSet(dr, LocalData.hootData);
             }
 
             return null;
@@ -544,7 +544,7 @@ namespace Hoot
 
             foreach (DataRow dr in r)
             {
-                return Conversions.DataRowToHookSet(dr, ElveVia.hootData);
+                return Conversions.DataRowToHookSet(dr, LocalData.hootData);
             }
 
             return null;

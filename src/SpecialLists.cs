@@ -59,7 +59,7 @@ namespace Hoot
                 return results;
         }
         /// <summary>
-        /// Finds words whose reversal is also a valid word, checked against ElveVia.hootData and
+        /// Finds words whose reversal is also a valid word, checked against LocalData.hootData and
         /// not against hayfield. Palindromes, which reverse to themselves, are left out.
         /// </summary>
         public static List<HookSet> get_semos(SQLiteDataSet hayfield)
@@ -79,7 +79,7 @@ namespace Hoot
                     arr[arr.Length - 1 - i] = temp;
                 }
                 revword = new string(arr);
-                if (revword != word && Judge.wordJudge(revword, ElveVia.hootData))
+                if (revword != word && Judge.wordJudge(revword, LocalData.hootData))
                 {
                     HookSet tmp = new HookSet(Conversions.DataRowToHookSet(row, hayfield));
                     tmp.Special = word + "⇔" + revword;

@@ -44,7 +44,7 @@ namespace Hoot
             // one; a setting of 0 would index out of range.
             str2 = Tiles.getTileSets()[Properties.Settings.Default.usrTileSet - 1];
             str1 = resources.GetString("Score") + ": " + ValueCalc.getValue(word).ToString();
-            HookSet isWord = Judge.wordGet(word, ElveVia.hootData);
+            HookSet isWord = Judge.wordGet(word, LocalData.hootData);
             if (isWord != null)
             {
                 probN = isWord.ProbFactor;

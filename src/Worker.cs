@@ -63,7 +63,7 @@ namespace Hoot
             // The caller's parameters are used as given, except that the word set is always
             // replaced with the shared lexicon data.
             arguments = specs;
-            arguments.set = ElveVia.hootData;
+            arguments.set = LocalData.hootData;
             // Starts immediately, before the form is shown; RunWorkerAsync throws if the shared
             // worker is already busy.
             bw.RunWorkerAsync(arguments);
@@ -80,7 +80,7 @@ namespace Hoot
             arguments.action = 1;
             arguments.subaction = 9;
             arguments.param = "ERED";
-            arguments.set = ElveVia.hootData;
+            arguments.set = LocalData.hootData;
 
             // RunWorkerAsync throws while a run is in progress, so a second start is refused here
             // instead.
@@ -101,7 +101,7 @@ namespace Hoot
             // SelectedValue is the chosen type's name, because ValueMember is "name".
             arguments.subaction = Searches.getSearchType(cboSearchType.SelectedValue.ToString());
             arguments.param = txtSearch.Text;
-            arguments.set = ElveVia.hootData;
+            arguments.set = LocalData.hootData;
 
             if (bw.IsBusy != true)
             {

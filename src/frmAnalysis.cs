@@ -82,9 +82,9 @@ namespace Hoot
         private void UpdateLexicons()
         {
             this.tblLexiconsTableAdapter = new SQLiteDataSetTableAdapters.tblLexiconsTableAdapter();
-            this.tblLexiconsTableAdapter.Fill(ElveVia.hootData.tblLexicons);
+            this.tblLexiconsTableAdapter.Fill(LocalData.hootData.tblLexicons);
             this.cboLexicon.Items.Clear();
-            foreach (DataRow thisrow in ElveVia.hootData.tblLexicons)
+            foreach (DataRow thisrow in LocalData.hootData.tblLexicons)
             {
                 string lexiconName = thisrow["LexiconName"].ToString();
                 this.cboLexicon.Items.Add(lexiconName);
@@ -134,7 +134,7 @@ namespace Hoot
                 // same length only.
                 this.studySet.Clear();
                 string expressionString = string.Format("Len(Word) = {0}", j);
-                foreach (DataRow row in ElveVia.hootData.tblLanneRels.Select(expressionString))
+                foreach (DataRow row in LocalData.hootData.tblLanneRels.Select(expressionString))
                 {
                     this.studySet.Add(new Playability(Convert.ToInt32(row["WordID"]), row["Word"].ToString(),
                               Convert.ToInt32(row["ProbFactor"])));
@@ -152,7 +152,7 @@ namespace Hoot
                         letterHooks += hookCount[c - 65];
                         alpha += letterProb[c - 65];
                     }
-                    string tempPartial = Hooks.get_FrontHookLetters(word.Word, ElveVia.hootData) + Hooks.get_BackHookLetters(word.Word, ElveVia.hootData);
+                    string tempPartial = Hooks.get_FrontHookLetters(word.Word, LocalData.hootData) + Hooks.get_BackHookLetters(word.Word, LocalData.hootData);
                     foreach (char letter in tempPartial)
                     {
                         int partial = Tiles.tiles.chardist[letter - 65] - tempPartial.Count(x => x == letter);
@@ -167,7 +167,7 @@ namespace Hoot
                     word.pCount = pCount;
                     word.pRating = kappa;
                     float delta = 0;
-                    delta = valueExtensions(baseWord, ElveVia.hootData);
+                    delta = valueExtensions(baseWord, LocalData.hootData);
                     word.eCount = eCount;
                     word.eRating = delta;
                     progressText = string.Format("{0}: h{1}({2}) p{3}({4}) e{5}({6})", word.Word, word.hRating, word.hCount, word.pRating, word.pCount, word.eRating, word.eCount);
@@ -226,7 +226,7 @@ namespace Hoot
                     lvAnalysis.Items.Add(myItem);
                     string cmdText = "";
                     // Pass 0 stores its ranks in tempPlay. Pass 1 scores neighbours by the
-                    // tempPlay column of ElveVia.hootData and writes the final PlayFactor.
+                    // tempPlay column of LocalData.hootData and writes the final PlayFactor.
                     if (pass == 0) cmdText = string.Format("UPDATE tblLanneRels SET tempPlay = {0} WHERE WordID = {1} AND LexiconID = {2}", word.Rank, word.WordID, Settings.Default.Lexicon);
                     if (pass == 1) cmdText = string.Format("UPDATE tblLanneRels SET PlayFactor = {0} WHERE WordID = {1} AND LexiconID = {2}", word.Rank, word.WordID, Settings.Default.Lexicon);
 
@@ -306,7 +306,7 @@ namespace Hoot
                 // 'a'.
                 char ltr = (char)(i + 97);
                 char LTR = (char)(i + 65);
-                foreach (DataRow temp in ElveVia.hootData.tblLanneRels)
+                foreach (DataRow temp in LocalData.hootData.tblLanneRels)
                 {
                     string frontHooks = temp["FrontHooks"].ToString();
                     // A word adds at most one per side for a letter, even if the letter appears
@@ -330,13 +330,13 @@ namespace Hoot
             // Parallel patterns may be up to one letter longer than the word, but never shorter
             // than 4. A 3-letter word still gets 4.
             if (word.Length > 3) maxLength = word.Length + 1;
-            string tempBP = Pattern.get_backparallel(word, ElveVia.hootData);
-            kappa += valueWord(tempBP, maxLength, ElveVia.hootData);
+            string tempBP = Pattern.get_backparallel(word, LocalData.hootData);
+            kappa += valueWord(tempBP, maxLength, LocalData.hootData);
             // valueWord overwrites pCount, so the back-parallel count is saved here and added back
             // after the front-parallel call.
             int intTemp = pCount;
-            string tempFP = Pattern.get_frontparallel(word, ElveVia.hootData);
-            kappa += valueWord(tempFP, maxLength, ElveVia.hootData);
+            string tempFP = Pattern.get_frontparallel(word, LocalData.hootData);
+            kappa += valueWord(tempFP, maxLength, LocalData.hootData);
             pCount += intTemp;
             return kappa;
         }
@@ -440,7 +440,7 @@ namespace Hoot
             for (int j = sizeStart; j < Flags.lenLimit + 1; j++)
             {
                 string expressionString = string.Format("Len(Word) = {0}", j);
-                foreach (DataRow row in ElveVia.hootData.tblLanneRels.Select(expressionString))
+                foreach (DataRow row in LocalData.hootData.tblLanneRels.Select(expressionString))
                 {
                     this.studySet.Add(new Playability((int)row["WordID"], row["Word"].ToString(),
                         (int)row["ProbFactor"]));
@@ -455,7 +455,7 @@ namespace Hoot
                         sumHookValue += hookCount[c - 65];
                         alpha += letterProb[c - 65];
                     }
-                    string tempPartial = Hooks.get_FrontHookLetters(word.Word, ElveVia.hootData) + Hooks.get_BackHookLetters(word.Word, ElveVia.hootData);
+                    string tempPartial = Hooks.get_FrontHookLetters(word.Word, LocalData.hootData) + Hooks.get_BackHookLetters(word.Word, LocalData.hootData);
                     int partial = 0;
                     foreach (char letter in tempPartial)
                     {
@@ -471,7 +471,7 @@ namespace Hoot
                     word.pCount = pCount;
                     word.pRating = kappa;
                     float delta = 0;
-                    delta = valueExtensions(baseWord, ElveVia.hootData);
+                    delta = valueExtensions(baseWord, LocalData.hootData);
                     word.eCount = eCount;
                     word.eRating = delta;
                     word.Rating = word.hRating + word.pRating + word.eRating;

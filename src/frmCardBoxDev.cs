@@ -26,8 +26,8 @@ namespace Hoot
 
             tblLexiconsTableAdapter = new SQLiteDataSetTableAdapters.tblLexiconsTableAdapter();
             // Loads the lexicon table that populateHoot and the anagram lookups read from
-            // ElveVia.hootData.
-            tblLexiconsTableAdapter.Fill(ElveVia.hootData.tblLexicons);
+            // LocalData.hootData.
+            tblLexiconsTableAdapter.Fill(LocalData.hootData.tblLexicons);
             UpdateDisplay();
         }
 
@@ -140,7 +140,7 @@ namespace Hoot
                     {
                         // For each card, looks up anagrams in the lexicon data using the card's
                         // question.
-                        List<HookSet> hk = Anagrams.get_anagrams(w.question, ElveVia.hootData);
+                        List<HookSet> hk = Anagrams.get_anagrams(w.question, LocalData.hootData);
                         foreach (HookSet hs in hk)
                         {
                             lstResults.Items.Add(hs);
@@ -636,7 +636,7 @@ namespace Hoot
             // handle cboHootLexicons 
             cboHootLexicons.Items.Clear();
 
-            foreach (DataRow dr in ElveVia.hootData.tblLexicons)
+            foreach (DataRow dr in LocalData.hootData.tblLexicons)
             {
                 string name = dr["LexiconName"].ToString();
                 cboHootLexicons.Items.Add(name);
@@ -693,7 +693,7 @@ namespace Hoot
             lstAnagrams.Items.Clear();
             if (lstWords.SelectedIndex != -1)
             {
-                List<HookSet> hk = Anagrams.get_anagrams(lstWords.GetItemText(lstWords.SelectedItem), ElveVia.hootData);
+                List<HookSet> hk = Anagrams.get_anagrams(lstWords.GetItemText(lstWords.SelectedItem), LocalData.hootData);
                 foreach (HookSet hs in hk)
                 {
                     lstAnagrams.Items.Add(hs);

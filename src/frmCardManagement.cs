@@ -774,8 +774,8 @@ namespace Hoot
             this.dtScheduled.Value = DateTime.Today.Date;
             this.dtReschedule.Value = DateTime.Today.Date;
             this.tblLexiconsTableAdapter = new Hoot.SQLiteDataSetTableAdapters.tblLexiconsTableAdapter();
-            // Fills the shared ElveVia.hootData lexicon table, which anagram lookups later read.
-            this.tblLexiconsTableAdapter.Fill(ElveVia.hootData.tblLexicons);
+            // Fills the shared LocalData.hootData lexicon table, which anagram lookups later read.
+            this.tblLexiconsTableAdapter.Fill(LocalData.hootData.tblLexicons);
             this.UpdateDisplay();
             // Changing the value from the designer's 4 to 8 raises ValueChanged, which already
             // sets the column width. The next line repeats that calculation.
@@ -819,14 +819,14 @@ namespace Hoot
             }
             else if (this.lstWords.SelectedIndex != -1)
             {
-                // get_anagrams reads ElveVia.hootData, so it runs only when the chosen lexicon's
+                // get_anagrams reads LocalData.hootData, so it runs only when the chosen lexicon's
                 // ID equals the configured Lexicon setting. Otherwise the anagram panel and word
                 // info stay empty.
                 if (Lexicons.getLexID(this.cboLexicon.Text) == Hoot.Properties.Settings.Default.Lexicon)
                 {
                     // lstWords.Text is the display text of the selected item, which is the
                     // DisplayMember property set by the last query.
-                    List<HookSet> anagrams = Anagrams.get_anagrams(this.lstWords.Text, ElveVia.hootData);
+                    List<HookSet> anagrams = Anagrams.get_anagrams(this.lstWords.Text, LocalData.hootData);
                     foreach (HookSet set in anagrams)
                     {
                         this.lstAnagrams.Items.Add(set);

@@ -19,7 +19,7 @@ namespace Hoot
         private string listTitle = "";
         private HList hlist;
         private List<HListWord> listWords = new List<HListWord>();
-        private SQLiteDataSet data = ElveVia.hootData;
+        private SQLiteDataSet data = LocalData.hootData;
         private int searchtype;
         private int current = 0;
         private int correct = 0;

@@ -52,7 +52,7 @@ namespace Hoot
 			// selects one, fills the card boxes and ends by refreshing the schedule panes.
 			cboProgram.SelectedIndex = 0;
 			_tblLexiconsTableAdapter = new tblLexiconsTableAdapter();
-			_tblLexiconsTableAdapter.Fill(ElveVia.hootData.tblLexicons);
+			_tblLexiconsTableAdapter.Fill(LocalData.hootData.tblLexicons);
 			dtScheduled.Value = DateTime.Today;
 
 			UpdateDisplay();

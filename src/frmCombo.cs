@@ -63,7 +63,7 @@ namespace Hoot
             cboMin.SelectedIndex = 1; ;
             cboMax.SelectedIndex = Flags.lenLimit - 1;
             tblUsersTableAdapter = new SQLiteDataSetTableAdapters.tblUsersTableAdapter();
-            tblUsersTableAdapter.Fill(ElveVia.hootData.tblUsers);
+            tblUsersTableAdapter.Fill(LocalData.hootData.tblUsers);
             // The History Test button is shown for only one user name.
             if (tblUsersTableAdapter.CurrentUser(Properties.Settings.Default.User) =="Morgan") btnLastSearch.Visible = true;
         }
@@ -437,12 +437,12 @@ namespace Hoot
                     // A minimum of 1 is the "all words" entry, and the whole list is not loaded
                     // for it.
                     if (minLen == 1) return;
-                    resultSet = Letters.get_MinMax(minLen, maxLen,ElveVia.hootData);
+                    resultSet = Letters.get_MinMax(minLen, maxLen,LocalData.hootData);
                     primaryTitle = minLen.ToString() + " " + rm.GetString("Letters");
                     break;
                 case "Compounds":
                     cboMax.Text = cboMin.Text;
-                    resultSet = Extensions.get_Compound(minLen,ElveVia.hootData);
+                    resultSet = Extensions.get_Compound(minLen,LocalData.hootData);
                     primaryTitle = minLen.ToString() + " " + rm.GetString("Compounds");
                     break;
                 case "CompoundThree":
@@ -456,19 +456,19 @@ namespace Hoot
                     cboMin.SelectedIndex = minLen - 1;
                     cboMax.Text = cboMin.Text;
                     // Each part is minLen / 3 letters; 9 gives three 3-letter words.
-                    resultSet = Extensions.get_Compound(minLen / 3, minLen / 3, minLen / 3,ElveVia.hootData);
+                    resultSet = Extensions.get_Compound(minLen / 3, minLen / 3, minLen / 3,LocalData.hootData);
                     primaryTitle = minLen.ToString() + " " + rm.GetString("Compounds");
                     break;
                 case "CompoundAnagram":
                     // The compound must be at least three letters longer than the term.
                     if (minLen < qword.Length + 3) return;
                     cboMax.Text = cboMin.Text;
-                    resultSet = Anagrams.get_CompoundAnagram(qword, ElveVia.hootData, minLen);
+                    resultSet = Anagrams.get_CompoundAnagram(qword, LocalData.hootData, minLen);
                     primaryTitle = minLen.ToString() + " " + rm.GetString("CompoundAnagram");
                     break;
                 case "Joins":
                     if (qword.Length == 0) return;
-                    resultSet = Extensions.get_Joins(qword, ElveVia.hootData);
+                    resultSet = Extensions.get_Joins(qword, LocalData.hootData);
                     primaryTitle = rm.GetString("Joins") + " " + qword.ToString();
                     break;
                 case "Stretches":
@@ -477,12 +477,12 @@ namespace Hoot
                         // With a term, the minimum follows the term's length. Without one, minLen
                         // itself (at least 2) drives the search.
                         cboMin.SelectedIndex = qword.Length - 1;
-                        resultSet = Extensions.get_Stretches(qword, ElveVia.hootData);
+                        resultSet = Extensions.get_Stretches(qword, LocalData.hootData);
                     }
                     else
                     {
                         if (minLen < 2) return;
-                        resultSet = Extensions.get_Stretches(minLen, ElveVia.hootData);
+                        resultSet = Extensions.get_Stretches(minLen, LocalData.hootData);
                     }
                     // The maximum is set one step above the minimum.
                     cboMax.SelectedIndex = cboMin.SelectedIndex + 1;
@@ -490,12 +490,12 @@ namespace Hoot
                     break;
                 case "ContainsLetters":
                     if (qword.Length == 0) return;
-                    resultSet = Letters.get_containsLetters(qword, ElveVia.hootData, minLen, maxLen);
+                    resultSet = Letters.get_containsLetters(qword, LocalData.hootData, minLen, maxLen);
                     primaryTitle = rm.GetString("ContainsLetters") + " " + qword.ToString();
                     break;
                 case "ContainsAll":
                     if (qword.Length == 0) return;
-                    resultSet = Anagrams.get_superanagram(qword, ElveVia.hootData, Flags.lenLimit);
+                    resultSet = Anagrams.get_superanagram(qword, LocalData.hootData, Flags.lenLimit);
                     primaryTitle = rm.GetString("ContainsAll") + " " + qword.ToString();
                     break;
                 case "Begins":
@@ -507,7 +507,7 @@ namespace Hoot
                     }
                     else if (txtSearch.Text == "") return;
                     qword = txtSearch.Text;
-                    resultSet = BeginEnd.get_prefixWords(qword, ElveVia.hootData);
+                    resultSet = BeginEnd.get_prefixWords(qword, LocalData.hootData);
                     primaryTitle = rm.GetString("Begins") + " " + qword.ToString();
                     break;
                 case "Ends":
@@ -517,7 +517,7 @@ namespace Hoot
                     }
                     else if (txtSearch.Text == "") return;
                     qword = txtSearch.Text;
-                    resultSet = BeginEnd.get_suffixWords(qword, ElveVia.hootData);
+                    resultSet = BeginEnd.get_suffixWords(qword, LocalData.hootData);
                     primaryTitle = rm.GetString("Ends") + " " + qword.ToString();
                     break;
                 case "Anagrams":
@@ -527,19 +527,19 @@ namespace Hoot
                     if (qword.Contains('*'))
                     {
                         qword = qword.Replace("*", "");
-                        resultSet = Anagrams.get_superanagram(qword, ElveVia.hootData, maxLen);
+                        resultSet = Anagrams.get_superanagram(qword, LocalData.hootData, maxLen);
                     }
-                    else resultSet = Anagrams.get_anagrams(qword, ElveVia.hootData);
+                    else resultSet = Anagrams.get_anagrams(qword, LocalData.hootData);
                     primaryTitle = rm.GetString("Anagrams") + " " + qword.ToString();
                     break;
                 case "SubAnagrams":
                     if (qword.Length == 0) return;
-                    resultSet = Anagrams.get_subanagrams(qword,ElveVia.hootData,minLen);
+                    resultSet = Anagrams.get_subanagrams(qword,LocalData.hootData,minLen);
                     primaryTitle = rm.GetString("SubAnagrams") + " " + qword.ToString();
                     break;
                 case "SuperAnagrams":
                     if (qword.Length == 0) return;
-                    resultSet = Anagrams.get_superanagram(qword, ElveVia.hootData, maxLen);
+                    resultSet = Anagrams.get_superanagram(qword, LocalData.hootData, maxLen);
                     primaryTitle = rm.GetString("SuperAnagrams") + " " + qword.ToString();
                     break;
                 case "Hooks":
@@ -549,24 +549,24 @@ namespace Hoot
                     // previous values.
                     if (qword.Length == 0)
                     {
-                        resultSet = Hooks.hasHooks(ElveVia.hootData, cboMin.SelectedIndex + 1, cboMax.SelectedIndex + 1);
+                        resultSet = Hooks.hasHooks(LocalData.hootData, cboMin.SelectedIndex + 1, cboMax.SelectedIndex + 1);
                         return;
                     }
-                    resultSet = Hooks.get_Hooks(qword, ElveVia.hootData);
+                    resultSet = Hooks.get_Hooks(qword, LocalData.hootData);
                     break;
                 case "AnagramHooks":
                     if (qword.Length == 0) return;
-                    resultSet = Hooks.get_AnagramHooks(qword, ElveVia.hootData);
+                    resultSet = Hooks.get_AnagramHooks(qword, LocalData.hootData);
                     primaryTitle = rm.GetString("AnagramHooks") + " " + qword.ToString();
                     break;
                 case "Extensions":
                     if (qword.Length == 0) return;
-                    resultSet = Extensions.get_Extensions(qword, ElveVia.hootData);
+                    resultSet = Extensions.get_Extensions(qword, LocalData.hootData);
                     primaryTitle = rm.GetString("Extensions") + " " + qword.ToString();
                     break;
                 case "Subwords":
                     if (qword.Length == 0) return;
-                    resultSet = SubWords.get_subWords(qword,ElveVia.hootData);
+                    resultSet = SubWords.get_subWords(qword,LocalData.hootData);
                     primaryTitle = rm.GetString("Subwords") + " " + qword.ToString();
                     break;
                 case "BlankAnagrams":
@@ -574,39 +574,39 @@ namespace Hoot
                     // One '?' is added as a blank tile, so the results are one letter longer than
                     // the term.
                     qword += "?";
-                    resultSet = Anagrams.get_anagrams(qword, ElveVia.hootData);
+                    resultSet = Anagrams.get_anagrams(qword, LocalData.hootData);
                     primaryTitle = rm.GetString("BlankAnagrams") + " " + qword.ToString();
                     break;
                 case "Transpositions":
                     if (qword.Length == 0)
                     {
-                        resultSet = Anagrams.get_transpos(ElveVia.hootData);
+                        resultSet = Anagrams.get_transpos(LocalData.hootData);
                         primaryTitle = rm.GetString("Transpositions");
                         break;
                     }
-                    resultSet = Anagrams.get_transpositions(qword, ElveVia.hootData);
+                    resultSet = Anagrams.get_transpositions(qword, LocalData.hootData);
                     primaryTitle = rm.GetString("Transpositions") + " " + qword.ToString();
                     break;
                 case "Misspells":
                     if (qword.Length == 0) return;
-                    resultSet = Anagrams.get_misspells(qword, ElveVia.hootData);
+                    resultSet = Anagrams.get_misspells(qword, LocalData.hootData);
                     primaryTitle = rm.GetString("Misspells") + " " + qword.ToString();
                     break;
                 case "Pattern":
                     if (qword.Length == 0) return;
                     // A pattern with the "all words" maximum searches up to Flags.lenLimit.
                     if (maxLen < 2) maxLen = Flags.lenLimit;
-                    resultSet = Pattern.get_pattern(qword, maxLen, ElveVia.hootData);
+                    resultSet = Pattern.get_pattern(qword, maxLen, LocalData.hootData);
                     primaryTitle = rm.GetString("Pattern") + " " + qword.ToString();
                     break;
                 case "Conjugate":
                     if (qword.Length == 0) return;
-                    resultSet = French.verbConjugation(qword, ElveVia.hootData);
+                    resultSet = French.verbConjugation(qword, LocalData.hootData);
                     primaryTitle = rm.GetString("Conjugate") + " " + qword.ToString();
                     break;
                 case "Related":
                     if (qword.Length == 0) return;
-                    resultSet = SpecialLists.relatedWords(qword, ElveVia.hootData);
+                    resultSet = SpecialLists.relatedWords(qword, LocalData.hootData);
                     primaryTitle = rm.GetString("Related") + " " + qword.ToString();
                     break;
                 default:
@@ -824,20 +824,20 @@ namespace Hoot
         {
             base.PopulateResources();
             SQLiteDataSetTableAdapters.tblPrefixesTableAdapter tblPrefixesTableAdapter = new SQLiteDataSetTableAdapters.tblPrefixesTableAdapter(); ;
-            tblPrefixesTableAdapter.FillByLanguage(ElveVia.hootData.tblPrefixes, Lexicons.getLexLanguage(Properties.Settings.Default.Lexicon));
+            tblPrefixesTableAdapter.FillByLanguage(LocalData.hootData.tblPrefixes, Lexicons.getLexLanguage(Properties.Settings.Default.Lexicon));
             cboBegin.Items.Clear();
             // The empty first entry lets the user pick no prefix.
             cboBegin.Items.Add("");
-            foreach (DataRow r in ElveVia.hootData.tblPrefixes.Rows)
+            foreach (DataRow r in LocalData.hootData.tblPrefixes.Rows)
                 cboBegin.Items.Add(r["Prefix"]);
             cboBegin.DisplayMember = "Prefix";
             cboBegin.SelectedIndex = -1;
             SQLiteDataSetTableAdapters.tblSuffixesTableAdapter tblSuffixesTableAdapter = new SQLiteDataSetTableAdapters.tblSuffixesTableAdapter();
-            tblSuffixesTableAdapter.FillByLanguage(ElveVia.hootData.tblSuffixes, Lexicons.getLexLanguage(Properties.Settings.Default.Lexicon));
+            tblSuffixesTableAdapter.FillByLanguage(LocalData.hootData.tblSuffixes, Lexicons.getLexLanguage(Properties.Settings.Default.Lexicon));
             cboEnd.Items.Clear();
             // The empty first entry lets the user pick no suffix.
             cboEnd.Items.Add("");
-            foreach (DataRow r in ElveVia.hootData.tblSuffixes.Rows)
+            foreach (DataRow r in LocalData.hootData.tblSuffixes.Rows)
                 cboEnd.Items.Add(r["Suffix"]);
             cboEnd.DisplayMember = "Suffix";
             cboEnd.SelectedIndex = -1;

@@ -167,7 +167,7 @@ namespace Hoot
         /// </summary>
         private void ReloadDefinitions()
         {
-            new SQLiteDataSetTableAdapters.tblDefinitionsTableAdapter().Fill(ElveVia.hootData.tblDefinitions, Settings.Default.Lexicon);
+            new SQLiteDataSetTableAdapters.tblDefinitionsTableAdapter().Fill(LocalData.hootData.tblDefinitions, Settings.Default.Lexicon);
         }
 
         protected override void lblTrigger_TextChanged(object sender, EventArgs e)

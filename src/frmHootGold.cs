@@ -134,13 +134,13 @@ namespace Hoot
         }
 
         /// <summary>
-        /// Loads the current lexicon's words and definitions into ElveVia.hootData, which every
+        /// Loads the current lexicon's words and definitions into LocalData.hootData, which every
         /// search reads.
         /// </summary>
         public static void LoadLexiconData()
         {
-            new tblLanneRelsTableAdapter().Fill(ElveVia.hootData.tblLanneRels, Settings.Default.Lexicon);
-            new tblDefinitionsTableAdapter().Fill(ElveVia.hootData.tblDefinitions, Settings.Default.Lexicon);
+            new tblLanneRelsTableAdapter().Fill(LocalData.hootData.tblLanneRels, Settings.Default.Lexicon);
+            new tblDefinitionsTableAdapter().Fill(LocalData.hootData.tblDefinitions, Settings.Default.Lexicon);
         }
 
         private void frmHootGold_Load(object sender, EventArgs e)
@@ -162,9 +162,9 @@ namespace Hoot
         private void FillLexicons()
         {
             fillingLexicons = true;
-            new tblLexiconsTableAdapter().Fill(ElveVia.hootData.tblLexicons);
+            new tblLexiconsTableAdapter().Fill(LocalData.hootData.tblLexicons);
             cboLexicon.Items.Clear();
-            foreach (DataRow row in ElveVia.hootData.tblLexicons.Rows)
+            foreach (DataRow row in LocalData.hootData.tblLexicons.Rows)
             {
                 cboLexicon.Items.Add(row["LexiconName"]);
                 if (Convert.ToInt32(row["LexiconID"]) == Settings.Default.Lexicon)
@@ -183,7 +183,7 @@ namespace Hoot
         private void cboLexicon_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (fillingLexicons || cboLexicon.SelectedIndex < 0) return;
-            Settings.Default.Lexicon = Convert.ToInt32(ElveVia.hootData.tblLexicons.Rows[cboLexicon.SelectedIndex]["LexiconID"]);
+            Settings.Default.Lexicon = Convert.ToInt32(LocalData.hootData.tblLexicons.Rows[cboLexicon.SelectedIndex]["LexiconID"]);
             Settings.Default.Save();
             lblTrigger.Text = "ChangeLexicon";
         }

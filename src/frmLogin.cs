@@ -36,8 +36,8 @@ namespace Hoot
 
         private void frmLogin_Load(object sender, EventArgs e)
         {
-            new SQLiteDataSetTableAdapters.tblUsersTableAdapter().Fill(ElveVia.hootData.tblUsers);
-            foreach (DataRow r in ElveVia.hootData.tblUsers)
+            new SQLiteDataSetTableAdapters.tblUsersTableAdapter().Fill(LocalData.hootData.tblUsers);
+            foreach (DataRow r in LocalData.hootData.tblUsers)
                 lstUsers.Items.Add(r["UserName"]);
             if (lstUsers.Items.Count > 0) lstUsers.SelectedIndex = 0;
         }

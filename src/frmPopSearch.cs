@@ -18,7 +18,7 @@ namespace Hoot
         {
             this.word = word;
             this.code = code;
-            resultSet = Searches.Search(code, word, ElveVia.hootData);
+            resultSet = Searches.Search(code, word, LocalData.hootData);
             Setup();
         }
 

@@ -213,43 +213,43 @@ namespace Hoot
             switch (cboSearch.SelectedValue.ToString())
             {
                 case "TwoLetter":
-                    resultSet = Letters.get_ByLetterCount(2, ElveVia.hootData);
+                    resultSet = Letters.get_ByLetterCount(2, LocalData.hootData);
                     break;
                 case "TopThreeLetter":
-                    resultSet = Letters.get_containsLetters(Tiles.valueLetters(new int[] { 7, 8, 9, 10 }), ElveVia.hootData, 3, 3);
+                    resultSet = Letters.get_containsLetters(Tiles.valueLetters(new int[] { 7, 8, 9, 10 }), LocalData.hootData, 3, 3);
                     break;
                 case "QNotU":
-                    resultSet = SpecialLists.get_QNotU(ElveVia.hootData);
+                    resultSet = SpecialLists.get_QNotU(LocalData.hootData);
                     break;
                 case "TopFourLetter":
-                    resultSet = Letters.get_containsLetters(Tiles.valueLetters(new int[] { 7, 8, 9, 10 }), ElveVia.hootData, 4, 4);
+                    resultSet = Letters.get_containsLetters(Tiles.valueLetters(new int[] { 7, 8, 9, 10 }), LocalData.hootData, 4, 4);
                     break;
                 case "ThreeLetter":
-                    resultSet = Letters.get_ByLetterCount(3, ElveVia.hootData);
+                    resultSet = Letters.get_ByLetterCount(3, LocalData.hootData);
                     break;
                 case "Vowels":
-                    resultSet = SpecialLists.get_VowelHeavy(ElveVia.hootData);
+                    resultSet = SpecialLists.get_VowelHeavy(LocalData.hootData);
                     break;
                 case "Consonants":
-                    resultSet = SpecialLists.get_ConsonantDumps(ElveVia.hootData);
+                    resultSet = SpecialLists.get_ConsonantDumps(LocalData.hootData);
                     break;
                 case "FourLetter":
-                    resultSet = Letters.get_ByLetterCount(4, ElveVia.hootData);
+                    resultSet = Letters.get_ByLetterCount(4, LocalData.hootData);
                     break;
                 case "DoubleI":
-                    resultSet = Pattern.get_pattern("*I*I*", Flags.lenLimit, ElveVia.hootData);
+                    resultSet = Pattern.get_pattern("*I*I*", Flags.lenLimit, LocalData.hootData);
                     break;
                 case "DoubleU":
-                    resultSet = Pattern.get_pattern("*U*U*", Flags.lenLimit, ElveVia.hootData);
+                    resultSet = Pattern.get_pattern("*U*U*", Flags.lenLimit, LocalData.hootData);
                     break;
                 case "NoVowels":
-                    resultSet = SpecialLists.get_NoVowel(ElveVia.hootData);
+                    resultSet = SpecialLists.get_NoVowel(LocalData.hootData);
                     break;
                 case "Palins":
-                    resultSet = SpecialLists.get_palins(ElveVia.hootData);
+                    resultSet = SpecialLists.get_palins(LocalData.hootData);
                     break;
                 case "Semordnilaps": 
-                    resultSet = SpecialLists.get_semos(ElveVia.hootData);
+                    resultSet = SpecialLists.get_semos(LocalData.hootData);
                     break;
                 case "NoHooks":
                     // The hook list needs a hook index for the lexicon. Without one, the method
@@ -264,28 +264,28 @@ namespace Hoot
                     }
                     // SelectedIndex + 1 turns the combo index into a letter count, so index 2
                     // gives 3.
-                    resultSet = Hooks.noHooks(ElveVia.hootData, cboMin.SelectedIndex + 1, cboMax.SelectedIndex + 1);
+                    resultSet = Hooks.noHooks(LocalData.hootData, cboMin.SelectedIndex + 1, cboMax.SelectedIndex + 1);
                     break;
                 case "HighFours":
-                    resultSet = SpecialLists.get_HighPlays(Tiles.valueLetters(new int[] { 4, 5, 6 }), "", 4, ElveVia.hootData);
+                    resultSet = SpecialLists.get_HighPlays(Tiles.valueLetters(new int[] { 4, 5, 6 }), "", 4, LocalData.hootData);
                     break;
                 case "HighFives":
-                    resultSet = SpecialLists.get_HighPlays(Tiles.valueLetters(new int[] { 4, 5, 6 }), "", 5, ElveVia.hootData);
+                    resultSet = SpecialLists.get_HighPlays(Tiles.valueLetters(new int[] { 4, 5, 6 }), "", 5, LocalData.hootData);
                     break;
                 case "TopFours":
-                    resultSet = SpecialLists.get_HighPlays(Tiles.valueLetters(new int[] { 7, 8, 9, 10 }), "", 4, ElveVia.hootData);
+                    resultSet = SpecialLists.get_HighPlays(Tiles.valueLetters(new int[] { 7, 8, 9, 10 }), "", 4, LocalData.hootData);
                     break;
                 case "TopFives":
-                    resultSet = SpecialLists.get_HighPlays(Tiles.valueLetters(new int[] { 7, 8, 9, 10 }), "", 5, ElveVia.hootData);
+                    resultSet = SpecialLists.get_HighPlays(Tiles.valueLetters(new int[] { 7, 8, 9, 10 }), "", 5, LocalData.hootData);
                     break;
                 case "HighEndFours":
-                    resultSet = SpecialLists.get_HighEnds(Tiles.valueLetters(new int[] { 4, 5, 6, 7, 8, 9, 10 }), "", 4, ElveVia.hootData);
+                    resultSet = SpecialLists.get_HighEnds(Tiles.valueLetters(new int[] { 4, 5, 6, 7, 8, 9, 10 }), "", 4, LocalData.hootData);
                     break;
                 case "HighEndFives":
-                    resultSet = SpecialLists.get_HighEnds(Tiles.valueLetters(new int[] { 4, 5, 6, 7, 8, 9, 10 }), "", 5, ElveVia.hootData);
+                    resultSet = SpecialLists.get_HighEnds(Tiles.valueLetters(new int[] { 4, 5, 6, 7, 8, 9, 10 }), "", 5, LocalData.hootData);
                     break;
                 case "HighEndSixes":
-                    resultSet = SpecialLists.get_HighEnds(Tiles.valueLetters(new int[] { 4, 5, 6, 7, 8, 9, 10 }), "", 6, ElveVia.hootData);
+                    resultSet = SpecialLists.get_HighEnds(Tiles.valueLetters(new int[] { 4, 5, 6, 7, 8, 9, 10 }), "", 6, LocalData.hootData);
                     break;
             }
             Flags.listLimited = limited;

@@ -261,7 +261,7 @@ namespace Hoot
         private void UpdateLexicons()
         {
             tblLexiconsTableAdapter = new Hoot.SQLiteDataSetTableAdapters.tblLexiconsTableAdapter();
-            tblLexiconsTableAdapter.Fill(ElveVia.hootData.tblLexicons);
+            tblLexiconsTableAdapter.Fill(LocalData.hootData.tblLexicons);
         }
 
         /// <summary>
@@ -294,19 +294,19 @@ namespace Hoot
             pnlDetail.BringToFront();
             lblContextWord.Text = rw.ToString();
             lblDefinition.Text = hsetup.Definition;
-            hset = Hooks.get_Hooks(rw, ElveVia.hootData);
+            hset = Hooks.get_Hooks(rw, LocalData.hootData);
             lstHooks.ValueMember = "WordID";
             lstHooks.DisplayMember = "Word";
             lstHooks.DataSource = hset;
             lstHooks.Refresh();
             // Only superanagrams exactly one letter longer are asked for. A 5-letter word gives
             // 6-letter words, which are the word's blank anagrams.
-            baset = Anagrams.get_superanagram(rw, ElveVia.hootData, rw.Length + 1, rw.Length + 1);
+            baset = Anagrams.get_superanagram(rw, LocalData.hootData, rw.Length + 1, rw.Length + 1);
             lstBA.ValueMember = "WordID";
             lstBA.DisplayMember = "Word";
             lstBA.DataSource = baset;
             lstBA.Refresh();
-            extset = Extensions.get_Extensions(rw, ElveVia.hootData);
+            extset = Extensions.get_Extensions(rw, LocalData.hootData);
             lstExtensions.ValueMember = "WordID";
             lstExtensions.DisplayMember = "Word";
             lstExtensions.DataSource = extset;
@@ -876,9 +876,9 @@ namespace Hoot
             if (resultSet == null || resultSet.Count < 1) return;
 
             if (filterSet != null && filterSet.Count > 0)
-                OpenSibling(new frmSlideQuiz(Text, filterSet, ElveVia.hootData));
+                OpenSibling(new frmSlideQuiz(Text, filterSet, LocalData.hootData));
             else
-                OpenSibling(new frmSlideQuiz(Text, resultSet, ElveVia.hootData));
+                OpenSibling(new frmSlideQuiz(Text, resultSet, LocalData.hootData));
         }
 
         private void FloatQuizSlides()
@@ -887,12 +887,12 @@ namespace Hoot
 
             if (filterSet != null && filterSet.Count > 0)
             {
-                var frm = new frmSlideQuiz(Text, filterSet, ElveVia.hootData);
+                var frm = new frmSlideQuiz(Text, filterSet, LocalData.hootData);
                 frm.Visible = true;
             }
             else
             {
-                var frm = new frmSlideQuiz(Text, resultSet, ElveVia.hootData);
+                var frm = new frmSlideQuiz(Text, resultSet, LocalData.hootData);
                 frm.Visible = true;
             }
         }

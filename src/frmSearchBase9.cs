@@ -177,13 +177,13 @@ namespace Hoot
 
 
         /// <summary>
-        /// A fresh adapter refills the shared tblLexicons table in ElveVia.hootData, and every
+        /// A fresh adapter refills the shared tblLexicons table in LocalData.hootData, and every
         /// form reading that table sees the new lexicon list.
         /// </summary>
         private void UpdateLexicons()
         {
             tblLexiconsTableAdapter = new SQLiteDataSetTableAdapters.tblLexiconsTableAdapter();
-            tblLexiconsTableAdapter.Fill(ElveVia.hootData.tblLexicons);
+            tblLexiconsTableAdapter.Fill(LocalData.hootData.tblLexicons);
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace Hoot
             lblDefinition.Text = ac.Definition;
             
 
-            List<HookSet> hooks = Hooks.get_Hooks(testWord, ElveVia.hootData);
+            List<HookSet> hooks = Hooks.get_Hooks(testWord, LocalData.hootData);
             lstHooks.ValueMember = "WordID";
             lstHooks.DisplayMember = "Word";
             lstHooks.DataSource = hooks;
@@ -235,7 +235,7 @@ namespace Hoot
 
             // Both length limits are one more than the word, so a 5-letter word gives only 6-letter
             // results. These fill the blank-anagram list.
-            List<HookSet> bas = Anagrams.get_superanagram(testWord, ElveVia.hootData, testWord.Length+1, testWord.Length+1);
+            List<HookSet> bas = Anagrams.get_superanagram(testWord, LocalData.hootData, testWord.Length+1, testWord.Length+1);
             lstBA.ValueMember = "WordID";
             lstBA.DisplayMember = "Word";
             lstBA.DataSource = bas;
@@ -243,7 +243,7 @@ namespace Hoot
 
 
 
-            List<HookSet> exts = Extensions.get_Extensions(testWord, ElveVia.hootData);
+            List<HookSet> exts = Extensions.get_Extensions(testWord, LocalData.hootData);
             lstExtensions.ValueMember = "WordID";
             lstExtensions.DisplayMember = "Word";
             lstExtensions.DataSource = exts;
@@ -654,9 +654,9 @@ namespace Hoot
             if (resultSet == null || resultSet.Count < 1) return;
 
             if (filterSet != null && filterSet.Count > 0)
-                OpenSibling(new frmSlideQuiz(Text, filterSet, ElveVia.hootData));
+                OpenSibling(new frmSlideQuiz(Text, filterSet, LocalData.hootData));
             else
-                OpenSibling(new frmSlideQuiz(Text, resultSet, ElveVia.hootData));
+                OpenSibling(new frmSlideQuiz(Text, resultSet, LocalData.hootData));
         }
 
         private void FloatQuizSlides()
@@ -665,12 +665,12 @@ namespace Hoot
 
             if (filterSet != null && filterSet.Count > 0)
             {
-                var frm2 = new frmSlideQuiz(Text, filterSet, ElveVia.hootData);
+                var frm2 = new frmSlideQuiz(Text, filterSet, LocalData.hootData);
                 frm2.Visible = true;
             }
             else
             {
-                var frm3 = new frmSlideQuiz(Text, resultSet, ElveVia.hootData);
+                var frm3 = new frmSlideQuiz(Text, resultSet, LocalData.hootData);
                 frm3.Visible = true;
             }
         }

@@ -67,7 +67,7 @@ namespace Hoot
             hayfield = new List<HookSet>(InList);
             lblTitle.Text = title;
             this.Text = title;
-            showData = ElveVia.hootData;
+            showData = LocalData.hootData;
             numLetterWidth.Visible = false;
             chkMulticolumn.Visible = false;
         }
@@ -84,7 +84,7 @@ namespace Hoot
             this.Text = title;
             searchtype = subsearch;
             display = 1;
-            showData = ElveVia.hootData;
+            showData = LocalData.hootData;
         }
 
         private void WindowFormat()

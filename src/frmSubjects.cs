@@ -45,10 +45,10 @@ namespace Hoot
         {
             tblListCategoriesTableAdapter = new tblListCategoriesTableAdapter();
             // Term list categories.
-            tblListCategoriesTableAdapter.Fill(ElveVia.hootData.tblListCategories);
+            tblListCategoriesTableAdapter.Fill(LocalData.hootData.tblListCategories);
             cboCategory.DisplayMember = "Category";
             cboCategory.ValueMember = "CategoryID";
-            cboCategory.DataSource = ElveVia.hootData.tblListCategories;
+            cboCategory.DataSource = LocalData.hootData.tblListCategories;
             cboCategory.Refresh();
             // Selecting the first category raises cboCategory_SelectedIndexChanged, which calls
             // LoadSubjects; frmSubjects_Load must create WordListsTableAdapter before calling
@@ -63,7 +63,7 @@ namespace Hoot
 
         private void LoadSubjects()
         {
-            WordListsTableAdapter.FillByCategoryID(ElveVia.hootData.WordLists,
+            WordListsTableAdapter.FillByCategoryID(LocalData.hootData.WordLists,
                 Convert.ToInt32(cboCategory.SelectedValue));
             // The placeholder is always first, so real lists begin at index 1 and a selected index
             // above 0 always means a real list.
@@ -72,7 +72,7 @@ namespace Hoot
             topItem.ListID = 0;
             topItem.ListName = rm.GetString("SubjectList");
             ds.Add(topItem);
-            foreach (DataRow dr in ElveVia.hootData.WordLists)
+            foreach (DataRow dr in LocalData.hootData.WordLists)
             {
                 ListItem item = new ListItem();
                 item.ListID = Convert.ToInt32(dr["ListID"]);
@@ -109,10 +109,10 @@ namespace Hoot
                 statusStrip2.Refresh();
                 // Words are looked up by list name and the current lexicon, so reselecting the
                 // same list after a lexicon change gives fresh results.
-                subjectListTableAdapter.FillByName(ElveVia.hootData.SubjectList,
+                subjectListTableAdapter.FillByName(LocalData.hootData.SubjectList,
                     Settings.Default.Lexicon, cboListSelect.Text);
 
-                resultSet = Conversions.dataToHookSet(ElveVia.hootData.SubjectList);
+                resultSet = Conversions.dataToHookSet(LocalData.hootData.SubjectList);
                 // Sort by word length first, then alphabetically, so shorter words come first and
                 // words of equal length stay in a stable order.
                 resultSet = resultSet.Cast<HookSet>().OrderBy(Word => Word.Length()).
@@ -124,7 +124,7 @@ namespace Hoot
 
                 // Details come from the WordLists rows loaded for the current category, matched by
                 // name; with duplicate names the first row wins.
-                foreach (DataRow dr in ElveVia.hootData.WordLists)
+                foreach (DataRow dr in LocalData.hootData.WordLists)
                 {
                     if (dr["ListName"].ToString() == cboListSelect.Text)
                     {

@@ -183,7 +183,7 @@ namespace Hoot
 				return;
 			currentLexicon = searchedLexicon;
 			LexWordList = new List<HookSet>();
-			LexWordList = Conversions.dataToHookSet(ElveVia.hootData.Tables["tblLanneRels"]);
+			LexWordList = Conversions.dataToHookSet(LocalData.hootData.Tables["tblLanneRels"]);
 			progressText = string.Format("Loaded {0} words from {1}", LexWordList.Count, searchedLexicon);
 		}
 

@@ -41,8 +41,8 @@ namespace Hoot
 
             // The list holds only user names. Every later step finds the ID by looking up the
             // displayed name.
-            tblUsersTableAdapter.Fill(ElveVia.hootData.tblUsers);
-            foreach (System.Data.DataRow r in ElveVia.hootData.tblUsers)
+            tblUsersTableAdapter.Fill(LocalData.hootData.tblUsers);
+            foreach (System.Data.DataRow r in LocalData.hootData.tblUsers)
                 lstUsers.Items.Add(r["UserName"]);
 
         }
@@ -73,8 +73,8 @@ namespace Hoot
             // The list is rebuilt from the database whatever the answer was, which also drops the
             // selection.
             lstUsers.Items.Clear();
-            tblUsersTableAdapter.Fill(ElveVia.hootData.tblUsers);
-            foreach (System.Data.DataRow r in ElveVia.hootData.tblUsers)
+            tblUsersTableAdapter.Fill(LocalData.hootData.tblUsers);
+            foreach (System.Data.DataRow r in LocalData.hootData.tblUsers)
                 lstUsers.Items.Add(r["UserName"]);
         }
 

@@ -59,7 +59,7 @@ namespace Hoot
             // past the end throws.
             ti = Tiles.getTileSets()[Properties.Settings.Default.usrTileSet-1];
             st = rm.GetString("Score") + ": " + ValueCalc.getValue(word).ToString();
-            HookSet aResult = Judge.wordGet(word, ElveVia.hootData);
+            HookSet aResult = Judge.wordGet(word, LocalData.hootData);
             if(aResult != null)
             {
                 moveWProb = aResult.ProbFactor;

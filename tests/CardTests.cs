@@ -44,7 +44,7 @@ namespace Hoot.Tests
         /// <summary>
         /// The hooks of AT: ATE CAT EAT HAT QAT RAT, five alphagrams.
         /// </summary>
-        static List<HookSet> HooksOfAt() { return Searches.Search(4, "AT", ElveVia.hootData); }
+        static List<HookSet> HooksOfAt() { return Searches.Search(4, "AT", LocalData.hootData); }
 
         static void Answer(frmCardQuiz quiz, string answer)
         {
@@ -248,7 +248,7 @@ namespace Hoot.Tests
         {
             CloseMessageBoxes();
             Directory.Delete(TestData.Folder + "Cards");
-            new SQLiteDataSetTableAdapters.tblLexiconsTableAdapter().Fill(ElveVia.hootData.tblLexicons);
+            new SQLiteDataSetTableAdapters.tblLexiconsTableAdapter().Fill(LocalData.hootData.tblLexicons);
             var dev = new frmCardBoxDev();
             dev.Show();
             Get<ComboBox>(dev, "cboNewCardBox").SelectedItem = "Hooks";

@@ -34,7 +34,7 @@ namespace Hoot.Tests
             Assert.Equal(4, new SubjectListTableAdapter().FillByName(data.SubjectList, 1, "Animals"));
             Assert.Equal(3, new tblPrefixesTableAdapter().FillByLanguage(data.tblPrefixes, "en"));
             Assert.Equal(4, new tblSuffixesTableAdapter().FillByLanguage(data.tblSuffixes, "en"));
-            Assert.Equal(new[] { "CAT", "CATFISH" }, ElveVia.hootData.tblDefinitions.Rows.Cast<DataRow>().Select(r => (string)r["Word"]).OrderBy(w => w));
+            Assert.Equal(new[] { "CAT", "CATFISH" }, LocalData.hootData.tblDefinitions.Rows.Cast<DataRow>().Select(r => (string)r["Word"]).OrderBy(w => w));
         }
 
         [Fact]

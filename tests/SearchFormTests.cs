@@ -186,7 +186,7 @@ namespace Hoot.Tests
             Get<CheckBox>(f, "chkNonStop").Checked = true;
             Call(f, "valueHooks");
             Assert.True((bool)Call(f, "Analyze", 2));
-            Assert.Equal(ElveVia.hootData.tblLanneRels.Rows.Count, Get<ListView>(f, "lvAnalysis").Items.Count);
+            Assert.Equal(LocalData.hootData.tblLanneRels.Rows.Count, Get<ListView>(f, "lvAnalysis").Items.Count);
             Assert.Equal(0, DBManager.tableValue("SELECT COUNT(*) FROM tblLanneRels WHERE tempPlay < 1 OR tempPlay > 100"));
         }
 

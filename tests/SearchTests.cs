@@ -34,38 +34,38 @@ namespace Hoot.Tests
         [Fact]
         public void AnagramsOfEats()
         {
-            Assert.Equal(new[] { "EAST", "EATS", "SEAT", "TEAS" }, Words(Searches.Search(1, "EATS", ElveVia.hootData)));
+            Assert.Equal(new[] { "EAST", "EATS", "SEAT", "TEAS" }, Words(Searches.Search(1, "EATS", LocalData.hootData)));
         }
 
         [Fact]
         public void BlankAnagramsMarkEveryBlankIncludingTheFirstLetter()
         {
-            List<HookSet> found = Searches.Search(15, "AT", ElveVia.hootData);
+            List<HookSet> found = Searches.Search(15, "AT", LocalData.hootData);
             Assert.Equal(new[] { "ART", "ATE", "CAT", "EAT", "ETA", "HAT", "QAT", "RAT", "TAR", "TEA" }, Words(found));
             Assert.Equal("cAT", found.Single(h => h.Word == "CAT").Special);
-            Assert.Equal("hEAt", Anagrams.get_anagrams("??AE", ElveVia.hootData).Single(h => h.Word == "HEAT").Special);
+            Assert.Equal("hEAt", Anagrams.get_anagrams("??AE", LocalData.hootData).Single(h => h.Word == "HEAT").Special);
         }
 
         [Fact]
         public void HooksListAWordHookedBothWaysOnce()
         {
-            DataTable t = ElveVia.hootData.tblLanneRels;
+            DataTable t = LocalData.hootData.tblLanneRels;
             DataRow row = t.NewRow();
             row.ItemArray = t.Select("Word = 'AA'")[0].ItemArray;
             row["LanneRelID"] = 900; row["WordID"] = 900; row["Word"] = "AAA";
             t.Rows.Add(row);
-            Assert.Equal(new[] { "AAA" }, Words(Searches.Search(4, "AA", ElveVia.hootData)));
-            Assert.Equal(new[] { "ATE", "CAT", "EAT", "HAT", "QAT", "RAT" }, Words(Searches.Search(4, "AT", ElveVia.hootData)));
+            Assert.Equal(new[] { "AAA" }, Words(Searches.Search(4, "AA", LocalData.hootData)));
+            Assert.Equal(new[] { "ATE", "CAT", "EAT", "HAT", "QAT", "RAT" }, Words(Searches.Search(4, "AT", LocalData.hootData)));
         }
 
         [Fact]
         public void ExtensionsAndCompounds()
         {
-            Assert.Equal(new[] { "CATFISH", "CATNAP", "CATNAPPER", "CATS" }, Words(Searches.Search(9, "CAT", ElveVia.hootData)));
-            Assert.Equal(new[] { "CAR∙PET", "CAT∙NAP", "TAR∙PAN" }, Extensions.get_Compound(6, ElveVia.hootData).Select(h => h.Special));
-            Assert.Equal(new[] { "CAT+PER=CARPET", "CAT+NAP=CATNAP", "CAT+PAN=CATNAP" }, Anagrams.get_CompoundAnagram("CAT", ElveVia.hootData, 6).Select(h => h.Special));
+            Assert.Equal(new[] { "CATFISH", "CATNAP", "CATNAPPER", "CATS" }, Words(Searches.Search(9, "CAT", LocalData.hootData)));
+            Assert.Equal(new[] { "CAR∙PET", "CAT∙NAP", "TAR∙PAN" }, Extensions.get_Compound(6, LocalData.hootData).Select(h => h.Special));
+            Assert.Equal(new[] { "CAT+PER=CARPET", "CAT+NAP=CATNAP", "CAT+PAN=CATNAP" }, Anagrams.get_CompoundAnagram("CAT", LocalData.hootData, 6).Select(h => h.Special));
             // A blank in the rack is skipped when the rack letters are taken out of the word.
-            Assert.Empty(Anagrams.get_CompoundAnagram("CA?", ElveVia.hootData, 6));
+            Assert.Empty(Anagrams.get_CompoundAnagram("CA?", LocalData.hootData, 6));
         }
 
         [Fact]
@@ -75,10 +75,10 @@ namespace Hoot.Tests
             Flags.listLimit = 2;
             try
             {
-                Assert.Equal(new[] { "EAST", "EATS" }, Words(Searches.Search(1, "EATS", ElveVia.hootData)));
+                Assert.Equal(new[] { "EAST", "EATS" }, Words(Searches.Search(1, "EATS", LocalData.hootData)));
                 // The first 3-letter words (ART, ATE) stretch to nothing; the limit must not cut
                 // the base words.
-                Assert.Equal(new[] { "CAT∙CART", "CAT∙CHAT" }, Extensions.get_Stretches(3, ElveVia.hootData).Select(h => h.Special));
+                Assert.Equal(new[] { "CAT∙CART", "CAT∙CHAT" }, Extensions.get_Stretches(3, LocalData.hootData).Select(h => h.Special));
                 Assert.True(Flags.listLimited);
             }
             finally { Flags.listLimit = limit; }
@@ -87,8 +87,8 @@ namespace Hoot.Tests
         [Fact]
         public void PatternsMatchWildcardsAndOptionalLetters()
         {
-            Assert.Equal(new[] { "AT", "CAT", "CHAT", "EAT", "HAT", "HEAT", "QAT", "RAT", "SEAT" }, Words(Pattern.get_pattern("*AT", 15, ElveVia.hootData)));
-            List<HookSet> all = Conversions.dataToHookSet(ElveVia.hootData.tblLanneRels);
+            Assert.Equal(new[] { "AT", "CAT", "CHAT", "EAT", "HAT", "HEAT", "QAT", "RAT", "SEAT" }, Words(Pattern.get_pattern("*AT", 15, LocalData.hootData)));
+            List<HookSet> all = Conversions.dataToHookSet(LocalData.hootData.tblLanneRels);
             Assert.Equal(new[] { "CAT", "CATS" }, Words(Pattern.get_pattern("CATS~", 15, all)));
         }
 
@@ -103,14 +103,14 @@ namespace Hoot.Tests
         [Fact]
         public void LetterCounts()
         {
-            Assert.Equal(new[] { "CARPETBAG", "CATNAPPER" }, Words(Letters.get_ByLetterCount(9, ElveVia.hootData)));
-            Assert.Equal(new[] { "QADI", "QAT", "QI" }, Words(Letters.get_containsLetters("Q", ElveVia.hootData, 2, 15)));
+            Assert.Equal(new[] { "CARPETBAG", "CATNAPPER" }, Words(Letters.get_ByLetterCount(9, LocalData.hootData)));
+            Assert.Equal(new[] { "QADI", "QAT", "QI" }, Words(Letters.get_containsLetters("Q", LocalData.hootData, 2, 15)));
         }
 
         [Fact]
         public void SemordnilapsLeaveOutPalindromes()
         {
-            string[] semos = Words(SpecialLists.get_semos(ElveVia.hootData));
+            string[] semos = Words(SpecialLists.get_semos(LocalData.hootData));
             Assert.Contains("RAT", semos);
             Assert.Contains("STOP", semos);
             Assert.DoesNotContain("DAD", semos);
@@ -151,7 +151,7 @@ namespace Hoot.Tests
         [InlineData(20, "TAMER", "TAME TAMER TAMES")]
         public void SearchCodesRunTheirSearch(int code, string word, string expected)
         {
-            Assert.Equal(expected, string.Join(" ", Words(Searches.Search(code, word, ElveVia.hootData))));
+            Assert.Equal(expected, string.Join(" ", Words(Searches.Search(code, word, LocalData.hootData))));
         }
 
         [Fact]
@@ -163,13 +163,13 @@ namespace Hoot.Tests
             Assert.Equal(15, Searches.getSearchType("BlankAnagrams"));
             Assert.Equal(0, Searches.getSearchType(""));
             Assert.Equal(99, Searches.getSearchType("List"));
-            Assert.Empty(Searches.Search(99, "CAT", ElveVia.hootData));
+            Assert.Empty(Searches.Search(99, "CAT", LocalData.hootData));
         }
 
         [Fact]
         public void PopupMenuOpensTheSearchOfItsCode()
         {
-            var source = new frmPopSearch(Searches.Search(1, "TAR", ElveVia.hootData), "Anagrams TAR");
+            var source = new frmPopSearch(Searches.Search(1, "TAR", LocalData.hootData), "Anagrams TAR");
             source.Show();
             Get<ListBox>(source, "lstResults").SelectedIndex = 0;
             Click(source, "popHooks_Click");

@@ -31,11 +31,11 @@ namespace Hoot.Tests
 
         static string Words(ListBox list) { return string.Join(" ", list.Items.Cast<object>().Select(i => list.GetItemText(i))); }
 
-        static List<HookSet> Anagrams(string word) { return Searches.Search(1, word, ElveVia.hootData); }
+        static List<HookSet> Anagrams(string word) { return Searches.Search(1, word, LocalData.hootData); }
 
         static bool Known(string word)
         {
-            return Utilities.wordKnown(ElveVia.hootData.tblLanneRels.Select("Word = '" + word + "'").Select(r => (int)r["WordID"]).First());
+            return Utilities.wordKnown(LocalData.hootData.tblLanneRels.Select("Word = '" + word + "'").Select(r => (int)r["WordID"]).First());
         }
 
         /// <summary>
@@ -176,7 +176,7 @@ namespace Hoot.Tests
         [Fact]
         public void HiddenKnownWordsFollowTheProbabilitySort()
         {
-            List<HookSet> list = Searches.Search(4, "AT", ElveVia.hootData);
+            List<HookSet> list = Searches.Search(4, "AT", LocalData.hootData);
             new Hoot.SQLiteDataSetTableAdapters.tblUserKnownWordsTableAdapter().Insert(list.First(h => h.Word == "EAT").WordID, 1);
             frmSlideShow f = Open(new frmSlideShow("AT", list));
             Get<ComboBox>(f, "cboSort").SelectedIndex = 4;
@@ -209,7 +209,7 @@ namespace Hoot.Tests
         [Fact]
         public void SlideQuizOfHooksAsksTheWord()
         {
-            frmSlideQuiz f = Open(new frmSlideQuiz("TA", Anagrams("TA"), ElveVia.hootData));
+            frmSlideQuiz f = Open(new frmSlideQuiz("TA", Anagrams("TA"), LocalData.hootData));
             Get<ComboBox>(f, "cboSearchType").SelectedValue = "Hooks";
             Click(f, "btnGrade_Click");
             Click(f, "btnGrade_Click");

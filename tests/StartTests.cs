@@ -31,14 +31,14 @@ namespace Hoot.Tests
 
         static string[] Words()
         {
-            return ElveVia.hootData.tblLanneRels.Rows.Cast<System.Data.DataRow>()
+            return LocalData.hootData.tblLanneRels.Rows.Cast<System.Data.DataRow>()
                 .Select(r => (string)r["Word"]).OrderBy(w => w).ToArray();
         }
 
         [Fact]
         public void MainWindowLoadsTheCurrentLexicon()
         {
-            ElveVia.hootData.tblLanneRels.Clear();
+            LocalData.hootData.tblLanneRels.Clear();
             frmHootGold main = ShowMain();
             Assert.Contains("CARPETBAG", Words());
             Assert.Equal("Sample", Get<ToolStripComboBox>(main, "cboLexicon").SelectedItem);
@@ -147,7 +147,7 @@ namespace Hoot.Tests
         [Fact]
         public void JudgeAcceptsWordsAndRejectsANonWord()
         {
-            ElveVia.hootData.tblLanneRels.Clear();
+            LocalData.hootData.tblLanneRels.Clear();
             frmJudge judge = new frmJudge();
             judge.Show();
             TextBox play = Get<TextBox>(judge, "txtPlay");
