@@ -16,7 +16,7 @@ namespace Hoot
         private List<WordSet> lexWordList;                               // List of words in lexicon
         private List<WordSet> newWords;
         private SQLiteDataSet hootData;
-        private SQLiteConnection jetplane;
+        private SQLiteConnection lexiconConnection;
         private Hoot.SQLiteDataSetTableAdapters.tblLexiconsTableAdapter tblLexiconsTableAdapter = new Hoot.SQLiteDataSetTableAdapters.tblLexiconsTableAdapter();
         private Hoot.SQLiteDataSetTableAdapters.WordsTableAdapter wordsTableAdapter;
         private int LexID = 0; // ID of lexicon being imported
@@ -40,7 +40,7 @@ namespace Hoot
             wordsTableAdapter = new SQLiteDataSetTableAdapters.WordsTableAdapter();
             // Separate connection with the adapter's connection string; AddLanneRels opens and
             // closes it around the ID lookup.
-            jetplane = new SQLiteConnection(tblLexiconsTableAdapter.Connection.ConnectionString);
+            lexiconConnection = new SQLiteConnection(tblLexiconsTableAdapter.Connection.ConnectionString);
             cboLexicon_SelectedIndexChanged(sender, e);                             
         }
 
@@ -296,18 +296,18 @@ namespace Hoot
             lexWordList = new List<WordSet>();
             
             string SQLString1 = "SELECT Word from " + LexTable + ";";
-            SQLiteConnection jetplane1 = new SQLiteConnection(tblLexiconsTableAdapter.Connection.ConnectionString);
-            jetplane1.Open();
+            SQLiteConnection sqlite_conn = new SQLiteConnection(tblLexiconsTableAdapter.Connection.ConnectionString);
+            sqlite_conn.Open();
             progressText = "Getting list of words in " + lexicon;
-            SQLiteCommand chickFlick = new SQLiteCommand(SQLString1, jetplane1);                         
-            SQLiteDataReader GoMovies = chickFlick.ExecuteReader();
-            while (GoMovies.Read())
+            SQLiteCommand sqlite_cmd = new SQLiteCommand(SQLString1, sqlite_conn);                         
+            SQLiteDataReader sqlite_reader = sqlite_cmd.ExecuteReader();
+            while (sqlite_reader.Read())
             {
-                string strJewels = GoMovies.GetString(0);
-                WordSet w = new WordSet(strJewels);
+                string word = sqlite_reader.GetString(0);
+                WordSet w = new WordSet(word);
                 lexWordList.Add(w);
             }
-            jetplane1.Close();
+            sqlite_conn.Close();
 
             progressText = string.Format("There are {0} new words in {1}", lexWordList.Count, lexicon);
 
@@ -379,14 +379,14 @@ namespace Hoot
         private bool AddLanneRels(string lexicon)
         {
             progressText = "Creating lexicon entries for " + lexicon;
-            jetplane.Open();
-            string OurSQLString = "SELECT [LexiconID] FROM tblLexicons WHERE [LexiconName] = @name;";
-            SQLiteCommand herPlaneTickits = new SQLiteCommand(OurSQLString, jetplane);
-            herPlaneTickits.Parameters.AddWithValue("@name", lexicon);
+            lexiconConnection.Open();
+            string lookupSQLString = "SELECT [LexiconID] FROM tblLexicons WHERE [LexiconName] = @name;";
+            SQLiteCommand sqlite_cmd = new SQLiteCommand(lookupSQLString, lexiconConnection);
+            sqlite_cmd.Parameters.AddWithValue("@name", lexicon);
             // The lexicon is looked up by its display name, not by SelectedValue. If no row
             // matches, ExecuteScalar returns null and Convert.ToInt32 turns that into 0.
-            LexID = Convert.ToInt32(herPlaneTickits.ExecuteScalar());
-            jetplane.Close();
+            LexID = Convert.ToInt32(sqlite_cmd.ExecuteScalar());
+            lexiconConnection.Close();
 
             // Add entries to tblLanneRels table
             string SQLString = "INSERT INTO tblLanneRels ( LexiconID, WordID ) ";
@@ -441,18 +441,18 @@ namespace Hoot
 
             // Only controls one level inside a GroupBox on the form are restyled. The combo box,
             // label and check boxes placed on the form itself keep their colours.
-            foreach (Control tab in this.Controls)
+            foreach (Control group in this.Controls)
             {
-                if (tab is GroupBox)
+                if (group is GroupBox)
                 {
-                    foreach (Control dude in tab.Controls)
-                        if (dude is Button)
+                    foreach (Control ctrl in group.Controls)
+                        if (ctrl is Button)
                         {
-                            ((Button)dude).BackColor = Properties.Settings.Default.usrBtnColor;
-                            ((Button)dude).ForeColor = Properties.Settings.Default.usrBtnFore;                           
+                            ((Button)ctrl).BackColor = Properties.Settings.Default.usrBtnColor;
+                            ((Button)ctrl).ForeColor = Properties.Settings.Default.usrBtnFore;                           
                         }
-                        else if (dude is Label || dude is CheckBox || dude is ComboBox)
-                            dude.ForeColor = Properties.Settings.Default.usrTextColor;                    
+                        else if (ctrl is Label || ctrl is CheckBox || ctrl is ComboBox)
+                            ctrl.ForeColor = Properties.Settings.Default.usrTextColor;                    
                 }
             }
         }
