@@ -111,7 +111,7 @@ namespace Hoot
                 foreach (DataRow row in hayfield.tblLanneRels.Select(sql))
                 {
                     int wild = wildcard;
-                    char cannon = ' ';
+                    char blankLetter = ' ';
                     char[] test_letters = row["Word"].ToString().ToCharArray();
 
                     // prepare the test word for checking.
@@ -138,9 +138,9 @@ namespace Hoot
                         // one still-uppercase copy is lowercased per extra occurrence.
                         for (i = 0; i < 26; i++) for (int n = letters_a[i]; n < letters_b[i]; n++)
                         {
-                            cannon = Convert.ToChar(i + 65);
-                            int index = item.Special.IndexOf(cannon);
-                            if (index >= 0) item.Special = item.Special.Substring(0, index) + Convert.ToChar(cannon + 32).ToString() + item.Special.Substring(index + 1);
+                            blankLetter = Convert.ToChar(i + 65);
+                            int index = item.Special.IndexOf(blankLetter);
+                            if (index >= 0) item.Special = item.Special.Substring(0, index) + Convert.ToChar(blankLetter + 32).ToString() + item.Special.Substring(index + 1);
                         }
                         results.Add(item);
                     }

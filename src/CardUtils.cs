@@ -164,11 +164,11 @@ namespace Hoot
         public static DateTime dtDate(int unix)
         {
             // Offset kept at zero, so the stored seconds are used unchanged.
-            int unk = 0;
+            int offset = 0;
             // The epoch is built as a Local time, so ToLocalTime on the next line does not shift
             // it. This makes dtDate(unixDate(d)) give local midnight of d's day.
             DateTime _dt = new DateTime(1970, 1, 1, 00, 00, 00, 0, DateTimeKind.Local);
-            _dt = _dt.AddSeconds(unix + unk).ToLocalTime();
+            _dt = _dt.AddSeconds(unix + offset).ToLocalTime();
             return _dt;
         }
         public static string dueDays(DateTime dt)

@@ -25,21 +25,21 @@ namespace Hoot
             Assembly asm = typeof(Utilities).Assembly;
             ResourceManager resManager = new ResourceManager("Hoot.Resources.Strings", asm);
             List<DefSet> definitionSet = new List<DefSet>();
-            StreamReader line = new StreamReader(InFile);
+            StreamReader reader = new StreamReader(InFile);
 
             try
             {
                 // The using block disposes the reader. Closing it again afterwards has no further
                 // effect.
-                using (line)
+                using (reader)
                 {
                     // On an empty file Peek returns -1, which does not cast to a tab character, so
                     // the header skip is bypassed.
-                    char c = (char)line.Peek();
+                    char c = (char)reader.Peek();
                     if (c == '\t')
                     {
                         // Read in first line (containing field names), then exclude them
-                        string firstline = line.ReadLine();
+                        string firstline = reader.ReadLine();
                         // Only the act of reading this line matters, because it moves the reader
                         // past the field-name header. The trimmed value is never used afterwards.
                         firstline = firstline.Substring(3, firstline.Length - 3);
@@ -51,7 +51,7 @@ namespace Hoot
                         String defLine = "";
                         // The whole remainder is read at once, so the do/while body runs a single
                         // time on a normal file.
-                        String sLine = line.ReadToEnd();
+                        String sLine = reader.ReadToEnd();
                         String[] ta = sLine.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
                         foreach (String ln in ta)
@@ -76,16 +76,16 @@ namespace Hoot
                             definitionSet.Add(new DefSet(uWord, defLine));
                         }
                     }
-                    while (!line.EndOfStream);
+                    while (!reader.EndOfStream);
                 }
             }
             catch (Exception e)
             {
                 // After a read error, the entries collected before the failure are still returned.
-                line.Close();
+                reader.Close();
                 MessageBox.Show(string.Format("{0} {1} ({2})", resManager.GetString("ErrorReading"), InFile, e));
             }
-            line.Close();
+            reader.Close();
             return definitionSet;
         }
 
@@ -100,19 +100,19 @@ namespace Hoot
             Assembly asm = typeof(Utilities).Assembly;
             ResourceManager resManager = new ResourceManager("Hoot.Resources.Strings", asm);
             List<DefSet> definitionSet = new List<DefSet>();
-            StreamReader line = new StreamReader(InFile);
+            StreamReader reader = new StreamReader(InFile);
             
             try
             {
-                using (line)
+                using (reader)
                 {
-                    char c = (char)line.Peek();
+                    char c = (char)reader.Peek();
                     // A file that starts with a tab is taken to have a header line of field names,
                     // which is skipped.
                     if (c == '\t')
                     {
                         // Read in first line (containing field names), then exclude them
-                        string firstline = line.ReadLine();
+                        string firstline = reader.ReadLine();
                         firstline = firstline.Substring(3, firstline.Length - 3);
                     }
 
@@ -121,7 +121,7 @@ namespace Hoot
                         string l = "";
                         String uWord = "";
                         String defLine = "";
-                        String sLine = line.ReadToEnd();
+                        String sLine = reader.ReadToEnd();
                         String[] ta = sLine.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
                         foreach (String ln in ta)
@@ -152,15 +152,15 @@ namespace Hoot
                                 definitionSet.Add(new DefSet(uWord, defLine));
                         }
                     }
-                    while (!line.EndOfStream);
+                    while (!reader.EndOfStream);
                 }
             }
             catch (Exception e)
             {
-                line.Close();
+                reader.Close();
                 MessageBox.Show(string.Format("{0} {1} ({2})", resManager.GetString("ErrorReading"), InFile, e));
             }
-            line.Close();
+            reader.Close();
 
             return definitionSet;
         }

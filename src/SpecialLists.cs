@@ -103,11 +103,11 @@ namespace Hoot
                 vowels = word.Count(chr => "AEIOU".Contains(chr));
                 // Integer percentage, truncated. For example, 3 vowels in 4 letters gives 75 and 5
                 // in 8 gives 62. Y does not count as a vowel.
-                int goodness = 100 * vowels / word.Length;
+                int vowelPercent = 100 * vowels / word.Length;
                 // The thresholds loosen as words get longer. Above 74% is needed from 3 letters,
                 // above 61% from 4, and above 58% from 8. In practice the 58% tier rarely adds
                 // words, because a truncated percentage of 59-61 on an 8+ letter word is uncommon.
-                if (((goodness > 74) && (word.Length > 2)) || ((goodness > 61) && (word.Length > 3)) || ((goodness > 58) && (word.Length > 7)))
+                if (((vowelPercent > 74) && (word.Length > 2)) || ((vowelPercent > 61) && (word.Length > 3)) || ((vowelPercent > 58) && (word.Length > 7)))
                     results.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
             results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
@@ -143,10 +143,10 @@ namespace Hoot
                 int vowels = 0;
                 string word = row["Word"].ToString();
                 vowels = word.Count(chr => "AEIOU".Contains(chr));
-                int goodness = 100 * vowels / word.Length;
+                int vowelPercent = 100 * vowels / word.Length;
                 // Below 18% means at most 1 vowel in 6 letters (16), or 2 vowels in 12 (16). Seven
                 // letters with one vowel gives 14 and qualifies.
-                if (goodness < 18)
+                if (vowelPercent < 18)
                     results.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
             results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
@@ -340,12 +340,12 @@ namespace Hoot
                 // "/" throws on the next check.
                 if (suffix[0] == '/')
                 {
-                    int slashodd = 1;
-                    if (suffix[1] == '/') slashodd++;
-                    string newBasePhrase = basePhrase.Substring(0, basePhrase.Length - slashodd);
+                    int slashCount = 1;
+                    if (suffix[1] == '/') slashCount++;
+                    string newBasePhrase = basePhrase.Substring(0, basePhrase.Length - slashCount);
                     // The slashes are stripped from the suffix, so "/ING" contributes "ING" after
                     // the base has lost its final letter.
-                    string tailSuffix = suffix.Substring(slashodd, suffix.Length - slashodd);
+                    string tailSuffix = suffix.Substring(slashCount, suffix.Length - slashCount);
                     if ((newBasePhrase + tailSuffix).Length < 22)
                         results.Add(newBasePhrase + tailSuffix);
                 }

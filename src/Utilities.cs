@@ -299,29 +299,29 @@ namespace Hoot
 
                     if (dr == DialogResult.No) return;
                 }
-                StreamWriter wotfile;
-                wotfile = new StreamWriter(file);
+                StreamWriter searchWriter;
+                searchWriter = new StreamWriter(file);
                 try
                 {
-                    wotfile.WriteLine("SearchType: {0}", specs.searchtype);
+                    searchWriter.WriteLine("SearchType: {0}", specs.searchtype);
                     if (specs.searchterm != null)
-                        wotfile.WriteLine("Letters: {0}", specs.searchterm);
+                        searchWriter.WriteLine("Letters: {0}", specs.searchterm);
 
                     // Zero lengths and null fields are not written, so reloading them leaves the
                     // SearchSpecs defaults in place.
-                    if (specs.minLen != 0) wotfile.WriteLine("MinLen: {0}", specs.minLen);
-                    if (specs.maxLen != 0) wotfile.WriteLine("MaxLen: {0}", specs.maxLen);
-                    if (specs.begins != null) wotfile.WriteLine("Prefix: {0}", specs.begins);
-                    if (specs.ends != null) wotfile.WriteLine("Suffix: {0}", specs.ends);
-                    if (specs.filter != null) wotfile.WriteLine("Filter: {0}", specs.filter);
+                    if (specs.minLen != 0) searchWriter.WriteLine("MinLen: {0}", specs.minLen);
+                    if (specs.maxLen != 0) searchWriter.WriteLine("MaxLen: {0}", specs.maxLen);
+                    if (specs.begins != null) searchWriter.WriteLine("Prefix: {0}", specs.begins);
+                    if (specs.ends != null) searchWriter.WriteLine("Suffix: {0}", specs.ends);
+                    if (specs.filter != null) searchWriter.WriteLine("Filter: {0}", specs.filter);
                 }
                 catch (Exception error)
                 {
-                    wotfile.Close();
+                    searchWriter.Close();
                     MessageBox.Show(String.Format("{0} {1} ({2})", resMan.GetString("ErrorCopying"), file, error));
                 }
 
-                wotfile.Close();
+                searchWriter.Close();
                 // Added to the recent lists even when writing failed.
                 RecentItem rec = new RecentItem("SavedSearch", file);
                RecentItems.AddRecentItem(rec);

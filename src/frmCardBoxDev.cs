@@ -157,13 +157,13 @@ namespace Hoot
                     lstWords.DisplayMember = "word";
 
                     hlist = CardUtils.getListBox(cbDetails, numBox.Value, cboListTitles.Text);
-                    List<string> hggg = new List<string>();
+                    List<string> words = new List<string>();
                     foreach (HListWord hw in hlist)
                     {
-                        hggg.Add(hw.word);
+                        words.Add(hw.word);
                     }
                     // Collects the list's words so their hook sets come back from a single call.
-                    List<HookSet> hslist = CardUtils.getHookSets(hggg);
+                    List<HookSet> hslist = CardUtils.getHookSets(words);
                     foreach (HookSet hs in hslist)
                     {
                         lstResults.Items.Add(hs);
