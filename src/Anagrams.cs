@@ -29,7 +29,7 @@ namespace Hoot
             {
                 string Stem = row["Stem"].ToString();
                 int id = Convert.ToInt32(row["StemID"]);
-                results.Add(new HookSet { WordID = (int)0, Word = Stem });
+                results.Add(new HookSet { WordID = 0, Word = Stem });
             }
             if (Flags.listLimited == true) return Hoot.Limits.get_LimitedResults(results);
             else return results;
@@ -49,7 +49,7 @@ namespace Hoot
             while (result.Read())
             {
                 string Stem = result["Stem"].ToString();
-                results.Add(new HookSet { WordID = (int)0, Word = Stem });
+                results.Add(new HookSet { WordID = 0, Word = Stem });
             }
             result.Close();
             cmd.Dispose();
@@ -77,7 +77,7 @@ namespace Hoot
             while (result.Read())
             {
                 string Stem = result["Stem"].ToString();
-                results.Add(new HookSet { WordID = (int)0, Word = Stem });
+                results.Add(new HookSet { WordID = 0, Word = Stem });
             }
             result.Close();
             cmd.Dispose();
@@ -147,7 +147,7 @@ namespace Hoot
                 }
                 // Results are sorted by length and then alphabetically before the list limit is
                 // applied, so a limited list keeps the first entries in that order.
-                results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited == true) return Hoot.Limits.get_LimitedResults(results);
             else return results;
         }
@@ -189,7 +189,7 @@ namespace Hoot
                         results.Add(entry);
                     }
                 }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             return Flags.listLimited == true ? Hoot.Limits.get_LimitedResults(results) : results;
         }
         /// <summary>
@@ -363,7 +363,7 @@ namespace Hoot
                 
                 // Longest words come first here, unlike the ascending order used by the other
                 // searches.
-                results = results.Cast<HookSet>().OrderByDescending(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                results = results.OrderByDescending(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited == true) return Hoot.Limits.get_LimitedResults(results);
             else return results;
         }
@@ -405,7 +405,7 @@ namespace Hoot
                     results.Add(entry);
                 }
             }
-            results = results.Cast<HookSet>().OrderByDescending(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            results = results.OrderByDescending(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             return Flags.listLimited == true ? Hoot.Limits.get_LimitedResults(results) : results;
         }
         /// <summary>
@@ -451,7 +451,7 @@ namespace Hoot
                         results.Add(Conversions.DataRowToHookSet(row, hayfield));
                     }
                 }
-                results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             return Flags.listLimited == true ? Hoot.Limits.get_LimitedResults(results) : results;
         }
         /// <summary>
@@ -492,7 +492,7 @@ namespace Hoot
                     results.Add(entry);
                 }
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             return Flags.listLimited == true ? Hoot.Limits.get_LimitedResults(results) : results;
         }
         /// <summary>
@@ -536,7 +536,7 @@ namespace Hoot
                         results.Add(Conversions.DataRowToHookSet(row, hayfield));
                     }
                 }
-                results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited == true) return Hoot.Limits.get_LimitedResults(results);
             else return results;
         }
@@ -576,7 +576,7 @@ namespace Hoot
                     results.Add(entry);
                 }
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             return Flags.listLimited == true ? Hoot.Limits.get_LimitedResults(results) : results;
         }
         /// <summary>
@@ -708,7 +708,7 @@ namespace Hoot
                         results.Add(Conversions.DataRowToHookSet(row, hayfield));
                     }
                 }
-                results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited == true) return Hoot.Limits.get_LimitedResults(results);
             else return results;
         }
@@ -739,7 +739,7 @@ namespace Hoot
                     results.Add(hookItem);
                 }
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             return Flags.listLimited == true ? Hoot.Limits.get_LimitedResults(results) : results;
         }
         /// <summary>
@@ -778,7 +778,7 @@ namespace Hoot
                     results.Add(item);
                 }
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             return Flags.listLimited == true ? Hoot.Limits.get_LimitedResults(results) : results;
         }
     }

@@ -31,7 +31,7 @@ namespace Hoot
             }
             // This length-then-alphabetical order is shared by every search here, and Limits then
             // trims the already sorted list.
-            retval = retval.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(retval);
             return retval;
@@ -53,7 +53,7 @@ namespace Hoot
                 else
                     continue;
             }
-            retval = retval.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(retval);
             return retval;
@@ -76,7 +76,7 @@ namespace Hoot
                     if(word.Equals(stest.Substring(0, word.Length)))
                         retval.Add(hs);
             }
-            retval = retval.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(retval);
             return retval;
@@ -97,7 +97,7 @@ namespace Hoot
                     if (word.Equals(stest.Substring(0, word.Length)))
                         retval.Add(Conversions.DataRowToHookSet(dr, hayfield));
             }
-            retval = retval.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(retval);
             return retval;
@@ -120,7 +120,7 @@ namespace Hoot
                     if (word.Equals(stest.Substring(stest.Length - word.Length, word.Length)))
                         retval.Add(hs);
             }
-            retval = retval.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(retval);
             return retval;
@@ -142,7 +142,7 @@ namespace Hoot
                     if (word.Equals(stest.Substring(stest.Length - word.Length, word.Length)))
                         retval.Add(Conversions.DataRowToHookSet(dr, hayfield));
             }
-            retval = retval.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(retval);
             return retval;
@@ -181,7 +181,7 @@ namespace Hoot
                         }
                     }
             }
-            retval = retval.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(retval);
             return retval;
@@ -214,7 +214,7 @@ namespace Hoot
                         }
                     }
             }
-            retval = retval.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(retval);
             return retval;

@@ -25,7 +25,7 @@ namespace Hoot
                     wordarray.Add(Conversions.DataRowToHookSet(r, hayfield));
             }
 
-            wordarray = wordarray.Cast<HookSet>()
+            wordarray = wordarray
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
@@ -46,7 +46,7 @@ namespace Hoot
                     wordarray.Add(item);
             }
 
-            wordarray = wordarray.Cast<HookSet>()
+            wordarray = wordarray
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
@@ -67,7 +67,7 @@ namespace Hoot
                     wordarray.Add(Conversions.DataRowToHookSet(r, hayfield));
             }
 
-            wordarray = wordarray.Cast<HookSet>()
+            wordarray = wordarray
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
@@ -87,7 +87,7 @@ namespace Hoot
                     wordarray.Add(item);
             }
 
-            wordarray = wordarray.Cast<HookSet>()
+            wordarray = wordarray
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)

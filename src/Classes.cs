@@ -62,7 +62,7 @@ namespace Hoot
 			const int count = 25;
 			// Keeps only the last 25 rows in reader order: with 40 rows, Skip(15) returns rows 16
 			// to 40; with 10 rows, Skip(0) returns all of them.
-			var recents = recentItems.Cast<RecentItem>().Skip(Math.Max(0, recentItems.Count() - count));
+			var recents = recentItems.Skip(Math.Max(0, recentItems.Count() - count));
 			recentItems = recents.ToList<RecentItem>();
 			return recentItems;
 		}
@@ -562,7 +562,7 @@ namespace Hoot
 				}
 			}
 			// order the list by length then alphabetical
-			results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+			results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 			if (Flags.listLimited)
 				return Limits.get_LimitedResults(results);
 			else

@@ -1086,7 +1086,7 @@ namespace Hoot
                         SQLiteCommand myAccessCommand = new SQLiteCommand(sqlString, Connection);
                         SQLiteDataAdapter myData = new SQLiteDataAdapter(myAccessCommand);
                         myData.Fill(theTableData);
-                        recs = Convert.ToInt32(theTableData.Rows.Count);
+                        recs = theTableData.Rows.Count;
                         myData.Dispose();
                     }
                     catch (SQLiteException ex)

@@ -287,7 +287,7 @@ namespace Hoot
                 // The result is turned into a list here so that it is fixed before DefinitionIDs
                 // are assigned below. A lazy Except would otherwise be evaluated again later,
                 // against the changed objects.
-                newDefinitions = newDefinitions.Cast<DefSet>().ToList();
+                newDefinitions = newDefinitions.ToList();
             OpenForm.progressText = string.Format("Found {0} new definitions", newDefinitions.Count());
             IEnumerable<DefSet> oldDefinitions = definitionSet.Except(newDefinitions, new DefSetComparer());
             OpenForm.progressText = string.Format("Found {0} new definitions", oldDefinitions.Count());

@@ -104,13 +104,13 @@ namespace Hoot
             {
                 // Length first, then alphabetical, so every 3-letter word comes before any
                 // 4-letter word.
-                IList<HookSet> topSort = wordarray.Cast<HookSet>()
+                IList<HookSet> topSort = wordarray
                     .OrderBy(item => item.Word.Length)
                     .ThenBy(item => item.Word.ToString())
                     .ToList();
                 // Words are compared by text, so a word with two matching definitions is kept
                 // once. The sorted order is kept.
-                wordarray = topSort.Cast<HookSet>().Distinct(new HookSetComparer()).ToList();
+                wordarray = topSort.Distinct(new HookSetComparer()).ToList();
             }
 
             if (Flags.listLimited)
@@ -149,7 +149,7 @@ namespace Hoot
             }
 
             if (wordarray != null)
-                wordarray = wordarray.Cast<HookSet>()
+                wordarray = wordarray
                     .OrderBy(item => item.Word.Length)
                     .ThenBy(item => item.Word.ToString())
                     .ToList();

@@ -41,7 +41,7 @@ namespace Hoot
             // Length first and then alphabetical order gives players the shortest hooks first. The
             // limit below depends on this order.
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -70,7 +70,7 @@ namespace Hoot
                         results.Add(item);
             }
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -103,7 +103,7 @@ namespace Hoot
 
             }
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -135,7 +135,7 @@ namespace Hoot
 
             }
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -164,7 +164,7 @@ namespace Hoot
                 
             }
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -194,7 +194,7 @@ namespace Hoot
                
             }
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -224,7 +224,7 @@ namespace Hoot
                
             }
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -295,7 +295,7 @@ namespace Hoot
                 }
             }
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -339,7 +339,7 @@ namespace Hoot
                     }
             }
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -381,7 +381,7 @@ namespace Hoot
                     }
             }
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -431,7 +431,7 @@ namespace Hoot
                         }
             }
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -476,7 +476,7 @@ namespace Hoot
                         }
             }
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -542,7 +542,7 @@ namespace Hoot
                 }
             }
             joinResults = joinResults
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -601,7 +601,7 @@ namespace Hoot
                 }
             }
             joinResults = joinResults
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -651,7 +651,7 @@ namespace Hoot
                 }
             }
             joinResults = joinResults
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -714,7 +714,7 @@ namespace Hoot
                 .Distinct(new HookSetComparer())
                 .ToList();
             stretchResults = stretchResults
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -761,7 +761,7 @@ namespace Hoot
             // Distinct keeps one entry for it.
             stretchResults = stretchResults.Distinct(new HookSetComparer()).ToList();
             stretchResults = stretchResults
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -812,7 +812,7 @@ namespace Hoot
             // Distinct. Its Special trail comes from whichever source was handled first.
             stretchResults = stretchResults.Distinct(new HookSetComparer()).ToList();
             stretchResults = stretchResults
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();

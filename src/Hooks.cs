@@ -43,7 +43,7 @@ namespace Hoot
             }
             // Sorting happens before limiting, so a limited list holds the shortest words, in
             // alphabetical order.
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -72,7 +72,7 @@ namespace Hoot
                         hooks.Add(varrow);
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -95,7 +95,7 @@ namespace Hoot
                     if (word.Equals(wordtomatch.Substring(1)))
                         hooks.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -118,7 +118,7 @@ namespace Hoot
                     if (word.Equals(wordtomatch.Substring(0, word.Length)))
                         hooks.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -148,7 +148,7 @@ namespace Hoot
                             hooks.Add(Conversions.DataRowToHookSet(row, hayfield));
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -184,7 +184,7 @@ namespace Hoot
                     }
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -220,7 +220,7 @@ namespace Hoot
                     }
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -239,7 +239,7 @@ namespace Hoot
             foreach (DataRow row in hayfield.tblLanneRels.Select(filter))
                 if ((row["FrontHooks"].ToString().Trim().Length + row["BackHooks"].ToString().Trim().Length) == 0)
                     hooks.Add(Conversions.DataRowToHookSet(row, hayfield));
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -256,7 +256,7 @@ namespace Hoot
             foreach (HookSet row in hayfield.Where(x => x.Word.Length >= min).Where(x => x.Word.Length <= max))
                 if ((row.Fhooks.Trim().Length + row.Bhooks.Trim().Length) == 0)
                     hooks.Add(row);
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -274,7 +274,7 @@ namespace Hoot
             foreach (DataRow row in hayfield.tblLanneRels.Select(filter))
                 if ((row["FrontHooks"].ToString().Trim().Length + row["BackHooks"].ToString().Trim().Length) != 0)
                     hooks.Add(Conversions.DataRowToHookSet(row, hayfield));
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -290,7 +290,7 @@ namespace Hoot
             foreach (HookSet row in hayfield.Where(x => x.Word.Length >= min).Where(x => x.Word.Length <= max))
                 if ((row.Fhooks.Trim().Length + row.Bhooks.Trim().Length) != 0)
                     hooks.Add(row);
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -323,7 +323,7 @@ namespace Hoot
                                 break;
                         }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -440,7 +440,7 @@ namespace Hoot
                     hooks.Add(trow);
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -475,7 +475,7 @@ namespace Hoot
                         hooks.Add(trow);
                     }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -510,7 +510,7 @@ namespace Hoot
                         hooks.Add(trow);
                     }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -539,7 +539,7 @@ namespace Hoot
                     hooks.Add(trow);
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -569,7 +569,7 @@ namespace Hoot
                     hooks.Add(trow);
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -592,7 +592,7 @@ namespace Hoot
             foreach (DataRow row in hayfield.tblLanneRels.Select(filter))
                 if (row["FrontHooks"].ToString().Contains(searchLetter) || row["BackHooks"].ToString().Contains(searchLetter))
                     hooks.Add(Conversions.DataRowToHookSet(row, hayfield));
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -614,7 +614,7 @@ namespace Hoot
             foreach (DataRow row in hayfield.tblLanneRels.Select(filter))
                 if (searchLetter.Equals(row["FrontHooks"].ToString() + row["BackHooks"].ToString()))
                     hooks.Add(Conversions.DataRowToHookSet(row, hayfield));
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -634,7 +634,7 @@ namespace Hoot
             foreach (DataRow row in hayfield.tblLanneRels.Select(filter))
                 if (row["FrontHooks"].ToString().Contains(searchLetter))
                     hooks.Add(Conversions.DataRowToHookSet(row, hayfield));
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -654,7 +654,7 @@ namespace Hoot
             foreach (DataRow row in hayfield.tblLanneRels.Select(filter))
                 if (row["BackHooks"].ToString().Contains(searchLetter))
                     hooks.Add(Conversions.DataRowToHookSet(row, hayfield));
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -671,7 +671,7 @@ namespace Hoot
         {
             var hooks = new List<HookSet>();
 
-            hooks = inlist.Cast<HookSet>().ToList();
+            hooks = inlist.ToList();
             string filter;
             int wordIDtomatch;
             string wordtomatch;
@@ -697,7 +697,7 @@ namespace Hoot
                 entry.Fhooks = entry.Fhooks.ToLower();
                 entry.Bhooks = entry.Bhooks.ToLower();
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else
@@ -758,7 +758,7 @@ namespace Hoot
                 row.Bhooks = hStringUtils.SortString(row.Bhooks);
             }
 
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(hooks);
             else

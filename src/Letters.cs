@@ -27,7 +27,7 @@ namespace Hoot
 
             // Sorting happens before the cap, so a limited list keeps the shortest words first,
             // alphabetical within each length.
-            result = result.Cast<HookSet>().OrderBy(item => item.Word.Length)
+            result = result.OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString()).ToList();
             
             // The cap is applied only when listLimited is set; otherwise the full sorted list is
@@ -47,7 +47,7 @@ namespace Hoot
                 if (ws.Word.Length == count) result.Add(ws);
             }
 
-            result = result.Cast<HookSet>().OrderBy(item => item.Word.Length)
+            result = result.OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString()).ToList();
             
             if (Flags.listLimited) return Limits.get_LimitedResults(result);
@@ -84,7 +84,7 @@ namespace Hoot
                 foreach (System.Data.DataRow dr in hayfield.tblLanneRels.Rows)
                     if (dr["Word"].ToString().Length >= min) result.Add(Hoot.Conversions.DataRowToHookSet(dr, hayfield));
             }
-            result = result.Cast<HookSet>().OrderBy(item => item.Word.Length)
+            result = result.OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(result);
@@ -112,7 +112,7 @@ namespace Hoot
                 foreach (HookSet ws in hayfield)
                     if (ws.Word.Length >= min) result.Add(ws);
             }
-            result = result.Cast<HookSet>().OrderBy(item => item.Word.Length)
+            result = result.OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(result);
@@ -159,7 +159,7 @@ namespace Hoot
                 for (val = 0; val < 26; val++) score += Math.Min(table[val], dictionary[val]);
                 if (score > 0) result.Add(Hoot.Conversions.DataRowToHookSet(dr, hayfield));
             }
-            result = result.Cast<HookSet>().OrderBy(item => item.Word.Length)
+            result = result.OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(result);
@@ -192,7 +192,7 @@ namespace Hoot
                 for (val = 0; val < 26; val++) score += Math.Min(table[val], dictionary[val]);
                 if (score > 0) result.Add(ws);
             }
-            result = result.Cast<HookSet>().OrderBy(item => item.Word.Length)
+            result = result.OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(result);
@@ -228,7 +228,7 @@ namespace Hoot
                     if (score > 0) result.Add(Hoot.Conversions.DataRowToHookSet(dr, hayfield));
                 }
             }
-            result = result.Cast<HookSet>().OrderBy(item => item.Word.Length)
+            result = result.OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited) return Limits.get_LimitedResults(result);
             return result;

@@ -23,7 +23,7 @@ namespace Hoot
 
             wordarray = Conversions.dataToWordSet(tlw.tblLanneRels);
             // Sorted by length, then alphabetically, before the optional cap.
-            wordarray = wordarray.Cast<WordSet>()
+            wordarray = wordarray
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)

@@ -183,7 +183,7 @@ namespace Hoot
                 if (mc.Count == 1)
                     retval.Add(Conversions.DataRowToHookSet(dr, hayfield));
             }
-            retval = retval.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(retval);
             return retval;
@@ -243,7 +243,7 @@ namespace Hoot
                 if (mc.Count == 1)
                     retval.Add(dr);
             }
-            retval = retval.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(retval);
             return retval;
@@ -400,7 +400,7 @@ namespace Hoot
             IEnumerable<HookSet> union_with_intersection = union_with_set1.Union(intersection, new HookSetComparer());
             retval = union_with_intersection.ToList();
             
-            retval = retval.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(retval);
             return retval;
@@ -431,7 +431,7 @@ namespace Hoot
 
             IEnumerable<HookSet> union_with_set3 = front.Union(back, new HookSetComparer());
             retval = union_with_set3.ToList();
-            retval = retval.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(retval);
             return retval;

@@ -19,19 +19,19 @@ namespace Hoot
                     sortdirection = 0;
                     // Ties in length are broken by the word, so the order within a length stays
                     // stable.
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
                 }
                 else
                 {
                     sortdirection = 1;
-                    resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Word.Length).ThenByDescending(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderByDescending(item => item.Word.Length).ThenByDescending(item => item.Word.ToString()).ToList();
                 }
             }
             else
             {
                 sorttype = 1;
                 sortdirection = 0;
-                resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                resultSet = resultSet.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             }
             return resultSet;
         }
@@ -48,19 +48,19 @@ namespace Hoot
                     sortdirection = 0;
                     // Hook count is the total of front and back hook letters; Fhooks and Bhooks
                     // must not be null.
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Fhooks.Length + item.Bhooks.Length).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Fhooks.Length + item.Bhooks.Length).ThenBy(item => item.Word.ToString()).ToList();
                 }
                 else
                 {
                     sortdirection = 1;
-                    resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Fhooks.Length + item.Bhooks.Length).ThenByDescending(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderByDescending(item => item.Fhooks.Length + item.Bhooks.Length).ThenByDescending(item => item.Word.ToString()).ToList();
                 }
             }
             else
             {
                 sorttype = 10;
                 sortdirection = 0;
-                resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Fhooks.Length + item.Bhooks.Length).ThenBy(item => item.Word.ToString()).ToList();
+                resultSet = resultSet.OrderBy(item => item.Fhooks.Length + item.Bhooks.Length).ThenBy(item => item.Word.ToString()).ToList();
             }
             return resultSet;
         }
@@ -73,19 +73,19 @@ namespace Hoot
                 if (sortdirection == 1)
                 {
                     sortdirection = 0;
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Word.ToString()).ToList();
                 }
                 else
                 {
                     sortdirection = 1;
-                    resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderByDescending(item => item.Word.ToString()).ToList();
                 }
             }
             else
             {
                 sorttype = 2;
                 sortdirection = 0;
-                resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();
+                resultSet = resultSet.OrderBy(item => item.Word.ToString()).ToList();
             }
             return resultSet;
         }
@@ -100,19 +100,19 @@ namespace Hoot
                     sortdirection = 0;
                     // The probability is worked out again for each key, so words that getProbable
                     // cannot handle throw here.
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => Probability.getProbable(item.Word)).ToList();
+                    resultSet = resultSet.OrderBy(item => Probability.getProbable(item.Word)).ToList();
                 }
                 else
                 {
                     sortdirection = 1;
-                    resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => Probability.getProbable(item.Word)).ToList();
+                    resultSet = resultSet.OrderByDescending(item => Probability.getProbable(item.Word)).ToList();
                 }
             }
             else
             {
                 sorttype = 3;
                 sortdirection = 0;
-                resultSet = resultSet.Cast<HookSet>().OrderBy(item => Probability.getProbable(item.Word)).ToList();
+                resultSet = resultSet.OrderBy(item => Probability.getProbable(item.Word)).ToList();
             }
             return resultSet;
         }
@@ -125,19 +125,19 @@ namespace Hoot
                 if (sortdirection == 1)
                 {
                     sortdirection = 0;
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => ValueCalc.getValue(item.Word)).ToList();
+                    resultSet = resultSet.OrderBy(item => ValueCalc.getValue(item.Word)).ToList();
                 }
                 else
                 {
                     sortdirection = 1;
-                    resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => ValueCalc.getValue(item.Word)).ToList();
+                    resultSet = resultSet.OrderByDescending(item => ValueCalc.getValue(item.Word)).ToList();
                 }
             }
             else
             {
                 sorttype = 4;
                 sortdirection = 0;
-                resultSet = resultSet.Cast<HookSet>().OrderBy(item => ValueCalc.getValue(item.Word)).ToList();
+                resultSet = resultSet.OrderBy(item => ValueCalc.getValue(item.Word)).ToList();
             }
             return resultSet;
         }
@@ -150,19 +150,19 @@ namespace Hoot
                 if (sortdirection == 1)
                 {
                     sortdirection = 0;
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Alphagram.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Alphagram.ToString()).ToList();
                 }
                 else
                 {
                     sortdirection = 1;
-                    resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Alphagram.ToString()).ToList();
+                    resultSet = resultSet.OrderByDescending(item => item.Alphagram.ToString()).ToList();
                 }
             }
             else
             {
                 sorttype = 5;
                 sortdirection = 0;
-                resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Alphagram.ToString()).ToList();
+                resultSet = resultSet.OrderBy(item => item.Alphagram.ToString()).ToList();
             }
             return resultSet;
         }
@@ -178,36 +178,36 @@ namespace Hoot
             switch (newsort)
             {
                 case 1:
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 4:
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => ValueCalc.getValue(item.Word)).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => ValueCalc.getValue(item.Word)).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 3:
                     // Same key as sortProbable.
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => Probability.getProbable(item.Word)).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => Probability.getProbable(item.Word)).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 2:
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Word.ToString()).ToList();
                     break;
                 case 5:
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Alphagram.ToString()).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Alphagram.ToString()).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 6:
                     // Sorts by last letter; an empty word would throw.
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word[item.Word.Length - 1].ToString()).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Word[item.Word.Length - 1].ToString()).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 7:
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Anagrams).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Anagrams).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 8:
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Special.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Special.ToString()).ToList();
                     break;
                 case 9:
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.OPlayFactor).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.OPlayFactor).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 10:
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Fhooks.Length + item.Bhooks.Length).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Fhooks.Length + item.Bhooks.Length).ThenBy(item => item.Word.ToString()).ToList();
                     break;
             }
 

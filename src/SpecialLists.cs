@@ -25,7 +25,7 @@ namespace Hoot
                 if (anagrams.Count() == 0)
                     results.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             else
@@ -52,7 +52,7 @@ namespace Hoot
                     if (palin)
                         results.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             else
@@ -86,7 +86,7 @@ namespace Hoot
                     results.Add(tmp);
                 }
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             else
@@ -110,7 +110,7 @@ namespace Hoot
                 if (((vowelPercent > 74) && (word.Length > 2)) || ((vowelPercent > 61) && (word.Length > 3)) || ((vowelPercent > 58) && (word.Length > 7)))
                     results.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             else
@@ -128,7 +128,7 @@ namespace Hoot
                 if (vowels == 0)
                     results.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             else
@@ -149,7 +149,7 @@ namespace Hoot
                 if (vowelPercent < 18)
                     results.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             else
@@ -181,7 +181,7 @@ namespace Hoot
                 if (goodEnds > 0) 
                     results.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             else
@@ -208,7 +208,7 @@ namespace Hoot
                 if (goodEnds > 0)
                     results.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             else
@@ -238,7 +238,7 @@ namespace Hoot
                         results.Add(hook);
                 }
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             else
@@ -257,7 +257,7 @@ namespace Hoot
                     if (!word.Contains('U'))
                         results.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             else
@@ -315,7 +315,7 @@ namespace Hoot
             }
             // Results are not de-duplicated. A word reachable by two list entries, such as MENT
             // and /MENT, appears twice.
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();
+            results = results.OrderBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             else

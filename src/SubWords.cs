@@ -31,7 +31,7 @@ namespace Hoot
                
             }
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();
@@ -60,7 +60,7 @@ namespace Hoot
                         results.Add(item);
             }
             results = results
-                .Cast<HookSet>()
+                
                 .OrderBy(item => item.Word.Length)
                 .ThenBy(item => item.Word.ToString())
                 .ToList();

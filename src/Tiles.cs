@@ -135,7 +135,7 @@ namespace Hoot
 
             //next get the number of tiles
             string getsize = "Select tileCount FROM tblTileSet WHERE TileSetID = " + set.ToString();
-            int tilecount = Convert.ToInt32(DBManager.tableValue(getsize));
+            int tilecount = DBManager.tableValue(getsize);
 
             //now, get the distribution and value arrays
             string tileinfo = "Select * FROM tblTiles WHERE tblTiles.TileSetID = " + set.ToString() + " ORDER by tileLetter";

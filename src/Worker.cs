@@ -437,7 +437,7 @@ namespace Hoot
             }
 
             // Shortest words first, then ordinal order within each length.
-            listOfWords = listOfWords.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            listOfWords = listOfWords.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(listOfWords);

@@ -320,7 +320,7 @@ namespace Hoot
 
             progressText = string.Format("Found {0} new words in {1}", newWords.Count, lexicon);
             // Shortest first, then alphabetical within a length: ZA, AAH, AB becomes AB, ZA, AAH.
-            if (newWords.Count > 0) newWords = newWords.Cast<WordSet>().OrderBy(item => item.Word.ToString().Length).ThenBy(item => item.Word.ToString()).ToList();
+            if (newWords.Count > 0) newWords = newWords.OrderBy(item => item.Word.ToString().Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // Only newWords is still needed; the large lists are emptied to free memory.
             allWordList.Clear();

@@ -178,9 +178,9 @@ namespace Hoot
                 // skipped. A maximum of 0 counts as 1, so the scaling below never divides by 0.
                 if (this.studySet.Count > 1)
                 {
-                    maxAlpha = (float)FindMaxValue(studySet, x => x.hRating);
-                    maxKappa = (float)FindMaxValue(studySet, x => x.pRating);
-                    maxDelta = (float)FindMaxValue(studySet, x => x.eRating);
+                    maxAlpha = FindMaxValue(studySet, x => x.hRating);
+                    maxKappa = FindMaxValue(studySet, x => x.pRating);
+                    maxDelta = FindMaxValue(studySet, x => x.eRating);
                 }
                 else continue;
                 if (maxAlpha == 0) maxAlpha = 1;
@@ -206,7 +206,7 @@ namespace Hoot
                 }
                 // Take the maximum before the next loop, because that loop overwrites Rank in
                 // place.
-                float maxRating = (float)FindMaxValue(studySet, x => x.Rank);
+                float maxRating = FindMaxValue(studySet, x => x.Rank);
                 foreach (Playability word in studySet)
                 {
                     ListViewItem myItem = new ListViewItem();
@@ -480,7 +480,7 @@ namespace Hoot
                 var pSet = studySet.Where(x => x.Word.Length == j).ToList();
                 float maxScore;
                 if (pSet.Count > 1)
-                    maxScore = (float)FindMaxValue(pSet, x => x.Rating);
+                    maxScore = FindMaxValue(pSet, x => x.Rating);
                 else
                     maxScore = 50;
                 SortOrder current = this.lvAnalysis.Sorting;

@@ -120,7 +120,7 @@ namespace Hoot
             }
             // A new, re-sorted list is assigned as the DataSource so the list box shows the
             // removals.
-            knownList = knownList.Cast<WordSet>().OrderBy(item => item.Word.ToString()).ToList();
+            knownList = knownList.OrderBy(item => item.Word.ToString()).ToList();
             lstKnownWords.DataSource = knownList;
             lstKnownWords.ClearSelected();
 

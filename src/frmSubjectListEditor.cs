@@ -408,7 +408,7 @@ namespace Hoot
                 var index = lstResults.SelectedIndices[i];
                 resultSet.Remove((WordSet)lstResults.Items[index]);
             }
-            resultSet = resultSet.Cast<WordSet>().OrderBy(item => item.Word.ToString()).ToList();
+            resultSet = resultSet.OrderBy(item => item.Word.ToString()).ToList();
             this.lstResults.DataSource = resultSet;
 
             this.lstResults.ClearSelected();
@@ -427,7 +427,7 @@ namespace Hoot
                 var index = lstUnlisted.SelectedIndices[i];
                 newWords.Remove((WordSet)lstUnlisted.Items[index]);
             }
-            newWords = newWords.Cast<WordSet>().OrderBy(item => item.Word.ToString()).ToList();
+            newWords = newWords.OrderBy(item => item.Word.ToString()).ToList();
             this.lstUnlisted.DataSource = newWords;
 
             this.lstUnlisted.ClearSelected();
@@ -798,14 +798,14 @@ namespace Hoot
         {
             // OrderBy(...).ToList() builds a new list object each time. Assigning it as DataSource
             // binds the box to a fresh object holding the current contents.
-            resultSet = resultSet.Cast<WordSet>().OrderBy(item => item.Word.ToString()).ToList();
+            resultSet = resultSet.OrderBy(item => item.Word.ToString()).ToList();
             lstResults.DataSource = resultSet;
             lstResults.ClearSelected();
             lstResults.DisplayMember = "Word";
             lstResults.Refresh();
             lblReturnCount.Text = string.Format("{0} {1}", lstResults.Items.Count.ToString(), bt.GetString("words"));
 
-            newWords = newWords.Cast<WordSet>().OrderBy(item => item.Word.ToString()).ToList();
+            newWords = newWords.OrderBy(item => item.Word.ToString()).ToList();
             this.lstUnlisted.DataSource = newWords;
             this.lstUnlisted.ClearSelected();
             this.lstUnlisted.DisplayMember = "Word";

@@ -115,7 +115,7 @@ namespace Hoot
                 resultSet = Conversions.dataToHookSet(LocalData.hootData.SubjectList);
                 // Sort by word length first, then alphabetically, so shorter words come first and
                 // words of equal length stay in a stable order.
-                resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Length()).
+                resultSet = resultSet.OrderBy(item => item.Length()).
                 ThenBy(item => item.Word.ToString()).ToList();
 
                 lstResults.ValueMember = "WordID";

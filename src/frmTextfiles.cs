@@ -223,13 +223,13 @@ namespace Hoot
 			resultSet.AddRange(wordIntersect);
 			resultSet = resultSet.Distinct(new HookSetComparer()).ToList();
 			// Sorts by length, then alphabetically: CAT, AB, DOGS becomes AB, CAT, DOGS.
-			resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.ToString().Length).ThenBy(item => item.Word.ToString()).ToList();
+			resultSet = resultSet.OrderBy(item => item.Word.ToString().Length).ThenBy(item => item.Word.ToString()).ToList();
 			progressText = string.Format("Found {0} existing words in {1}", resultSet.Count, InFile);
 			lstResults.DataSource = resultSet;
 			lstResults.ClearSelected();
 			lstResults.Refresh();
 
-			newWords = newWords.Cast<HookSet>().OrderBy(item => item.Word.ToString().Length).ThenBy(item => item.Word.ToString()).ToList();
+			newWords = newWords.OrderBy(item => item.Word.ToString().Length).ThenBy(item => item.Word.ToString()).ToList();
 			lstUnlisted.DataSource = newWords;
 			lstUnlisted.ClearSelected();
 			lstUnlisted.Refresh();
