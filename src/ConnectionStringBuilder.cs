@@ -29,7 +29,7 @@ public static class ConnectionStringBuilder
              {
                 // Sets the database type before any checks, so it is 1 even when no connection
                 // string comes back.
-                Flags.databaseType = 1;
+                Flags.databaseType = (int)Flags.DATABASE.ACCESS;
                 Utilities.BootAction("Flags.databaseType is equal to " + Flags.databaseType.ToString());
                 // The extension is taken from the stored setting, not from source, so a source
                 // with another extension still passes when the setting ends in .db or .db3.
@@ -46,7 +46,7 @@ public static class ConnectionStringBuilder
                         sqliteConnectionString.DataSource = source;
                         sqliteConnectionString.Version = 3;
                         sqliteConnectionString.CacheSize = 100;
-                        Flags.databaseType = 1;
+                        Flags.databaseType = (int)Flags.DATABASE.ACCESS;
                         return sqliteConnectionString.ConnectionString;
                     default:
                         break;

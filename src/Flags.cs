@@ -85,7 +85,7 @@ namespace Hoot
         /// <summary>
         /// Changes the database connector.
         /// </summary>
-        public static int databaseType = 1;
+        public static int databaseType = (int)DATABASE.ACCESS;
         public enum DATABASE { ACCESS = 1 }
     }
 }

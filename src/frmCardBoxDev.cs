@@ -420,7 +420,7 @@ namespace Hoot
                             word = lstWords.SelectedItem.ToString();
                             // The card key is the item's ToString text. 1 is passed here for the
                             // next box, Move Back passes 0 and Move to Box 0 passes 2.
-                            CardUtils.moveCard(cb, word, 1);
+                            CardUtils.moveCard(cb, word, (int)CardUtils.boxmove.forward);
                         }
                         break;
                     case "List":
@@ -428,7 +428,7 @@ namespace Hoot
                         {
                             string ltitle = cboListTitles.Text;
                             // For List boxes the whole selected list moves, not a single card.
-                            CardUtils.moveList(cb, ltitle, 1);
+                            CardUtils.moveList(cb, ltitle, (int)CardUtils.boxmove.forward);
                         }
                         cboCardBox_SelectedIndexChanged(sender, e);
                         break;
@@ -458,7 +458,7 @@ namespace Hoot
                         if (lstWords.SelectedIndex != -1)
                         {
                             string word = lstWords.SelectedItem.ToString();
-                            CardUtils.moveCard(cb, word, 0);
+                            CardUtils.moveCard(cb, word, (int)CardUtils.boxmove.back);
                         }
                         break;
                     case "List":
@@ -490,7 +490,7 @@ namespace Hoot
                         if (lstWords.SelectedIndex != -1)
                         {
                             string word = lstWords.SelectedItem.ToString();
-                            CardUtils.moveCard(cb, word, 2);
+                            CardUtils.moveCard(cb, word, (int)CardUtils.boxmove.zero);
                         }
                         break;
                     case "List":

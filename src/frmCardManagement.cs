@@ -416,7 +416,7 @@ namespace Hoot
                             // moveList and moveCards get 0 from Move Back, 1 from Next Box and 2
                             // from Box 0. These codes must stay in step with how CardUtils reads
                             // them.
-                            CardUtils.moveList(cb, title, 0);
+                            CardUtils.moveList(cb, title, (int)CardUtils.boxmove.back);
                         }
                         this.cboCardBox_SelectedIndexChanged(sender, e);
                         break;
@@ -438,7 +438,7 @@ namespace Hoot
                         }
                         if (xs.Count > 0)
                         {
-                            CardUtils.moveCards(cb, xs, 0);
+                            CardUtils.moveCards(cb, xs, (int)CardUtils.boxmove.back);
                         }
                         break;
                     }
@@ -463,7 +463,7 @@ namespace Hoot
                         if (this.cboListTitles.SelectedIndex != -1)
                         {
                             string title = this.cboListTitles.Text;
-                            CardUtils.moveList(cb, title, 1);
+                            CardUtils.moveList(cb, title, (int)CardUtils.boxmove.forward);
                         }
                         this.cboCardBox_SelectedIndexChanged(sender, e);
                         break;
@@ -485,7 +485,7 @@ namespace Hoot
                         }
                         if (xs.Count > 0)
                         {
-                            CardUtils.moveCards(cb, xs, 1);
+                            CardUtils.moveCards(cb, xs, (int)CardUtils.boxmove.forward);
                         }
                         break;
                     }
@@ -558,7 +558,7 @@ namespace Hoot
                         if (this.cboListTitles.SelectedIndex != -1)
                         {
                             string title = this.cboListTitles.Text;
-                            CardUtils.moveList(cb, title, 2);
+                            CardUtils.moveList(cb, title, (int)CardUtils.boxmove.zero);
                         }
                         this.cboCardBox_SelectedIndexChanged(sender, e);
                         break;
@@ -580,7 +580,7 @@ namespace Hoot
                         }
                         if (xs.Count > 0)
                         {
-                            CardUtils.moveCards(cb, xs, 2);
+                            CardUtils.moveCards(cb, xs, (int)CardUtils.boxmove.zero);
                         }
                         break;
                     }

@@ -92,7 +92,7 @@ namespace Hoot
         }
 
         private enum mode {create, edit};
-        private int editMode = 0;
+        private int editMode = (int)mode.create;
         private int currentList = 0;
         private bool listprocess = false;
 
