@@ -132,8 +132,7 @@ namespace Hoot
                     // lengths this leaves the blanks covering exactly the letters the rack lacks.
                     if (wild == letter.Length && letter.Length == test_letters.Length)
                     {
-                        HookSet item = new HookSet();
-                        item = Conversions.DataRowToHookSet(row, hayfield);
+                        HookSet item = Conversions.DataRowToHookSet(row, hayfield);
                         // Each letter the word holds more often than the rack stood for a blank;
                         // one still-uppercase copy is lowercased per extra occurrence.
                         for (i = 0; i < 26; i++) for (int n = letters_a[i]; n < letters_b[i]; n++)
@@ -200,8 +199,6 @@ namespace Hoot
         static public List<HookSet> get_CompoundAnagram(string word, SQLiteDataSet hayfield, int size)
         {
             List<HookSet> results = new List<HookSet>();
-            List<HookSet> anagrams = new List<HookSet>();
-            List<HookSet> superset = new List<HookSet>();
 
             char[] letter = word.ToCharArray();
             string superword = "";
@@ -211,7 +208,7 @@ namespace Hoot
             // that length. The list limit applies to the final list only.
             bool limited = Flags.listLimited;
             Flags.listLimited = false;
-            superset = get_superanagram(word, hayfield, size, size);
+            List<HookSet> superset = get_superanagram(word, hayfield, size, size);
 
             foreach (HookSet entry in superset)
             {
@@ -224,7 +221,7 @@ namespace Hoot
                     if (i < 0) continue;
                     superword = superword.Remove(i, 1);
                 }
-                anagrams = get_anagrams(superword, hayfield);
+                List<HookSet> anagrams = get_anagrams(superword, hayfield);
                 foreach (HookSet compound in anagrams)
                 {
                     // The HookSet is copied so that setting Special does not change the superset
@@ -243,16 +240,13 @@ namespace Hoot
         static public List<HookSet> get_CompoundAnagram(string word, List<HookSet> hayfield, int size)
         {
             List<HookSet> results = new List<HookSet>();
-            HookSet compound = new HookSet();
-            List<HookSet> anagrams = new List<HookSet>();
-            List<HookSet> superset = new List<HookSet>();
 
             char[] letter = word.ToCharArray();
             string superword = "";
 
             int i = 0;
 
-            superset = get_superanagram(word, hayfield, size, size);
+            List<HookSet> superset = get_superanagram(word, hayfield, size, size);
 
             foreach (HookSet entry in superset)
             {
@@ -263,11 +257,10 @@ namespace Hoot
                     if (i < 0) continue;
                     superword = superword.Remove(i, 1);
                 }
-                anagrams = get_anagrams(superword, hayfield);
+                List<HookSet> anagrams = get_anagrams(superword, hayfield);
                 foreach (HookSet possible in anagrams)
                 {
-                    compound = new HookSet();   // send a fresh item each time to populate.
-                    compound = new HookSet(entry);
+                    HookSet compound = new HookSet(entry);   // send a fresh copy of entry each time to populate.
                     compound.Special = word + "+" + possible.Word + "=" + entry.Word;
                     results.Add(compound);
                 }
@@ -598,14 +591,13 @@ namespace Hoot
                     char[] newletter = word.ToCharArray();
                     for (int i = 0; i < newletter.Length - 1; i++)
                     {
-                        HookSet hookItem = new HookSet();
                         letter = newletter[i];
                         // The swap is done in place on the shared array and undone after the
                         // lookup, so the next position starts from the original word.
                         newletter[i] = newletter[i + 1];
                         newletter[i + 1] = letter;
                         newword = new string(newletter);
-                        hookItem = HookSet.findWord(newword, hayfield);
+                        HookSet hookItem = HookSet.findWord(newword, hayfield);
                         if (hookItem != null) {
                             // If the pair holds the same letter twice, the swap leaves the word
                             // unchanged, so it is not reported as a match against itself.
@@ -637,12 +629,11 @@ namespace Hoot
             List<HookSet> results = new List<HookSet>();
             for (int i = 0; i < newletter.Length - 1; i++)
             {
-                HookSet hookItem = new HookSet();
                 letter = newletter[i];
                 newletter[i] = newletter[i + 1];
                 newletter[i + 1] = letter;
                 newword = new string(newletter);
-                hookItem = HookSet.findWord(newword, hayfield);
+                HookSet hookItem = HookSet.findWord(newword, hayfield);
                 if (hookItem != null)
                 {
                     if (newletter[i] != newletter[i + 1]) results.Add(hookItem);
@@ -665,12 +656,11 @@ namespace Hoot
             List<HookSet> results = new List<HookSet>();
             for (int i = 0; i < newletter.Length - 1; i++)
             {
-                HookSet hookItem = new HookSet();
                 letter = newletter[i];
                 newletter[i] = newletter[i + 1];
                 newletter[i + 1] = letter;
                 newword = new string(newletter);
-                hookItem = Judge.findWord(newword, hayfield);
+                HookSet hookItem = Judge.findWord(newword, hayfield);
                 if (hookItem != null)
                 {
                     if (newletter[i] != newletter[i + 1]) results.Add(hookItem);

@@ -168,8 +168,7 @@ namespace Hoot
             // The epoch is built as a Local time, so ToLocalTime on the next line does not shift
             // it. This makes dtDate(unixDate(d)) give local midnight of d's day.
             DateTime _dt = new DateTime(1970, 1, 1, 00, 00, 00, 0, DateTimeKind.Local);
-            _dt = _dt.AddSeconds(unix + offset).ToLocalTime();
-            return _dt;
+            return _dt.AddSeconds(unix + offset).ToLocalTime();
         }
         public static string dueDays(DateTime dt)
         {
@@ -208,8 +207,6 @@ namespace Hoot
         // concerted word list to list of HookSets
         public static List<HookSet> getHookSets(List<string> cards)
         {
-            Assembly assembly = typeof(Utilities).Assembly;
-            ResourceManager resman = new ResourceManager("Hoot.Resources.Strings", assembly);
             List<HookSet> hooksets = new List<HookSet>();
             foreach (string line in cards)
             {
@@ -224,10 +221,8 @@ namespace Hoot
                 if (str.Length < Flags.lenLimit + 1)                // looks up the first punctuation-free word   
                 {
                     str = str.ToUpper();
-                    HookSet hs = new HookSet(str);
-                    // The HookSet made just above is replaced by the lookup result. Words not
-                    // found in hootData come back null and are left out.
-                    hs = HookSet.findWord(str, LocalData.hootData);     // could be null
+                    // Words not found in hootData come back null and are left out.
+                    HookSet hs = HookSet.findWord(str, LocalData.hootData);     // could be null
                     if (hs != null)
                         hooksets.Add(hs);
                 }
@@ -817,9 +812,6 @@ namespace Hoot
             SQLiteCommand command = new SQLiteCommand();
             command.Connection = connection;
 
-            var now = DateTime.Now;
-            var unixTime = unixDate(now);
-
             SQLiteTransaction transaction = connection.BeginTransaction();
             command.Transaction = transaction;
 
@@ -863,9 +855,6 @@ namespace Hoot
             SQLiteCommand command = new SQLiteCommand();
             command.Connection = connection;
 
-            var now = DateTime.Now;
-            var unixTime = unixDate(now);
-
             ZWord onecard = getCard(cb, word);
             // The new day is reduced to its midnight, matching the values nextDate writes.
             onecard.next_scheduled = unixDate(newday);
@@ -897,9 +886,6 @@ namespace Hoot
 
             SQLiteCommand command = new SQLiteCommand();
             command.Connection = connection;
-
-            var now = DateTime.Now;
-            var unixTime = unixDate(now);
 
             SQLiteTransaction transaction = connection.BeginTransaction();
             command.Transaction = transaction;
@@ -1520,9 +1506,6 @@ namespace Hoot
 
             SQLiteCommand command = new SQLiteCommand();
             command.Connection = connection;
-
-            var now = DateTime.Now;
-            var unixTime = unixDate(now);
 
             if (direction == (int)boxmove.forward)
             {

@@ -63,8 +63,7 @@ namespace Hoot
 			// Keeps only the last 25 rows in reader order: with 40 rows, Skip(15) returns rows 16
 			// to 40; with 10 rows, Skip(0) returns all of them.
 			var recents = recentItems.Skip(Math.Max(0, recentItems.Count() - count));
-			recentItems = recents.ToList<RecentItem>();
-			return recentItems;
+			return recents.ToList<RecentItem>();
 		}
 
 		/// <summary>
@@ -335,36 +334,28 @@ namespace Hoot
 		/// </summary>
 		public static Color Darken(Color color)
 		{
-			Color colorout = Color.Silver;
-			colorout = ControlPaint.Dark(color);
-			return colorout;
+			return ControlPaint.Dark(color);
 		}
 
 		/// <summary> Lighten the color provided.
 		/// </summary>
 		public static Color Lighten(Color color)
 		{
-			Color colorout = Color.Silver;
-			colorout = ControlPaint.Light(color);
-			return colorout;
+			return ControlPaint.Light(color);
 		}
 
 		/// <summary> Progressively lighten the color provided.
 		/// </summary>
 		public static Color LightenMore(Color color)
 		{
-			Color colorout = Color.Silver;
-			colorout = ControlPaint.LightLight(color);
-			return colorout;
+			return ControlPaint.LightLight(color);
 		}
 
 		/// <summary> Progressively darken the color provided.
 		/// </summary>
 		public static Color DarkenMore(Color color)
 		{
-			Color colorout = Color.Silver;
-			colorout = ControlPaint.DarkDark(color);
-			return colorout;
+			return ControlPaint.DarkDark(color);
 		}
 
 	}

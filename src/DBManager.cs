@@ -24,9 +24,6 @@ namespace Hoot
         /// </summary>
         public static void setDBVersion()
         {
-            Assembly a = typeof(Utilities).Assembly;
-            ResourceManager rm = new ResourceManager("Hoot.Resources.Strings", a);
-
             Utilities.BootAction("Setting Database version ");
             Utilities.BootAction("Connection String is " + Properties.Settings.Default.SQLiteConnectionString);
             // We need to deal with v1 which doesn't have a Version table
@@ -67,8 +64,6 @@ namespace Hoot
         /// </summary>
         public static int getPatchVersion()
         {
-            Assembly a = typeof(Utilities).Assembly;
-            ResourceManager rm = new ResourceManager("Hoot.Resources.Strings", a);
             int returnvalue = 0;
 
             Utilities.LogAction("Setting Patch version");
@@ -357,11 +352,10 @@ namespace Hoot
 
             if (dbversion < 2)
             {
-                int lexCount = 0;
                 string sql = string.Format("SELECT Count(*) AS CountOfEntries FROM tblLanneRels;");
                 // The row count is taken before any change, both for the time estimate and for the
                 // progress text.
-                lexCount = tableValue(sql);
+                int lexCount = tableValue(sql);
                 // Integer division rounds down before adding 1. For example, 450000 entries give
                 // 450000 / 200000 = 2, plus 1, so 3 minutes; anything under 200000 gives 1 minute.
                 string message = "Your database must be updated before runnning this version of Hoot.\r\n" +

@@ -259,7 +259,6 @@ namespace Hoot
             }
             string first, second;
             string original = "";
-            HookSet newHook = new HookSet();
             foreach (DataRow row in hayfield.tblLanneRels.Select(filter))
             {
                 original = row["Word"].ToString();
@@ -271,7 +270,7 @@ namespace Hoot
                 if (Judge.wordJudge(first, hayfield))
                     if (Judge.wordJudge(second, hayfield))
                     {
-                        newHook = Conversions.DataRowToHookSet(row, hayfield);
+                        HookSet newHook = Conversions.DataRowToHookSet(row, hayfield);
                         // Special holds the split with "∙" between the parts for display. A fresh
                         // HookSet is built for each match, so both splits of one word can appear
                         // as separate entries.
@@ -288,7 +287,7 @@ namespace Hoot
                     if (Judge.wordJudge(first, hayfield))
                         if (Judge.wordJudge(second, hayfield))
                         {
-                            newHook = Conversions.DataRowToHookSet(row, hayfield);
+                            HookSet newHook = Conversions.DataRowToHookSet(row, hayfield);
                             newHook.Special = first + "∙" + second;
                             results.Add(newHook);
                         }
@@ -316,7 +315,6 @@ namespace Hoot
         public static List<HookSet> get_Compound(int front, int back, List<HookSet> hayfield)
         {
             var results = new List<HookSet>();
-            HookSet newHook = new HookSet();
 
             // Only words exactly front + back long are taken, so both Substring calls stay in
             // range. A negative front or back would throw.
@@ -333,7 +331,7 @@ namespace Hoot
                     {
                         // newHook is the caller's own list item, not a copy. Setting Special here
                         // changes that item in the source list too.
-                        newHook = word;
+                        HookSet newHook = word;
                         newHook.Special = first + "∙" + second;
                         results.Add(newHook);
                     }
@@ -364,7 +362,6 @@ namespace Hoot
             // The filter fixes the row length at front + back, which keeps the two Substring calls
             // within the word.
             string filter = $"Len(Word) = {front + back}";
-            HookSet newHook = new HookSet();
 
             foreach (DataRow row in hayfield.tblLanneRels.Select(filter))
             {
@@ -375,7 +372,7 @@ namespace Hoot
                 if (Judge.wordJudge(first, hayfield))
                     if (Judge.wordJudge(second, hayfield))
                     {
-                        newHook = Conversions.DataRowToHookSet(row, hayfield);
+                        HookSet newHook = Conversions.DataRowToHookSet(row, hayfield);
                         newHook.Special = first + "∙" + second;
                         results.Add(newHook);
                     }
@@ -406,7 +403,6 @@ namespace Hoot
             int front, int middle, int back, List<HookSet> hayfield)
         {
             List<HookSet> results = new List<HookSet>();
-            HookSet newHook = new HookSet();
 
             // The length must equal the three part lengths added together. For example, 3, 2 and 4
             // select only 9-letter words.
@@ -425,7 +421,7 @@ namespace Hoot
                         {
                             // As in the two-part list overload, this item is the caller's object.
                             // Special is written onto it directly.
-                            newHook = word;
+                            HookSet newHook = word;
                             newHook.Special = first + "∙" + second + "∙" + third;
                             results.Add(newHook);
                         }
@@ -457,7 +453,6 @@ namespace Hoot
         {
             var results = new List<HookSet>();
             string filter = $"Len(Word) = {front + middle + back}";
-            HookSet newHook = new HookSet();
 
             foreach (DataRow row in hayfield.tblLanneRels.Select(filter))
             {
@@ -470,7 +465,7 @@ namespace Hoot
                     if (Judge.wordJudge(second, hayfield))
                         if (Judge.wordJudge(third, hayfield))
                         {
-                            newHook = Conversions.DataRowToHookSet(row, hayfield);
+                            HookSet newHook = Conversions.DataRowToHookSet(row, hayfield);
                             newHook.Special = first + "∙" + second + "∙" + third;
                             results.Add(newHook);
                         }
@@ -496,16 +491,14 @@ namespace Hoot
         /// the given word.</returns>
         public static List<HookSet> get_Joins(char letter, SQLiteDataSet hayfield)
         {
-            var results = new List<HookSet>();
             var joinResults = new List<HookSet>();
-            HookSet newHook = new HookSet();
             // The pattern asks for at least two letters before the join letter and at least two
             // after it. The final length cap is Flags.lenLimit.
             string pattern = "*??*" + letter.ToString() + "*??*";
             // The list limit applies to the final list only.
             bool limited = Flags.listLimited;
             Flags.listLimited = false;
-            results = Pattern.get_pattern(pattern, Flags.lenLimit, hayfield);
+            var results = Pattern.get_pattern(pattern, Flags.lenLimit, hayfield);
             Flags.listLimited = limited;
 
             foreach (HookSet word in results)
@@ -520,13 +513,10 @@ namespace Hoot
                     if (chars[i].Equals(letter))
                     {
 
-                        string first = "";
-                        string second = "";
-
-                        first = candidate.Substring(0, i);
+                        string first = candidate.Substring(0, i);
                         // The second part is everything after the join letter. For "ABCXDEF" with
                         // X at index 3, the parts are "ABC" and "DEF".
-                        second = candidate.Substring(i + 1, candidate.Length - (i + 1));
+                        string second = candidate.Substring(i + 1, candidate.Length - (i + 1));
 
                         if (Judge.wordJudge(first, hayfield))
                             if (Judge.wordJudge(second, hayfield))
@@ -561,14 +551,12 @@ namespace Hoot
         /// the given word.</returns>
         public static List<HookSet> get_Joins(string letters, SQLiteDataSet hayfield)
         {
-            var results = new List<HookSet>();
             var joinResults = new List<HookSet>();
-            HookSet newHook = new HookSet();
             string pattern = "*??*" + letters + "*??*";
             // The list limit applies to the final list only.
             bool limited = Flags.listLimited;
             Flags.listLimited = false;
-            results = Pattern.get_pattern(pattern, Flags.lenLimit, hayfield);
+            var results = Pattern.get_pattern(pattern, Flags.lenLimit, hayfield);
             Flags.listLimited = limited;
             foreach (HookSet item in results)
             {
@@ -580,13 +568,11 @@ namespace Hoot
                 {
                     if (candidate.Substring(i, letters.Length) == letters)
                     {
-                        string first = "";
-                        string second = "";
-                        first = candidate.Substring(0, i);
+                        string first = candidate.Substring(0, i);
                         // The second part's length is the total length minus the front part and
                         // the join letters. For length 8, i = 4 and 2 join letters, that gives 8 −
                         // 2 − 4 = 2.
-                        second = candidate.Substring(i + letters.Length,
+                        string second = candidate.Substring(i + letters.Length,
                             candidate.Length - letters.Length - i);
                         if (Judge.wordJudge(first, hayfield))
                             if (Judge.wordJudge(second, hayfield))
@@ -620,13 +606,11 @@ namespace Hoot
         /// the given word.</returns>
         public static List<HookSet> get_Joins(string letters, List<HookSet> hayfield)
         {
-            var results = new List<HookSet>();
             var joinResults = new List<HookSet>();
-            HookSet newHook = new HookSet();
             string pattern = "*??*" + letters + "*??*";
             // This is the same join search as the database overload, but words and parts are
             // judged against the in-memory list.
-            results = Pattern.get_pattern(pattern, Flags.lenLimit, hayfield);
+            var results = Pattern.get_pattern(pattern, Flags.lenLimit, hayfield);
             foreach (HookSet item in results)
             {
                 string candidate = item.Word;
@@ -634,10 +618,8 @@ namespace Hoot
                 {
                     if (candidate.Substring(i, letters.Length) == letters)
                     {
-                        string first = "";
-                        string second = "";
-                        first = candidate.Substring(0, i);
-                        second = candidate.Substring(i + letters.Length,
+                        string first = candidate.Substring(0, i);
+                        string second = candidate.Substring(i + letters.Length,
                             candidate.Length - letters.Length - i);
                         // Parts must be words found in hayfield itself, so a narrower list finds
                         // fewer joins.
@@ -670,7 +652,6 @@ namespace Hoot
         /// the given word.</returns>
         public static List<HookSet> get_Stretches(int wordsize, SQLiteDataSet hayfield)
         {
-            var results = new List<HookSet>();
             var stretchResults = new List<HookSet>();
 
             // The base words are every lannerel of the given size. Each base word then has one
@@ -678,7 +659,7 @@ namespace Hoot
             // The list limit applies to the final list only.
             bool limited = Flags.listLimited;
             Flags.listLimited = false;
-            results = Letters.get_ByLetterCount(wordsize, hayfield);
+            var results = Letters.get_ByLetterCount(wordsize, hayfield);
             Flags.listLimited = limited;
             foreach (HookSet result in results)
             {
@@ -696,11 +677,9 @@ namespace Hoot
                         string newWord = first + Convert.ToChar(j + 65).ToString() + last;
                         if (Judge.wordJudge(newWord, hayfield))
                         {
-                            HookSet newHook = new HookSet();
-
                             // The returned HookSet is the stored entry for the new word. Special
                             // records the base word and the stretched word with "∙" between them.
-                            newHook = Judge.wordGet(newWord, hayfield);
+                            HookSet newHook = Judge.wordGet(newWord, hayfield);
 
                             newHook.Special = candidate + "∙" + newWord;
                             stretchResults.Add(newHook);
@@ -733,7 +712,6 @@ namespace Hoot
         /// the given word.</returns>
         public static List<HookSet> get_Stretches(string word, SQLiteDataSet hayfield)
         {
-            var results = new List<HookSet>();
             var stretchResults = new List<HookSet>();
 
             string candidate = word;
@@ -750,8 +728,7 @@ namespace Hoot
                     var newWord = first + Convert.ToChar(j + 65).ToString() + last;
                     if (Judge.wordJudge(newWord, hayfield))
                     {
-                        var newHook = new HookSet();
-                        newHook = Judge.wordGet(newWord, hayfield);
+                        var newHook = Judge.wordGet(newWord, hayfield);
                         newHook.Special = candidate + "∙" + newWord;
                         stretchResults.Add(newHook);
                     }
@@ -797,8 +774,7 @@ namespace Hoot
                         var newWord = first + Convert.ToChar(j + 65).ToString() + last;
                         if (Judge.wordJudge(newWord, hayfield))
                         {
-                            var newHook = new HookSet();
-                            newHook = Judge.wordGet(newWord, hayfield);
+                            var newHook = Judge.wordGet(newWord, hayfield);
                             // Special is chained from the source item's Special rather than from
                             // its word. This keeps the trail of earlier steps when the results of
                             // one stretch are fed back in.

@@ -53,13 +53,11 @@ namespace Hoot
 
         /// <summary>
         /// Does the same as the lexicon overload but over an in-memory list. It adds the list's own
-        /// HookSet objects, not new ones. filter is built but never applied, so lenLimit does not
-        /// restrict this overload.
+        /// HookSet objects, not new ones. lenLimit does not restrict this overload.
         /// </summary>
         public static List<HookSet> get_Hooks(string word, List<HookSet> hayfield)
         {
             var hooks = new List<HookSet>();
-            string filter = $"Len(Word) < {(Flags.lenLimit + 1)}";
             foreach (HookSet varrow in hayfield)
             {
                 string wordtomatch = varrow.Word.ToString();
@@ -162,8 +160,7 @@ namespace Hoot
         /// </summary>
         public static List<HookSet> get_AnagramHooks(string word, SQLiteDataSet hayfield)
         {
-            var results = new List<HookSet>();
-            results = Anagrams.get_anagrams(word, hayfield);
+            var results = Anagrams.get_anagrams(word, hayfield);
             List<HookSet> hooks = new List<HookSet>();
             string filter;
             string wordtomatch;
@@ -192,21 +189,18 @@ namespace Hoot
         }
 
         /// <summary>
-        /// Same as above but over an in-memory list. As in the other list overload, filter is
-        /// unused and no length limit applies.
+        /// Same as above but over an in-memory list. As in the other list overload, no length
+        /// limit applies.
         /// </summary>
         public static List<HookSet> get_AnagramHooks(string word, List<HookSet> hayfield)
         {
-            var results = new List<HookSet>();
-            results = Anagrams.get_anagrams(word, hayfield);
+            var results = Anagrams.get_anagrams(word, hayfield);
             List<HookSet> hooks = new List<HookSet>();
-            string filter;
             string wordtomatch;
             
 
             foreach (HookSet entry in results)
             {
-                filter = $"Len(Word) < {(Flags.lenLimit + 1)}";
                 foreach (HookSet row in hayfield)
                 {
                     wordtomatch = row.Word.ToString();
@@ -410,8 +404,7 @@ namespace Hoot
                 tempHs = HookSet.findWord(tempString, hayfield);
                 if (!(tempHs == null))
                 {
-                    HookSet trow = new HookSet();
-                    trow = tempHs;
+                    HookSet trow = tempHs;
                     // Marks the prefix after the existing front hooks. "DO" with Fhooks "a"
                     // becomes "a(re)".
                     trow.Fhooks = tempHs.Fhooks + "(" + letters.ToLower() + ')';
@@ -469,8 +462,7 @@ namespace Hoot
                 tempHs = HookSet.findWord(tempString, hayfield);
                     if (!(tempHs == null))
                     {
-                        HookSet trow = new HookSet();
-                        trow = tempHs;
+                        HookSet trow = tempHs;
                         trow.Fhooks = tempHs.Fhooks + "(" + letters.ToLower() + ')';
                         hooks.Add(trow);
                     }

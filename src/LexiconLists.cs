@@ -14,14 +14,13 @@ namespace Hoot
         //Get the lexicon with given ID
         public static List<WordSet> get_Lexicon(int LexID)
         {
-            var wordarray = new List<WordSet>();
             var tlw = new SQLiteDataSet();
             var tlwA = new tblLanneRelsTableAdapter();
             // A fresh dataset is filled with the rows of LexID alone, so the shared copy in
             // LocalData.hootData is left alone.
             tlwA.Fill(tlw.tblLanneRels, LexID);
 
-            wordarray = Conversions.dataToWordSet(tlw.tblLanneRels);
+            var wordarray = Conversions.dataToWordSet(tlw.tblLanneRels);
             // Sorted by length, then alphabetically, before the optional cap.
             wordarray = wordarray
                 .OrderBy(item => item.Word.Length)

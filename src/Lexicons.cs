@@ -268,8 +268,7 @@ namespace Hoot
             // Single-letter words are excluded.
             queryText += "WHERE (((Length(Words.Word))>1)) ";
             queryText += "ORDER BY Words.WordID;";
-            int result = DBManager.tableCommand(queryText);
-            return result;
+            return DBManager.tableCommand(queryText);
         }
 
         /// <summary>
@@ -294,8 +293,7 @@ namespace Hoot
             queryText += "FROM Words INNER JOIN " + LexTable + " ON Words.Word = " + LexTable + ".Word ";
             queryText += "WHERE (((Length(Words.Word))>1)) ";
             queryText += "ORDER BY Words.WordID;";
-            int result = DBManager.tableCommand(queryText);
-            return result;
+            return DBManager.tableCommand(queryText);
         }
 
         /// <summary>
@@ -326,8 +324,7 @@ namespace Hoot
             queryText += "FROM Words INNER JOIN " + LexTable + " ON Words.Word = " + LexTable + ".Word ";
             queryText += "WHERE (((Length(Words.Word))>1)) ";
             queryText += "ORDER BY Words.WordID;";
-            int result = DBManager.tableCommand(queryText);
-            return result;
+            return DBManager.tableCommand(queryText);
         }
 
         /// <summary>
@@ -358,8 +355,7 @@ namespace Hoot
             queryText += "FROM Words INNER JOIN " + LexTable + " ON Words.Word = " + LexTable + ".Word ";
             queryText += "WHERE (((Length(Words.Word))>1)) ";
             queryText += "ORDER BY Words.WordID;";
-            int result = DBManager.tableCommand(queryText);
-            return result;
+            return DBManager.tableCommand(queryText);
         }
 
         /// <summary>
@@ -1174,8 +1170,7 @@ namespace Hoot
             queryText += "FROM Words INNER JOIN `" + Lexname + "` ON Words.Word = `" + Lexname + "`.Word ";
             queryText += "WHERE (((Length(Words.Word))>1)) ";
             queryText += "ORDER BY Words.WordID;";
-            int count = DBManager.tableCommand(queryText);
-            return count;
+            return DBManager.tableCommand(queryText);
         }
 
         /// <summary>
@@ -1523,8 +1518,7 @@ namespace Hoot
                 string sql = string.Format("Len(Word) = {0}", i);
                 foreach (DataRow row in lexProcessingSet.tblLanneRels.Select(sql))
                 {
-                    HookSet hset = new HookSet();
-                    hset = Conversions.DataRowToEmptyHookSet(row, lexProcessingSet);
+                    HookSet hset = Conversions.DataRowToEmptyHookSet(row, lexProcessingSet);
 
                     hset.ProbFactor = Probability.getRelProbable(hset.Word);
                     HookSets.Add(hset);
@@ -1696,8 +1690,7 @@ namespace Hoot
 
                 foreach (DataRow row in lexProcessingSet.tblLanneRels.Select(sql))
                 {
-                    HookSet hset = new HookSet();
-                    hset = Conversions.DataRowToEmptyHookSet(row, lexProcessingSet);
+                    HookSet hset = Conversions.DataRowToEmptyHookSet(row, lexProcessingSet);
 
                     mysql = string.Format("Word = {0}", hset.Word);
                     // List.Find returns the first entry with this word, so only that entry gets a
@@ -1839,7 +1832,6 @@ namespace Hoot
                         short[] myWord = new short[26];
 
                         int j = 0;
-                        j = 0;
                         // Letter counts are indexed by char - 65, so words must consist only of
                         // upper-case A to Z. Any other character, lower case included, falls
                         // outside the 26 slots and throws.
@@ -1853,7 +1845,6 @@ namespace Hoot
                                 int intersectionLength = 0;
                                 // loop to extract the alphabets of the given word 
                                 char[] myAnagramLex = childrow["Word"].ToString().ToCharArray();
-                                j = 0;
                                 //Initialize to 0 
                                 j = 0;
                                 for (; j < 26; j++) myWord[j] = 0;
@@ -1872,8 +1863,7 @@ namespace Hoot
 
                                 if (intersectionLength == i)
                                 {
-                                    HookSet myHSet = new HookSet();
-                                    myHSet = Conversions.DataRowToHookSet(childrow, lexProcessingSet);
+                                    HookSet myHSet = Conversions.DataRowToHookSet(childrow, lexProcessingSet);
                                     HookSets.Add(myHSet);
                                 }
                             }
@@ -1963,7 +1953,6 @@ namespace Hoot
                         short[] myWord = new short[26];
 
                         int j = 0;
-                        j = 0;
                         for (; j < myLex.Length; j++) RCount[myLex[j] - 65]++;
 
                         foreach (HookSet hSet2 in wordSet) if (hSet2.Anagrams == 0)
@@ -1971,7 +1960,6 @@ namespace Hoot
                                 int intersectionLength = 0;
                                 // loop to extract the alphabets of the given word 
                                 char[] myAnagramLex = hSet2.Word.ToCharArray();
-                                j = 0;
                                 //Initialize to 0 
                                 j = 0;
                                 for (; j < 26; j++) myWord[j] = 0;
@@ -1986,7 +1974,6 @@ namespace Hoot
 
                                 if (intersectionLength == i)
                                 {
-                                    HookSet myHSet = new HookSet(hSet2);
                                     anagramSet.Add(hSet2);
                                     // Marking the match stops it from starting or joining another
                                     // group. The outer word always matches itself, so it is marked
@@ -2112,7 +2099,6 @@ namespace Hoot
                     short[] myWord = new short[26];
 
                     int j = 0;
-                    j = 0;
                     for (; j < myLex.Length; j++) RCount[myLex[j] - 65]++;
 
                     foreach (HookSet hSet2 in anagramSet)
@@ -2120,7 +2106,6 @@ namespace Hoot
                         int intersectionLength = 0;
                         // loop to extract the alphabets of the given word 
                         char[] myAnagramLex = hSet2.Word.ToCharArray();
-                        j = 0;
                         //Initialize to 0 
                         j = 0;
                         for (; j < 26; j++) myWord[j] = 0;
@@ -2294,13 +2279,11 @@ namespace Hoot
                 item.hbCount = blankCount;
                 item.hRating = prob;
 
-                float parallelRating = 0;
-                parallelRating = valueParallels(item.Word, PlaySet);
+                float parallelRating = valueParallels(item.Word, PlaySet);
 
                 item.pRating = parallelRating;
 
-                float extensionRatio = 0;
-                extensionRatio = valueExtensions(item.Word, PlaySet);
+                float extensionRatio = valueExtensions(item.Word, PlaySet);
 
                 item.eRating = extensionRatio;
                 f.progressText = "Calculating " + item.Word;

@@ -364,8 +364,7 @@ namespace Hoot
                         line = line.ToUpper();
                         if (line.Contains('('))
                         {
-                            List<WordSet> c = new List<WordSet>();
-                            c = ShortCutWords(line);
+                            List<WordSet> c = ShortCutWords(line);
                             foreach (WordSet hSet in c)
                                 dict.Add(hSet);
                         }
@@ -512,8 +511,7 @@ namespace Hoot
                             line = line.ToUpper();
                             if (line.Contains('('))
                             {
-                                List<WordSet> c = new List<WordSet>();
-                                c = ShortCutWords(line);
+                                List<WordSet> c = ShortCutWords(line);
                                 foreach (WordSet hSet in c)
                                     dict.Add(hSet);
                             }
@@ -563,8 +561,7 @@ namespace Hoot
                         line = line.ToUpper();
                         if (line.Contains('('))
                         {
-                            List<HookSet> c = new List<HookSet>();
-                            c = ShortCutHooks(line);
+                            List<HookSet> c = ShortCutHooks(line);
                             foreach (HookSet hSet in c)
                                 dict.Add(hSet);
                         }
@@ -625,8 +622,7 @@ namespace Hoot
                 line = line.ToUpper();
                 if (line.Contains('('))
                 {
-                    List<WordSet> c = new List<WordSet>();
-                    c = ShortCutWords(line);
+                    List<WordSet> c = ShortCutWords(line);
                     foreach (WordSet hSet in c)
                         dict.Add(hSet);
                 }
@@ -671,8 +667,7 @@ namespace Hoot
                 line = line.ToUpper();
                 if (line.Contains('('))
                 {
-                    List<HookSet> c = new List<HookSet>();
-                    c = ShortCutHooks(line);
+                    List<HookSet> c = ShortCutHooks(line);
                     foreach (HookSet hSet in c)
                         dict.Add(hSet);
                 }
@@ -741,8 +736,7 @@ namespace Hoot
                             line = line.ToUpper();
                             if (line.Contains('('))
                             {
-                                List<HookSet> hks = new List<HookSet>();
-                                hks = ShortCutHooks(line);
+                                List<HookSet> hks = ShortCutHooks(line);
                                 foreach (HookSet hSet in hks) dict.Add(hSet);
                             }
                             else if (line.Length < (Flags.lenLimit + 1)) dict.Add(new HookSet(line));
@@ -893,8 +887,7 @@ namespace Hoot
             // Words of one letter are not linked.
             cmd += "WHERE (((Length(Words.Word))>1)) ";
             cmd += "ORDER BY Words.WordID;";
-            int rows = DBManager.tableCommand(cmd);
-            return rows;
+            return DBManager.tableCommand(cmd);
         }
 
         /// <summary>

@@ -47,8 +47,7 @@ namespace Hoot
             foreach (DataRow eachword in foundrows)
             {
                 string w = eachword["Word"].ToString();
-                int id = Convert.ToInt32(eachword["LanneRelID"]);
-                return id;
+                return Convert.ToInt32(eachword["LanneRelID"]);
             }
             return 0;
         }

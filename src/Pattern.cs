@@ -18,9 +18,7 @@ namespace Hoot
         public static string get_ReplacementLetters(string pattern, SQLiteDataSet hayfield)
         {
             StringBuilder sb = new StringBuilder();
-            string retval = "";
-            List<HookSet> newlist = new List<HookSet>();
-            newlist = get_simple_pattern(pattern, hayfield);
+            List<HookSet> newlist = get_simple_pattern(pattern, hayfield);
             foreach (HookSet hs in newlist)
             {
                 // Only the first '.' counts, so a pattern with several wildcards yields letters
@@ -29,7 +27,7 @@ namespace Hoot
                 string x = hs.Word.Substring(n, 1);
                 sb.Append(x);
             }
-            retval = sb.ToString();
+            string retval = sb.ToString();
             if (retval.Length > 0)
                 return "[" + retval + "]";
             else
@@ -70,9 +68,6 @@ namespace Hoot
         {
             List<HookSet> retval = new List<HookSet>();
             // Build math symbols as strings with parentheses.
-            int n = 65;
-            char x = (char)n;
-            string q = x.ToString();
             string q10 = Tiles.valueSet(new[] { 10 } );
             string q9 = Tiles.valueSet(new[] { 9 });
             string q8 = Tiles.valueSet(new[] { 8 });
@@ -257,7 +252,6 @@ namespace Hoot
         {
             string[] front = new string[word.Length];
             string retval = "";
-            List<HookSet> hs = new List<HookSet>();
 
             for (int i = 0; i < word.Length; i++)
             {
@@ -317,7 +311,6 @@ namespace Hoot
         {
             string[] back = new string[word.Length];
             string retval = "";
-            List<HookSet> hs = new List<HookSet>();
 
             for (int i = 0; i < word.Length; i++)
             {
@@ -364,8 +357,6 @@ namespace Hoot
         }
         public static List<HookSet> get_parallel(string word, int maxlength, SQLiteDataSet hayfield)
         {
-            List<HookSet> retval = new List<HookSet>();
-            
             List<HookSet> front;
             List<HookSet> back;
 
@@ -398,7 +389,7 @@ namespace Hoot
 
             IEnumerable<HookSet> union_with_set1 = set1.Union(set3, new HookSetComparer());
             IEnumerable<HookSet> union_with_intersection = union_with_set1.Union(intersection, new HookSetComparer());
-            retval = union_with_intersection.ToList();
+            List<HookSet> retval = union_with_intersection.ToList();
             
             retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
@@ -412,8 +403,6 @@ namespace Hoot
         /// </summary>
         public static List<HookSet> get_parallel(string word, int maxlength, List<HookSet> hayfield)
         {
-            List<HookSet> retval = new List<HookSet>();
-            
             List<HookSet> front;
             List<HookSet> back;
 
@@ -430,7 +419,7 @@ namespace Hoot
                 hs.Special = "⏴" + hs.Word;
 
             IEnumerable<HookSet> union_with_set3 = front.Union(back, new HookSetComparer());
-            retval = union_with_set3.ToList();
+            List<HookSet> retval = union_with_set3.ToList();
             retval = retval.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(retval);

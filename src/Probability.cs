@@ -31,12 +31,8 @@ namespace Hoot
         public static double Combination(int set, int draws)
         {
             // See http://en.wikipedia.org/wiki/Combination
-            double answer = 0;
-
             // n! / (r! (n - r)!), e.g. Combination(5, 2) = 120 / (2 * 6) = 10.
-            answer = Factorial(set) / (Factorial(draws) * Factorial(set - draws));
-
-            return answer;
+            return Factorial(set) / (Factorial(draws) * Factorial(set - draws));
         }
 
 
@@ -47,8 +43,6 @@ namespace Hoot
 
         public static double getProbable(string word)
         {
-            double probable = 1;
-
             char[] wordarray = word.ToCharArray();
             int[] letcountwrd = new int[26];
             for (int i = 0; i < 26; i++) letcountwrd[i] = 0;
@@ -76,7 +70,7 @@ namespace Hoot
             // combs[n - 1] is taken as the number of ways to draw n tiles from the bag, so the
             // result is the share of draws that hold exactly these letters. An empty word makes
             // draws 0 and reads combs[-1], which throws.
-            probable = dp / combs[draws - 1];
+            double probable = dp / combs[draws - 1];
 
             // Returned as a percentage, not a fraction.
             return probable * 100;
@@ -84,8 +78,6 @@ namespace Hoot
 
         public static double getOldProbable(string word)
         {
-            double probable = 1;
-
             char[] wordarray = word.ToCharArray();
             int[] letcountwrd = new int[26];
             for (int i = 0; i < 26; i++) letcountwrd[i] = 0;
@@ -105,7 +97,7 @@ namespace Hoot
 
             // Same as getProbable, but the total draw count is worked out on each call from the
             // bag size instead of read from combs.
-            probable = dp / Combination(Tiles.tiles.tilecount, draws);
+            double probable = dp / Combination(Tiles.tiles.tilecount, draws);
 
             return probable * 100;
         }

@@ -115,15 +115,6 @@ namespace Hoot
             Utilities.VerifyColors();
 
 
-            System.Reflection.Assembly thisExe;
-            thisExe = System.Reflection.Assembly.GetExecutingAssembly();
-            System.Resources.ResourceManager rm =
-                new System.Resources.ResourceManager("Hoot.Resources.Strings",
-                 System.Reflection.Assembly.GetExecutingAssembly());
-
-
-
-
             //5.  copy database if first time     
             if (Properties.Settings.Default.SQLiteDatabase == "")
             {

@@ -209,12 +209,11 @@ namespace Hoot
                 string defword = dr["Word"].ToString();
                 int realid = Convert.ToInt32(dr["WordID"]);
 
-                var wresult = new WordSet()
+                return new WordSet()
                 {
                     WordID = realid,
                     Word = defword
                 };
-                return wresult;
             }
 
             return null;
@@ -231,12 +230,11 @@ namespace Hoot
                 string lexword = dr["Word"].ToString();
                 int realid = Convert.ToInt32(dr["WordID"]);
 
-                var wresult = new WordSet()
+                return new WordSet()
                 {
                     WordID = realid,
                     Word = lexword
                 };
-                return wresult;
             }
 
             return null;
@@ -247,14 +245,12 @@ namespace Hoot
         {
             var wTable = wordTable;
 
-            string myWord;
             string condition = "WordID = '" + wordID.ToString() + "'";
             DataRow[] r = wTable.Words.Select(condition);
 
             foreach (DataRow dr in r)
             {
-                myWord = dr["Word"].ToString();
-                return myWord;
+                return dr["Word"].ToString();
             }
             return null;
         }
@@ -288,9 +284,7 @@ namespace Hoot
             if (wordset is null) return 0;
 
             // Get hash code for the Word field. 
-            int hashWord = wordset.Word.GetHashCode();
-
-            return hashWord;
+            return wordset.Word.GetHashCode();
         }
     }
 
@@ -510,8 +504,7 @@ namespace Hoot
 
                 // The word is right-aligned to Flags.lenLimit columns. For example, lenLimit 7
                 // gives "{0,7}".
-                string output = string.Format("{0," + Flags.lenLimit + "} {1,2} points  Prob:{2,3} OPlay:{3,3} Anagrams:{4}", Word, value, ProbFactor, OPlayFactor, Anagrams);
-                return output;
+                return string.Format("{0," + Flags.lenLimit + "} {1,2} points  Prob:{2,3} OPlay:{3,3} Anagrams:{4}", Word, value, ProbFactor, OPlayFactor, Anagrams);
             }
         }
 
@@ -582,9 +575,7 @@ namespace Hoot
             if (hookset is null) return 0;
 
             // Get hash code for the Word field. 
-            int hashWord = hookset.Word.GetHashCode();
-
-            return hashWord;
+            return hookset.Word.GetHashCode();
         }
     }
 
@@ -642,14 +633,12 @@ namespace Hoot
         {
             var wTable = wordTable;
 
-            string myWord;
             string condition = "WordID = '" + wordID.ToString() + "'";
             DataRow[] r = wTable.Words.Select(condition);
 
             foreach (DataRow dr in r)
             {
-                myWord = dr["Word"].ToString();
-                return myWord;
+                return dr["Word"].ToString();
             }
             return null;
         }
@@ -683,9 +672,7 @@ namespace Hoot
             if (definition is null) return 0;
 
             // Get hash code for the Definition field. 
-            int hashWord = definition.Definition.GetHashCode();
-
-            return hashWord;
+            return definition.Definition.GetHashCode();
         }
     }
 

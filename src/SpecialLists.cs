@@ -18,10 +18,9 @@ namespace Hoot
             string selector = string.Format("Len(Word) = 7 AND Trim(FrontHooks) = '' AND Trim(BackHooks) = '' AND Anagrams = 1");
             foreach (DataRow row in hayfield.tblLanneRels.Select(selector))
             {
-                List<HookSet> anagrams = new List<HookSet>();
                 // The blank is appended so the search looks at 8-letter extensions of the rack
                 // rather than 7-letter anagrams.
-                anagrams = Anagrams.get_anagrams(row["Word"].ToString() + "?", hayfield);
+                List<HookSet> anagrams = Anagrams.get_anagrams(row["Word"].ToString() + "?", hayfield);
                 if (anagrams.Count() == 0)
                     results.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
@@ -288,7 +287,6 @@ namespace Hoot
                     break;
             }
             string[] prefix_list = new string[] { "AB", "AD", "AIR", "ANTE", "ANTI", "AUTO", "AX", "BACK", "BE", "BED", "BLACK", "BLOW", "BLUE", "BULL", "BI", "BY", "CO", "COM", "CON", "COW", "CZ", "DE", "DI", "DJ", "DIA", "DIS", "DOG", "EAR", "ELECTRO", "EM", "EN", "EX", "EYE", "FOOT", "FOR", "FORE", "GOOD", "GREEN", "GUN", "GY", "HAND", "HAY", "HEAD", "HEX", "HIGH", "HYD", "HYP", "ICE", "IL", "IM", "IN", "INNER", "INTER", "INTRO", "IRON", "ISO", "LAY", "LIFE", "LOW", "MACRO", "MAN", "META", "MICRO", "MID", "MIN", "MIS", "MONO", "MOON", "MUD", "NON", "OB", "OFF", "ON", "OO", "OUT", "OUTER", "OVER", "OY", "OZ", "PF", "PAR", "PER", "PH", "PLAY", "POLY", "POST", "POT", "PRE", "PRO", "PSYCHO", "RE", "RED", "SAND", "SC", "SCR", "SEA", "SEMI", "SHOW", "SIDE", "SKY", "SEX", "SF", "STAR", "STICK", "SUB", "SUN", "SUPER", "TELE", "TOP", "TRANS", "TRI", "TUB", "TURN", "TWIN", "TZ", "ULTRA", "UNDER", "UN", "UNI", "UP", "WAR", "WAX", "WIND", "WING", "WITH", "WOOD", "WOOL", "WORK", "WORM", "YT", "ZOO", "ZY", "AN", "CIRCUM", "CONTRA", "CONTRO", "EXTRA", "HETERO", "HOMO", "HOMEO", "HYPER", "IR", "INTRA", "OMNI", "SYM", "SYN" };
-            List<string> interim = new List<string>();
             // take base word itself
             if (baseword.Length < 22)
             {
@@ -297,7 +295,7 @@ namespace Hoot
                     results.Add(testword);
             }
             // take base word and append possible suffixes
-            interim = SuffixShortCuts(baseword + "(" + string.Join(",", suffix_list) + ")");
+            List<string> interim = SuffixShortCuts(baseword + "(" + string.Join(",", suffix_list) + ")");
             HookSet itsTested = null;
             foreach (string itm in interim)
             {

@@ -34,7 +34,6 @@ namespace Hoot
             ResourceManager resources;
             Assembly asm = typeof(Utilities).Assembly;
             resources = new ResourceManager("Hoot.Resources.Strings", asm);
-            string s = "";
             string str1, str2;
             int probN = 0;
             int playN = 0;
@@ -56,9 +55,8 @@ namespace Hoot
                 anaN = isWord.Anagrams;
             }
             // playN is read but never shown; the format holds only prob, oplay and anagrams.
-            s = String.Format("{0} {1,2} Prob:{2,3} OPlay:{3,3} Anagrams:{4}", str2, str1, probN.ToString(),
+            return String.Format("{0} {1,2} Prob:{2,3} OPlay:{3,3} Anagrams:{4}", str2, str1, probN.ToString(),
                   oPlayN.ToString(), anaN.ToString());
-            return s;
         }
 
 
@@ -67,9 +65,8 @@ namespace Hoot
             Assembly asm = typeof(Utilities).Assembly;
             ResourceManager resources = new ResourceManager("Hoot.Resources.Strings", asm);
             Version ver = Assembly.GetExecutingAssembly().GetName().Version;
-            string vString = resources.GetString("Version") + " " + ver.Major + "." + ver.Minor + "." + ver.Build +
+            return resources.GetString("Version") + " " + ver.Major + "." + ver.Minor + "." + ver.Build +
                          " (" + resources.GetString("Revision") + " " + ver.Revision + ")" + " DB:" + DBManager.dbversion;
-            return vString;
         }
 
         public static string CleanSQL(string field)

@@ -29,8 +29,7 @@ namespace Hoot
             {
                 //okay, let's pull this data
                 string fetch = "Select * FROM tblTileSet ORDER by TileSetID";
-                DataTable data = new DataTable();
-                data = DBManager.tableData(fetch);
+                DataTable data = DBManager.tableData(fetch);
                 foreach (DataRow line in data.Rows)
                 {
                     namelist.Add(line["TileSetName"].ToString());
@@ -139,8 +138,7 @@ namespace Hoot
 
             //now, get the distribution and value arrays
             string tileinfo = "Select * FROM tblTiles WHERE tblTiles.TileSetID = " + set.ToString() + " ORDER by tileLetter";
-            DataTable set_info =  new DataTable();
-            set_info = DBManager.tableData(tileinfo);
+            DataTable set_info = DBManager.tableData(tileinfo);
             //now, load the arrays in alpha order, 
             int i = 0;
             foreach (DataRow line in set_info.Rows)

@@ -162,12 +162,10 @@ namespace Hoot
                     word.hCount = letterHooks;
                     word.hbCount = baseHooks;
                     word.hRating = alpha;
-                    float kappa = 0;
-                    kappa = valueParallels(baseWord);
+                    float kappa = valueParallels(baseWord);
                     word.pCount = pCount;
                     word.pRating = kappa;
-                    float delta = 0;
-                    delta = valueExtensions(baseWord, LocalData.hootData);
+                    float delta = valueExtensions(baseWord, LocalData.hootData);
                     word.eCount = eCount;
                     word.eRating = delta;
                     progressText = string.Format("{0}: h{1}({2}) p{3}({4}) e{5}({6})", word.Word, word.hRating, word.hCount, word.pRating, word.pCount, word.eRating, word.eCount);
@@ -380,7 +378,6 @@ namespace Hoot
             // both ends, so a row matches at most once. For example, "?AT" becomes "^.AT$".
             string regText = @"^" + word.Replace('?', '.') + @"$";
             regText = regText.Replace("*", ".*").Replace("~", "?");
-            string regText2 = regText;
             foreach (DataRow row in hayfield.tblLanneRels.Select(strExpress))
             {
                 System.Text.RegularExpressions.MatchCollection theMatches;
@@ -466,12 +463,10 @@ namespace Hoot
                     alpha /= baseWord.Length;
                     word.hCount = sumHookValue;
                     word.hRating = alpha;
-                    float kappa = 0;
-                    kappa = valueParallels(baseWord);
+                    float kappa = valueParallels(baseWord);
                     word.pCount = pCount;
                     word.pRating = kappa;
-                    float delta = 0;
-                    delta = valueExtensions(baseWord, LocalData.hootData);
+                    float delta = valueExtensions(baseWord, LocalData.hootData);
                     word.eCount = eCount;
                     word.eRating = delta;
                     word.Rating = word.hRating + word.pRating + word.eRating;

@@ -182,7 +182,6 @@ namespace Hoot
             // folder name.
             if (!Directory.Exists(CardUtils.programData(cboProgram.Text))) return;
             List<string> lexicons = new List<string>(Directory.GetDirectories(CardUtils.programData(cboProgram.Text)));
-            string strPi = CardUtils.programData(cboProgram.Text);
 
             foreach (string lex in lexicons)
             {
@@ -203,7 +202,6 @@ namespace Hoot
 
             if (!Directory.Exists(CardUtils.lexiconData(cboProgram.Text, cboLexicon.Text))) return;
             List<string> boxes = new List<string>(Directory.GetFiles(CardUtils.lexiconData(cboProgram.Text, cboLexicon.Text)));
-            string strLi = CardUtils.lexiconData(cboProgram.Text, cboLexicon.Text);
 
             foreach (string strCB in boxes)
             {
@@ -235,9 +233,8 @@ namespace Hoot
                 Cardbox cb = new Cardbox(cboProgram.Text, cboLexicon.Text, cboCardBox.Text);
                 txtListName.Visible = true;
 
-                List<string> ltitles = new List<string>();
                 cboListTitles.Items.Clear();
-                ltitles = CardUtils.getListTitles(cb);
+                List<string> ltitles = CardUtils.getListTitles(cb);
                 foreach (string x in ltitles)
                 {
                     cboListTitles.Items.Add(x);
@@ -598,7 +595,6 @@ namespace Hoot
             cboHootLexicons.Items.Clear();
             if (!Directory.Exists(CardUtils.programData(cboProgramSelect.Text))) return;
             List<string> subdirectoryEntries = new List<string>(Directory.GetDirectories(CardUtils.programData(cboProgramSelect.Text)));
-            string strPi = CardUtils.programData(cboProgramSelect.Text);
             foreach (string s in subdirectoryEntries) cboHootLexicons.Items.Add(Path.GetFileName(s));
             // With no lexicon folders the card-box options are left untouched.
             if (subdirectoryEntries.Count > 0) cboHootLexicons.SelectedIndex = 0;

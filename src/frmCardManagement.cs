@@ -650,9 +650,8 @@ namespace Hoot
             if (this.cboCardBox.Text == "List")
             {
                 Cardbox cb = new Cardbox(this.cboProgram.Text, this.cboLexicon.Text, this.cboCardBox.Text);
-                List<string> list = new List<string>();
                 this.cboListTitles.Items.Clear();
-                list = CardUtils.getListTitles(cb);
+                List<string> list = CardUtils.getListTitles(cb);
                 foreach (string str in list)
                 {
                     this.cboListTitles.Items.Add(str);
@@ -680,7 +679,6 @@ namespace Hoot
             this.cboCardBox_SelectedIndexChanged(sender, e);
             if (!Directory.Exists(CardUtils.lexiconData(this.cboProgram.Text, this.cboLexicon.Text))) return;
             List<string> list = new List<string>(Directory.GetFiles(CardUtils.lexiconData(this.cboProgram.Text, this.cboLexicon.Text)));
-            string data = CardUtils.lexiconData(this.cboProgram.Text, this.cboLexicon.Text);
             foreach (string str2 in list)
             {
                 // Only SQLite file extensions count as card boxes. The box name is the file name
@@ -750,7 +748,6 @@ namespace Hoot
             // name.
             if (!Directory.Exists(CardUtils.programData(this.cboProgram.Text))) return;
             List<string> list = new List<string>(Directory.GetDirectories(CardUtils.programData(this.cboProgram.Text)));
-            string data = CardUtils.programData(this.cboProgram.Text);
             foreach (string str2 in list)
             {
                 this.cboLexicon.Items.Add(Path.GetFileName(str2));

@@ -115,9 +115,8 @@ namespace Hoot
 			if (cboCardBox.Text == "List")
 			{
 				Cardbox c = new Cardbox(cboProgram.Text, cboLexicon.Text, cboCardBox.Text);
-				List<string> lstitl = new List<string>();
 				cboListTitles.Items.Clear();
-				lstitl = CardUtils.getListTitles(c);
+				List<string> lstitl = CardUtils.getListTitles(c);
 				if (lstitl == null)
 					return;
 				foreach (string ttl in lstitl) {
@@ -276,10 +275,8 @@ namespace Hoot
 							return;
 					}
 
-					List<HookSet> hooksets = new List<HookSet>();
-					List<HListWord> listWords = new List<HListWord>(); ;
-					listWords = CardUtils.getListWords(cb, cboListTitles.Text);
-					hooksets = Conversions.listWordsToHookSet(listWords);
+					List<HListWord> listWords = CardUtils.getListWords(cb, cboListTitles.Text);
+					List<HookSet> hooksets = Conversions.listWordsToHookSet(listWords);
 
 					// A list review takes its slide type from the list's stored quiz type. Other
 					// boxes derive it from the box name.
@@ -288,8 +285,7 @@ namespace Hoot
 
 			}
 			else {
-				List<HookSet> hooksets = new List<HookSet>();
-				hooksets = Conversions.wordListToHookSet(wl);
+				List<HookSet> hooksets = Conversions.wordListToHookSet(wl);
 
 
 				OpenSibling(new frmSlideShow("Review", hooksets, Searches.getSearchType(cboCardBox.Text)));
@@ -363,8 +359,7 @@ namespace Hoot
 			txtCardBoxes.Clear();
 			txtSchedules.Clear();
 			HList l = CardUtils.getList(cb, listname);
-			List<HListWord> wl = new List<HListWord>();
-			wl = CardUtils.getListWords(cb, cboListTitles.Text);
+			List<HListWord> wl = CardUtils.getListWords(cb, cboListTitles.Text);
 			if (wl.Count < 1) {
 				lblMessage.Text = "No words in list";
 				return;
@@ -403,8 +398,7 @@ namespace Hoot
 			txtCardBoxes.Clear();
 			txtSchedules.Clear();
 
-			List<ZWord> zl = new List<ZWord>();
-			zl = CardUtils.getCardSchedule(cb);
+			List<ZWord> zl = CardUtils.getCardSchedule(cb);
 			//count by scheduled date
 			if (zl.Count < 1) {
 				lblMessage.Text = "No cards in database";

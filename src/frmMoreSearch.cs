@@ -54,7 +54,6 @@ namespace Hoot
             // window becomes one of its MDI children.
             Form mdiForm = Application.OpenForms["frmHootGold"];
             child.MdiParent = mdiForm;
-            Form kin = new Form();
             if (mdiForm.MdiChildren.Count<Form>() > 0)
             {
                 foreach (Form f in mdiForm.MdiChildren)
@@ -64,7 +63,7 @@ namespace Hoot
                     // 65). With no active child the position is left as it is.
                     if (f == mdiForm.ActiveMdiChild)
                     {
-                        kin = f;
+                        Form kin = f;
                         child.Location = new Point(kin.Location.X + 25, kin.Location.Y + 25);
                         break;
                     }

@@ -1156,9 +1156,7 @@ namespace Hoot
             }
             else
             {
-                Form topchild;
                 child.MdiParent = ParentForm;
-                topchild = new Form();
                 // The new sibling is offset 25 pixels from the active MDI child, not from this
                 // form. If no child is active, the child keeps its own start location.
                 if (ParentForm.MdiChildren.Count() > 0)
@@ -1167,7 +1165,7 @@ namespace Hoot
                     {
                         if (frm == ParentForm.ActiveMdiChild)
                         {
-                            topchild = frm;
+                            Form topchild = frm;
                             child.Location = new Point(topchild.Location.X + 25, topchild.Location.Y + 25);
                             break;
                         }

@@ -909,14 +909,12 @@ namespace Hoot
                     }
                     else {
                         child.MdiParent = ParentForm;
-                        Form openParent;
-                        openParent = new Form();
                         // The child is offset from the active MDI child only when one is found.
                         // Otherwise it keeps its default position.
                         if ((ParentForm.MdiChildren.Count()) > 0) {
                             foreach (Form frm in ParentForm.MdiChildren)
                                 if (frm == ParentForm.ActiveMdiChild) {
-                                    openParent = frm;
+                                    Form openParent = frm;
                                     child.Location = new System.Drawing.Point(openParent.Location.X + 25, openParent.Location.Y + 25);
                                     break;
                                 }

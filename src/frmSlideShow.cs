@@ -351,22 +351,20 @@ namespace Hoot
         private void HookDisplay()
         {
             // Check for Searching.
-            List<HookSet> data = new List<HookSet>();
             // Update result count to show the Searching is happening.
             lblFrontHookCount.Text = bt.GetString("Searching") + " . . .";
             lblFrontHookCount.Refresh();
             string front = lstBlindSource.SelectedItem is HookSet shown ? shown.Word : "";
-            data = Hooks.get_FrontHooks(front, showData);
+            List<HookSet> data = Hooks.get_FrontHooks(front, showData);
             lstFrontHooks.DataSource = data;
             lstFrontHooks.ClearSelected();
             lblFrontHookCount.Text = string.Format("{0} {1}", lstFrontHooks.Items.Count, bt.GetString("words"));
             // Check for Searching.
-            List<HookSet> backdata = new List<HookSet>();
             // Update result count to show the Searching is happening.
             lblBackHookCount.Text = bt.GetString("Searching") + " . . .";
             lblBackHookCount.Refresh();
             string back = front;
-            backdata = Hooks.get_BackHooks(back, showData);
+            List<HookSet> backdata = Hooks.get_BackHooks(back, showData);
             lstBackHooks.DataSource = backdata;
             lstBackHooks.ClearSelected();
             lblBackHookCount.Text = string.Format("{0} {1}", lstBackHooks.Items.Count, bt.GetString("words"));

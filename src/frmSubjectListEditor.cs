@@ -359,8 +359,7 @@ namespace Hoot
                 this.lstResults.Items.Clear();
             }
 
-            List<WordSet> myList = new List<WordSet>();
-            myList = ListUtils.GetMyWordList(txtMyWord.Text);
+            List<WordSet> myList = ListUtils.GetMyWordList(txtMyWord.Text);
 
             foreach (WordSet element in myList)
             {
@@ -373,8 +372,7 @@ namespace Hoot
                     // mixed case.
                     myWord = myWord.ToUpper();
 
-                    WordSet tempSet = new WordSet();
-                    tempSet = WordSet.findWord(myWord, SQLiteDataSet1);
+                    WordSet tempSet = WordSet.findWord(myWord, SQLiteDataSet1);
 
                     if (tempSet != null)
                     {
@@ -640,13 +638,12 @@ namespace Hoot
                 sqliteConnection.Close();
 
                 //for now we flush the unlisted list and move your words to the list
-                WordSet tempSet = new WordSet();
                 // Only words that findWord does not locate in SQLiteDataSet1 move to resultSet.
                 // The in-memory Words table is not refilled until SaveListWords, so findWord looks
                 // at the data as it was before these inserts.
                 foreach (WordSet word in newWords)
                 {
-                    tempSet = WordSet.findWord(word.Word, SQLiteDataSet1);
+                    WordSet tempSet = WordSet.findWord(word.Word, SQLiteDataSet1);
                     if (tempSet == null) resultSet.Add(word);
                 }
                 newWords.Clear();
@@ -689,10 +686,9 @@ namespace Hoot
             if (File.Exists(newWordFilePath)) File.Delete(newWordFilePath);
 
             //for now we flush the unlisted list and move your words to the list
-            WordSet tempSet = new WordSet();
             foreach (WordSet word in newWords)
             {
-                tempSet = WordSet.findWord(word.Word, SQLiteDataSet1);
+                WordSet tempSet = WordSet.findWord(word.Word, SQLiteDataSet1);
                 if (tempSet == null) resultSet.Add(word);
             }
             newWords.Clear();

@@ -109,8 +109,7 @@ namespace Hoot
 		{
 			if (txtMyWord.Text == "")
 				return;
-			List<HookSet> wordList = new List<HookSet>();
-			wordList = ListUtils.GetMyHookList(txtMyWord.Text);
+			List<HookSet> wordList = ListUtils.GetMyHookList(txtMyWord.Text);
 			AssignWordsToLists(wordList, "My Words");
 			txtMyWord.Text = "";
 		}

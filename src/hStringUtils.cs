@@ -48,7 +48,6 @@ namespace Hoot
             System.Reflection.Assembly assem = typeof(Utilities).Assembly;
             rm = new System.Resources.ResourceManager("Hoot.Resources.Strings", assem);
 
-            string s = "";
             string st, ti;
             int moveWProb = 0;
             int moveWPlay = 0;
@@ -72,8 +71,7 @@ namespace Hoot
             }
             // PlayFactor is read into moveWPlay but never placed in this string; only OPlay is
             // shown.
-            s = string.Format("{0} {1,2} Prob:{2,3} OPlay:{3,3} Anagrams:{4}", ti, st, moveWProb.ToString(), moveWOPlay.ToString(), moveAnagram.ToString());
-            return s;
+            return string.Format("{0} {1,2} Prob:{2,3} OPlay:{3,3} Anagrams:{4}", ti, st, moveWProb.ToString(), moveWOPlay.ToString(), moveAnagram.ToString());
         }
 
         /// <summary>
