@@ -22,8 +22,9 @@ namespace Hoot
             foreach (HookSet hs in newlist)
             {
                 // Only the first '.' counts, so a pattern with several wildcards yields letters
-                // from one position.
+                // from one position. A pattern without one has no letter to give.
                 int n = pattern.IndexOf('.');
+                if (n < 0) break;
                 string x = hs.Word.Substring(n, 1);
                 sb.Append(x);
             }

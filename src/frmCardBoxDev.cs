@@ -221,7 +221,7 @@ namespace Hoot
                 cboCardBox.Items.Add(Path.GetFileNameWithoutExtension(strCB));
             }
 
-            if (boxes.Count > 0) cboCardBox.SelectedIndex = 0;
+            if (cboCardBox.Items.Count > 0) cboCardBox.SelectedIndex = 0;
         }
 
         private void cboCardBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -623,7 +623,7 @@ namespace Hoot
 
                 cboNewCardBox.Items.Remove(Path.GetFileNameWithoutExtension(strCB));
             }
-            if (sourceCardboxes.Count > 0) cboNewCardBox.SelectedIndex = 0;
+            if (cboNewCardBox.Items.Count > 0) cboNewCardBox.SelectedIndex = 0;
 
         }
 
@@ -661,7 +661,7 @@ namespace Hoot
 
                 cboNewCardBox.Items.Remove(Path.GetFileNameWithoutExtension(strL));
             }
-            if (lexicons.Count > 0) cboNewCardBox.SelectedIndex = 0;
+            if (cboNewCardBox.Items.Count > 0) cboNewCardBox.SelectedIndex = 0;
 
         }
 

@@ -96,6 +96,10 @@ namespace Hoot
             {
                 MessageBox.Show("Enter list name");
             }
+            else if (!int.TryParse(this.txtPass.Text, out int pass))
+            {
+                MessageBox.Show("Enter pass value");
+            }
             else
             {
                 if (this.cboQuizType.Text == "")
@@ -104,9 +108,8 @@ namespace Hoot
                     // shows what was saved.
                     this.cboQuizType.Text = "Anagrams";
                 }
-                // txtPass must hold integer text, or Convert.ToInt32 throws FormatException. The
-                // designer default is "70".
-                CardUtils.addList(cb, list, this.txtListName.Text, this.cboQuizType.Text, Convert.ToInt32(this.txtPass.Text));
+                // The designer default for txtPass is "70".
+                CardUtils.addList(cb, list, this.txtListName.Text, this.cboQuizType.Text, pass);
                 // Reloads the list titles so the new list can be selected at once.
                 this.cboCardBox_SelectedIndexChanged(sender, e);
             }
@@ -693,8 +696,7 @@ namespace Hoot
                         break;
                 }
             }
-            // Counts every file in the folder, not only the database files added above.
-            if (list.Count > 0)
+            if (this.cboCardBox.Items.Count > 0)
             {
                 this.cboCardBox.SelectedIndex = 0;
             }

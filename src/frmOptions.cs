@@ -109,13 +109,14 @@ namespace Hoot
             // Flags carries the values for the running session, and Settings.Default carries them
             // across restarts. Both get the same values.
             Flags.InnerHooks = chkInnerHooks.Checked;
-            Flags.listLimit = int.Parse(txtListLimit.Text);
+            // Text that is not a number keeps the limit in use, as the history limit does.
+            if (int.TryParse(txtListLimit.Text, out int listLimit)) Flags.listLimit = listLimit;
             Flags.listLimited = chkListLimited.Checked;
             // The cast to short fits because numLenLimit is bounded to 2..21.
             Flags.lenLimit = (short)numLenLimit.Value;
 
             Settings.Default.showInnerHooks = chkInnerHooks.Checked;
-            Settings.Default.usrListLimit = int.Parse(txtListLimit.Text);
+            Settings.Default.usrListLimit = Flags.listLimit;
             Settings.Default.usrListLimited = chkListLimited.Checked;
             Settings.Default.usrLenLimit = (short)numLenLimit.Value;
             Settings.Default.ShowWelcome = chkWelcome.Checked;

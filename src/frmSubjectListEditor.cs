@@ -21,6 +21,7 @@ namespace Hoot
         private List<WordSet> importList;
         private List<WordSet> resultSet;
         private List<WordSet> newWords;
+        private bool listSaved;
         private SQLiteDataSetTableAdapters.WordsTableAdapter wordsTableAdapter;
         private SQLiteDataSetTableAdapters.WordListsTableAdapter ComboList;
         private ListBox lstResults;
@@ -234,8 +235,12 @@ namespace Hoot
                 DialogResult result1 = MessageBox.Show(message2, message1, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
                 if (result1 == DialogResult.Cancel) return;
                 // btnSave_Click may return early without saving, for example on a read-only
-                // database or an empty list name. The window is cleared afterwards in either case.
-                if (result1 == DialogResult.Yes) btnSave_Click(sender, e);
+                // database or a new list whose name is taken. Then the window keeps the edits.
+                if (result1 == DialogResult.Yes)
+                {
+                    btnSave_Click(sender, e);
+                    if (!listSaved) return;
+                }
                 btnClearList_Click(sender, e);
                 btnClear_Click(sender, e);
             }
@@ -445,6 +450,7 @@ namespace Hoot
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            listSaved = false;
             // A read-only database blocks the save before any check or write.
             if (Flags.readOnlyGet())
             {
@@ -474,6 +480,7 @@ namespace Hoot
                 if (!AddNewWords()) return;
 
             CreateList(txtListName.Text);
+            listSaved = true;
 
             // From here on the form treats the list as existing, so a later save updates its
             // details instead of checking the name as new.

@@ -39,6 +39,20 @@ namespace Hoot.Tests
             closer.Start();
         }
 
+        /// <summary>
+        /// Shows the screen and gives back what it threw while loading, which Mono hands to an
+        /// error dialog instead of to the caller.
+        /// </summary>
+        static Exception Open(Form screen)
+        {
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
+            Application.ThreadException += caught;
+            screen.Show();
+            Application.ThreadException -= caught;
+            return thrown;
+        }
+
         static DateTime Due(ZWord z) { return CardUtils.dtDate(z.next_scheduled).Date; }
 
         /// <summary>
@@ -166,15 +180,48 @@ namespace Hoot.Tests
         }
 
         [Fact]
-        public void CardQuizzesShowNoBoxForAFolderWithoutDatabases()
+        public void CardScreensShowNoBoxForAFolderWithoutDatabases()
         {
             Directory.CreateDirectory(CardUtils.lexiconData("Hoot", "Notes"));
             File.WriteAllText(CardUtils.lexiconData("Hoot", "Notes") + "read.txt", "");
-            var screen = new frmCardQuizzes();
+            foreach (Form screen in new Form[] { new frmCardQuizzes(), new frmCardBoxDev(), new frmCardManagement() })
+            {
+                Assert.Null(Open(screen));
+                Assert.Equal("Notes", Get<ComboBox>(screen, "cboLexicon").Text);
+                Click(screen, "cboLexicon_SelectedIndexChanged");
+                Assert.Empty(Get<ComboBox>(screen, "cboCardBox").Items);
+                screen.Close();
+            }
+        }
+
+        [Fact]
+        public void CardBoxDevOffersNoNewBoxWhenEveryTypeExists()
+        {
+            CloseMessageBoxes();
+            foreach (string box in new[] { "Hooks", "Anagrams", "Anagrams with Hooks", "Anagram Hooks", "List" })
+                CardUtils.createDatabase(new Cardbox("Hoot", "Sample", box));
+            var dev = new frmCardBoxDev();
+            Assert.Null(Open(dev));
+            Assert.Empty(Get<ComboBox>(dev, "cboNewCardBox").Items);
+            dev.Close();
+        }
+
+        [Fact]
+        public void CardManagementAddsAListOnceItsPassIsANumber()
+        {
+            CloseMessageBoxes();
+            CardUtils.createDatabase(lists);
+            var screen = new frmCardManagement();
             screen.Show();
-            Assert.Equal("Notes", Get<ComboBox>(screen, "cboLexicon").Text);
-            Click(screen, "cboLexicon_SelectedIndexChanged");
-            Assert.Empty(Get<ComboBox>(screen, "cboCardBox").Items);
+            Get<TextBox>(screen, "txtListName").Text = "At";
+            Get<TextBox>(screen, "txtAdditions").Text = "cat hat";
+            Get<TextBox>(screen, "txtPass").Text = "";
+            Click(screen, "btnAddListWords_Click");
+            Assert.Equal(0, CardUtils.getList(lists, "At").id);
+            Get<TextBox>(screen, "txtPass").Text = "80";
+            Click(screen, "btnAddListWords_Click");
+            Assert.Equal(80, CardUtils.getList(lists, "At").passing);
+            Assert.Equal(new[] { "ACT", "AHT" }, CardUtils.getListWords(lists, "At").Select(w => w.word).ToArray());
             screen.Close();
         }
 

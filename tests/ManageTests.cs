@@ -137,6 +137,24 @@ namespace Hoot.Tests
             Assert.True(Settings.Default.showInnerHooks);
             Assert.Equal(1234, Flags.listLimit);
             Assert.Equal(9, Flags.lenLimit);
+            Get<TextBox>(options, "txtListLimit").Text = "";
+            dialogs.Expect("OK");
+            Click(options, "btnSave_Click");
+            Settings.Default.Reload();
+            Assert.Equal(1234, Settings.Default.usrListLimit);
+        }
+
+        [Fact]
+        public void SubjectListWhoseSaveIsRefusedStaysOpenOnLoad()
+        {
+            frmSubjectListEditor editor = Open<frmSubjectListEditor>();
+            Get<TextBox>(editor, "txtListName").Text = "Animals";
+            Get<TextBox>(editor, "txtMyWord").Text = "EAT";
+            Click(editor, "btnAddSingle_Click");
+            dialogs.Expect("Yes");
+            Click(editor, "btnLoad_Click");
+            Assert.Equal("Animals", Get<TextBox>(editor, "txtListName").Text);
+            Assert.Equal("EAT", Get<List<WordSet>>(editor, "resultSet").Single().Word);
         }
 
         [Fact]

@@ -90,6 +90,7 @@ namespace Hoot.Tests
             Assert.Equal(new[] { "AT", "CAT", "CHAT", "EAT", "HAT", "HEAT", "QAT", "RAT", "SEAT" }, Words(Pattern.get_pattern("*AT", 15, LocalData.hootData)));
             List<HookSet> all = Conversions.dataToHookSet(LocalData.hootData.tblLanneRels);
             Assert.Equal(new[] { "CAT", "CATS" }, Words(Pattern.get_pattern("CATS~", 15, all)));
+            Assert.Empty(Pattern.get_pattern("<AT>S", 15, LocalData.hootData));
         }
 
         [Fact]
